@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace CyraRia
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application: the login window comes first.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            FormLogin login = new FormLogin();
+            if (login.ShowDialog() != DialogResult.OK)
+                return;
+        }
+    }
+}
