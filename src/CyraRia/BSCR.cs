@@ -215,7 +215,7 @@ namespace CyraRia
         /// elements. The last component is less correlated (0.50) than the first three are with
         /// each other (0.75).
         /// </summary>
-        public static double Agg(double[] eq)
+        public static double Agg(params double[] eq)
         {
             double[,] corr = new double[4, 4] {  { 1.00 , 0.75 , 0.75 , 0.50 },
                                                  { 0.75 , 1.00 , 0.75 , 0.50 },

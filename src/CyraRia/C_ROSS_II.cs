@@ -26,7 +26,7 @@ namespace CyraRia
 
             // Aggregates as sqrt(v * M * v^T); a vector of any length other than six is rejected
             // first.
-            return Math.Sqrt(Matrix.ToDouble(Matrix.Mult(Matrix.Mult(MktRiskVector, MktRiskCM, transpose1: false), MktRiskVector, transpose1: true)));
+            return Math.Sqrt(Matrix.ToDouble(Matrix.Mult(Matrix.Mult(MktRiskVector, MktRiskCM, false), MktRiskVector, true)));
         }
 
         public static double Foreign_FI_Risk(double Foreign_DM_FI, double Foreign_EM_FI)

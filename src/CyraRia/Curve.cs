@@ -48,6 +48,11 @@ namespace CyraRia
         }
 
         /// <summary>
+        /// Returns a deep copy of this curve (see the copy constructor).
+        /// </summary>
+        public Curve Copy() => new Curve(this);
+
+        /// <summary>
         /// Creates a new Curve object from a DataTable. 
         /// The DataTable must contain a 'Date' column and another column specified by colName.
         /// </summary>
@@ -136,7 +141,7 @@ namespace CyraRia
         /// </summary>
         /// <param name="multiplier">An multiplier to the rates.</param>
         /// <returns>An array of rates.</returns>
-        public double[] GetAllRates(double multiplier)
+        public double[] GetAllRates(double multiplier = 1.0)
         {
             // Rates are held in percent; a multiplier of 0.01 gives decimals, e.g. 3.5 becomes
             // 0.035.
@@ -311,7 +316,7 @@ namespace CyraRia
         /// </summary>
         /// <exception cref="ArgumentNullException"></exception>
         /// <exception cref="ArgumentException"></exception>
-        public Curve CollaredTieredPctShocks(Func<double, double> getShockProportion, double capPct, double floorPct, double direction, bool NegativeRateNotUpShocked, bool NegativeRateNotDownShocked)
+        public Curve CollaredTieredPctShocks(Func<double, double> getShockProportion, double capPct, double floorPct, double direction, bool NegativeRateNotUpShocked = false, bool NegativeRateNotDownShocked = false)
         {
             if (getShockProportion == null) throw new ArgumentNullException(nameof(getShockProportion));
             if (capPct < floorPct) throw new ArgumentException("Cap percentage cannot be less than floor percentage.");
@@ -417,7 +422,7 @@ namespace CyraRia
         /// <summary>
         /// Takes the curve points, adds the same pct to each, caps at the floor and ceiling values.
         /// </summary>
-        public Curve FlatShift(double spdDelta_pct, double? floor, double? ceiling)
+        public Curve FlatShift(double spdDelta_pct, double? floor = null, double? ceiling = null)
         {
             // A floor or ceiling left null is not applied, and the ceiling is checked last, so it
             // wins when the floor is above it.

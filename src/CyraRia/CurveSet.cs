@@ -195,7 +195,7 @@ namespace CyraRia
             UpdateDownloadedStr(1);
         }
 
-        public void UpdateDownloadedStr(double scaler)
+        public void UpdateDownloadedStr(double scaler = 1.0)
         {
             StringBuilder sb = new StringBuilder();
             foreach (var kvp in Curves)
@@ -215,6 +215,21 @@ namespace CyraRia
                 }
             }
             DownloadedCurveStr = sb.ToString();
+        }
+
+        /// <summary>
+        /// Returns a deep copy of this curve set: every curve is copied point by point, so stressing the copy
+        /// leaves this set as it was. The copy takes newName when one is given.
+        /// </summary>
+        public CurveSet Copy(string newName = null)
+        {
+            CurveSet res = new CurveSet(newName ?? CurveName);
+            foreach (var kvp in Curves)
+            {
+                res.Curves[kvp.Key] = new Curve(kvp.Value);
+            }
+            res.DownloadedCurveStr = DownloadedCurveStr;
+            return res;
         }
 
         public void SetCurveName(string newName)

@@ -145,7 +145,7 @@ namespace CyraRia
       return 0.25;
     }
 
-    public static double FXStressPct(string Curr1, string Curr2,Dictionary<string,string> ProxyCurrs)
+    public static double FXStressPct(string Curr1, string Curr2,Dictionary<string,string> ProxyCurrs = null)
     {
       // Finds a pre-prescribed FX risk stress (in pct) between two currencies Curr1 and Curr2.
       // If either currency is not in scope of ICS standard, apply 60% stress.

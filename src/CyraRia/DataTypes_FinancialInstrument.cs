@@ -402,7 +402,7 @@ namespace CyraRia
             // Franc-denominated mortgages use the "smb" SST category, and all others use "mort".
             if (Currency == "CHF") { SSTCat = "smb";  } else { SSTCat = "mort";  }
         }
-        public override void generateCurveBasedCFs(DateTime ValDate, in Curve theCurve, double flatRateShock, int type, bool forbidCall = false)
+        public override void generateCurveBasedCFs(DateTime ValDate, in Curve theCurve, double flatRateShock = 0, int type = 0, bool forbidCall = false)
         {
             //type 1 = down, -1 = up scenario, 0 = no scenario
             int NPeriods = Dates.NMths(in ValDate, Maturity);

@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using DialogSpace;
-using CashFlowsSpace;
-using BinarySearchSpace;
-using NormalSpace;
-using HolidaysSpace;
-using YieldCurvesSpace;
-using RefDataSpace;
 
 namespace CyraRia
 {
@@ -114,7 +107,7 @@ namespace CyraRia
             generateCurveBasedCFs(ValuationDate, SIICurveBase, flatRateShock, type);
         }
 
-        public virtual void generateCurveBasedCFs(DateTime ValDate, in Curve theCurve, double flatRateShock, int type, bool forbidCall = false)
+        public virtual void generateCurveBasedCFs(DateTime ValDate, in Curve theCurve, double flatRateShock = 0, int type = 0, bool forbidCall = false)
         {
             Curve forwadCurve = theCurve.SpotToForward(ValDate);
             double[] fwdRates = forwadCurve.GetAllRates();
@@ -1391,8 +1384,8 @@ namespace CyraRia
             // For non-senior Corp or SEC, equity-level risk is charged in place of the spread
             // stress.
             if (
-                this is Corp && ((Corp)this).Seniority != Corp.SeniorityEnum.Senior ||
-                this is SEC && ((SEC)this).Seniority != SEC.SeniorityEnum.Senior)
+                this is Corp && ((Corp)this).Seniority != Seniority_Rank.Senior ||
+                this is SEC && ((SEC)this).Seniority != Seniority_Rank.Senior)
             {
                 //具備損失吸収能力特性（LAC）の非劣後負債 or 大臣が定める種類の優先株式
                 isSubordinated = true;

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using WinForms.DataVisualization.Charting;
 
 using AlgLib = alglib;
 

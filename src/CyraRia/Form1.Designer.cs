@@ -8,8 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Media;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Win32;
-using static CyraRia.ControlFormatting;
-using static CyraRia.ExcelAutoFormat;
 using Microsoft.VisualBasic.Devices;
 using Microsoft.VisualBasic.Logging;
 using System.Net.Mail;

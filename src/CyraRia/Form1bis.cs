@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using ExcelDataReader;
-using CyraRia.My;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Identity.Client;
 using System.Net.Mail;
@@ -16,12 +15,10 @@ using System.Runtime.CompilerServices;
 using Keys = System.Windows.Forms.Keys;
 using MessageBox = System.Windows.Forms.MessageBox;
 
-using static CyraRia.CommonUtil;
 using System.Text.Encodings.Web;
 using System.Data.Common;
 using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;
-using Microsoft.Identity.Client.Extensions.Msal;
 using System.Text.Json;
 
 

@@ -577,6 +577,20 @@ namespace CyraRia
                 txtImpliedVol.Text = ((theAsset as EQUITY_OPTION).Sigma * 100.0).ToString("0.00");
         }
 
+        /// <summary>
+        /// Sets the interest and repayment series of every cash-flow chart to darker shades of
+        /// their red and blue, so they stay readable when FormSCRs has to shrink to fit the screen.
+        /// displayCashflows puts the normal colours back.
+        /// </summary>
+        public void DarkenCashflows()
+        {
+            foreach (Chart cht in CFCharts)
+            {
+                cht.Series[0].Color = Color.DarkRed;
+                cht.Series[1].Color = Color.Navy;
+            }
+        }
+
         public void ClearTextboxes()
         {
             // Clears every output box, including those in hidden panels, so figures from a

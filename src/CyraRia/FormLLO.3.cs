@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using System.Data;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.VisualBasic;

@@ -1609,7 +1609,6 @@ namespace CyraRia
                     alglib.minlpoptimize(state);
 
                     //  Results of solver
-                    double[] x;
                     alglib.minlpreport rep;
                     alglib.minlpresults(state, out x, out rep);
 

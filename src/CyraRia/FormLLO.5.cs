@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using System.Data;
-using Excel = Microsoft.Office.Interop.Excel;
 using ExcelDataReader.Exceptions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -9,8 +9,6 @@ using Newtonsoft.Json;
 using System.Runtime.InteropServices.ComTypes;
 using ExcelDataReader;
 using Microsoft.Identity.Client.Broker;
-using CyraRia.LLO;
-using CyraRia.LLOReal;
 using Formatting = Newtonsoft.Json.Formatting;
 
 namespace CyraRia

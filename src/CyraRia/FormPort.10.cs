@@ -5,8 +5,6 @@ using Microsoft.VisualBasic;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using static CyraRia.GlobalVars;
-using static CyraRia.Placeholders; // placeholder functions for .Net Core dependencies
 using System.Drawing.Printing;
 using System.Runtime.CompilerServices;
 

@@ -11,7 +11,6 @@ using System.Text.Json;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using static CyraRia.CalculatorPortPS;
 using static CyraRia.FormPort;
 
 using Microsoft.Web.WebView2.WinForms;

@@ -1,4 +1,3 @@
-using alglib;
 using ExcelDataReader;
 using Microsoft.VisualBasic;
 using System;
@@ -8,8 +7,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
 using System.Windows.Forms;
-using static CyraRia.Constants;
-using static CyraRia.SIIConstants;
 
 namespace CyraRia
 {

@@ -1,6 +1,3 @@
-using CyraRia.Classes.AdjustPortfolio;
-using CyraRia.Classes.Holdings;
-using CyraRia.Classes.LoadPortfolio;
 using System.Text.Json;
 
 namespace CyraRia

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using doubleV = CyraRia.ValueWithStrings<double>;
 
 
 namespace CyraRia

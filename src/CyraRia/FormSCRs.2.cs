@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CyraRia;
-using WFDV.Utilities;
-using MessageBox2;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace CyraRia

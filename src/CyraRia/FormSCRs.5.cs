@@ -11,36 +11,17 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices.ComTypes;
 using Newtonsoft.Json.Linq;
 using System.Xml.Serialization;
-using static CyraRia.MarketFactorsForm;
-using static CyraRia.PTSScenarioGenerator;
-using static CyraRia.StressFactorsForm;
-using static CyraRia.SimulationForm;
-using static CyraRia.FormConfig;
-using static CyraRia.LAGICStress;
-using static CyraRia.MAT.SSD;
-using static CyraRia.PortfolioTools;
-using static CyraRia.HelperModule;
-using static CyraRia.PanelTools;
-using static CyraRia.PortfolioIOUtils;
-using static CyraRia.GlobalResources;
 using Rectangle = System.Drawing.Rectangle;
 using ContentAlignment = System.Drawing.ContentAlignment;
 using System.Runtime.ConstrainedExecution;
 using ExcelDataReader.Log;
-using CyraRia.TermStructModels;
-using CyraRia.MAT;
 using System.ComponentModel.Design;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;
 using System.Windows.Forms.DataVisualization.Charting.ChartTypes;
 using System.Windows.Forms.DataVisualization.Charting.Data;
-using ExcelDataReader.Core.ChartXml;
 using System.Windows.Forms.DataVisualization.Charting.Formulas;
 using System.Windows.Forms.VisualStyles;
-using System.Runtime.Intrinsics.Arm;
-using CyraRia.MAT.Analysis;
 using static System.IO.File;
-using CyraRia.MAT.Layout.ReportElements;
-using CyraRia.MAT.Data;
 
 #endregion 
 

@@ -1,15 +1,10 @@
 using ExcelDataReader;
-using HelperLibrary;
 using Microsoft.Web.WebView2.WinForms;
 using System;
 using System.Diagnostics.Tracing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.IO.Enumeration;
 using System.Windows.Forms;
-using static HelperLibrary.MyFunctions;
-using static HelperLibrary.MyFunctionsFormatting;
-using static HelperLibrary.MyFunctionsFormatting.MyGraphics;
 using static CyraRia.FormSCRs;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;

@@ -1,4 +1,3 @@
-using SCRCStaticMethods;
 namespace CyraRia
 {
     public partial class FormTPT : FormBase

@@ -175,7 +175,7 @@ namespace CyraRia
             // last parameter of one factor runs into the next factor's rfN.
             string RF = "";
             int nRiskFactorUsed = 0;
-            foreach (KeyValuePair<string, (double w, double sf)> kvp in GrowthRD)
+            foreach (var kvp in GrowthRD)
             {
                 nRiskFactorUsed += 1;
                 string sRiskFactorUsed = "rf" + nRiskFactorUsed.ToString("0");

@@ -1,4 +1,6 @@
 using CyraRia.Properties;
+using System;
+using System.Windows.Forms;
 
 namespace CyraRia
 {

@@ -182,7 +182,7 @@ namespace CyraRia
 
             string RF = "";
             int nRiskFactorUsed = 0;
-            foreach (KeyValuePair<string, (double w, double sf)> kvp in SpdRD)
+            foreach (var kvp in SpdRD)
             {
                 nRiskFactorUsed += 1;
                 string sRiskFactorUsed = "rf" + nRiskFactorUsed.ToString("0");

@@ -13,7 +13,6 @@ using Newtonsoft.Json;
 using System.Text.Json.Nodes;
 using Newtonsoft.Json.Linq;
 using System.ComponentModel.DataAnnotations;
-using static CyraRia.FilingList;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using static System.Windows.Forms.LinkLabel;
 
@@ -30,47 +29,47 @@ namespace CyraRia
             {
                 SingTCMs[kvp.Key] = new SMparameters(kvp.Value);
             }
-            // The argument order matches the SMparameters constructor as called here. UFR is later
-            // read as a percentage and divided by 100, so 3.8 becomes 0.038.
-            SingTCMs["Singapore"] = new SMparameters("Singapore", 1, 20.0, 40.0, 3.8, 0.0, 0.0, "Spot");
+            // Arguments: name, UFR (%), convergence point (LLP + convergence period, years), LLP, alpha, CRA, VA.
+            // UFR is later read as a percentage and divided by 100, so 3.8 becomes 0.038.
+            SingTCMs["Singapore"] = new SMparameters("Singapore", 3.8, 60, 20, 0.0, 0.0, 0.0, "Spot");
             // When DLPTenors is left unset, it is treated as null below, and then every available
             // tenor is used.
             SingTCMs["Singapore"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 15, 20 };
 
-            SingTCMs["United States"] = new SMparameters("United States", 1, 30, 30, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["Australia"] = new SMparameters("Australia", 1, 30, 30, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["Canada"] = new SMparameters("Canada", 1, 30, 30, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["Switzerland"] = new SMparameters("Switzerland", 1, 20, 40, 2.8, 0.0, 0.0, "Spot");
-            SingTCMs["China"] = new SMparameters("China", 1, 10, 50, 6.0, 0.0, 0.0, "Spot");
-            SingTCMs["Denmark"] = new SMparameters("Denmark", 1, 20, 40, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["European Union"] = new SMparameters("European Union", 1, 20, 40, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["United Kingdom"] = new SMparameters("United Kingdom", 1, 50, 30, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["Hong Kong"] = new SMparameters("Hong Kong", 1, 15, 45, 4.4, 0.0, 0.0, "Spot");
-            SingTCMs["Indonesia"] = new SMparameters("Indonesia", 1, 10, 50, 8.0, 0.0, 0.0, "Spot");
+            SingTCMs["United States"] = new SMparameters("United States", 3.8, 60, 30, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Australia"] = new SMparameters("Australia", 3.8, 60, 30, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Canada"] = new SMparameters("Canada", 3.8, 60, 30, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Switzerland"] = new SMparameters("Switzerland", 2.8, 60, 20, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["China"] = new SMparameters("China", 6.0, 60, 10, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Denmark"] = new SMparameters("Denmark", 3.8, 60, 20, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["European Union"] = new SMparameters("European Union", 3.8, 60, 20, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["United Kingdom"] = new SMparameters("United Kingdom", 3.8, 80, 50, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Hong Kong"] = new SMparameters("Hong Kong", 4.4, 60, 15, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Indonesia"] = new SMparameters("Indonesia", 8.0, 60, 10, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["Indonesia"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 
-            SingTCMs["India"] = new SMparameters("India", 1, 10, 50, 7, 0.0, 0.0, "Spot");
+            SingTCMs["India"] = new SMparameters("India", 7, 60, 10, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["India"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 
-            SingTCMs["Japan"] = new SMparameters("Japan", 1, 30, 30, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["South Korea"] = new SMparameters("South Korea", 1, 20, 40, 4.4, 0.0, 0.0, "Spot");
-            SingTCMs["Malaysia"] = new SMparameters("Malaysia", 1, 15, 45, 5.0, 0.0, 0.0, "Spot");
+            SingTCMs["Japan"] = new SMparameters("Japan", 3.8, 60, 30, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["South Korea"] = new SMparameters("South Korea", 4.4, 60, 20, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Malaysia"] = new SMparameters("Malaysia", 5.0, 60, 15, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["Malaysia"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 12, 15 };
 
-            SingTCMs["Norway"] = new SMparameters("Norway", 1, 10, 50, 5, 0.0, 0.0, "Spot");
-            SingTCMs["New Zealand"] = new SMparameters("New Zealand", 1, 20, 40, 4.8, 0.0, 0.0, "Spot");
-            SingTCMs["Philippines"] = new SMparameters("Philippines", 1, 10, 50, 7.0, 0.0, 0.0, "Spot");
+            SingTCMs["Norway"] = new SMparameters("Norway", 5, 60, 10, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["New Zealand"] = new SMparameters("New Zealand", 4.8, 60, 20, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Philippines"] = new SMparameters("Philippines", 7.0, 60, 10, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["Philippines"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 
-            SingTCMs["Saudi Arabia"] = new SMparameters("Saudi Arabia", 1, 10, 45, 6.0, 0.0, 0.0, "Spot");
+            SingTCMs["Saudi Arabia"] = new SMparameters("Saudi Arabia", 6.0, 55, 10, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["Saudi Arabia"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 
-            SingTCMs["Sweden"] = new SMparameters("Sweden", 1, 10, 50, 3.8, 0.0, 0.0, "Spot");
-            SingTCMs["Thailand"] = new SMparameters("Thailand", 1, 10, 50, 5.0, 0.0, 0.0, "Spot");
+            SingTCMs["Sweden"] = new SMparameters("Sweden", 3.8, 60, 10, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["Thailand"] = new SMparameters("Thailand", 5.0, 60, 10, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["Thailand"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 
-            SingTCMs["Taiwan"] = new SMparameters("Taiwan", 1, 10, 50, 4.4, 0.0, 0.0, "Spot");
-            SingTCMs["South Africa"] = new SMparameters("South Africa", 1, 30, 30, 7.0, 0.0, 0.0, "Spot");
+            SingTCMs["Taiwan"] = new SMparameters("Taiwan", 4.4, 60, 10, 0.0, 0.0, 0.0, "Spot");
+            SingTCMs["South Africa"] = new SMparameters("South Africa", 7.0, 60, 30, 0.0, 0.0, 0.0, "Spot");
             SingTCMs["South Africa"].DLPTenors = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 15, 20, 30 };
 
 

@@ -228,7 +228,7 @@ namespace CyraRia
         public int MaxYr { get; set; }
         private DataTable dtResult { get; set; }
 
-        public SW2(int maxYr)
+        public SW2(int maxYr = 150)
         {
             MaxYr = maxYr;
         }
@@ -248,7 +248,7 @@ namespace CyraRia
         }
 
         // General pricing module
-        public double BruteForce(out DataTable dtResult, string Instrument, int[] liquidFlags, double[] Tenors, double[] Rates, int nrofcoup, double CRAbps, double UFRac, double alfamin, double Tau, int T2, int decDigits, double alfaInput)
+        public double BruteForce(out DataTable dtResult, string Instrument, int[] liquidFlags, double[] Tenors, double[] Rates, int nrofcoup, double CRAbps, double UFRac, double alfamin, double Tau, int T2, int decDigits = 5, double alfaInput = 0)
         {
             // On any exception the error is shown, dtResult is set to null and 0 is returned.
             // Callers should treat an alpha of 0 as a failure.
