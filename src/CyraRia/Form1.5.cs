@@ -248,13 +248,13 @@ namespace CyraRia
         /// </summary>
         public static async Task<string> SourceCurvesStr(string page_name, string ValDate, string CurveName)
         {
-            if (Utilities.CheckForInternetConnection(10000, "https://www.rates-data.example/") == false)
+            if (Utilities.CheckForInternetConnection(10000, GlobalConfig.RatesDataURL) == false)
             {
                 MessageBox2.Show("Internet is unavailable or connection to https://www.rates-data.example/ is down: cannot source Risk Free Rate!", "Unable to Connect");
                 return null;
             }
             string request_param = "date=" + ValDate + "&curve=" + CurveName + "&tenor=" + "150";
-            string result = await Utilities.GetRequest("https://www.rates-data.example/" + page_name + "?" + request_param);
+            string result = await Utilities.GetRequest(GlobalConfig.RatesDataURL + page_name + "?" + request_param);
             if (result == "No Record Found" || result == "Invalid Request")
             {
                 MessageBox2.Show("Error: " + result, "");
@@ -268,14 +268,14 @@ namespace CyraRia
 
         public static async Task<string> SourceICSCurvesStr(string page_name, string ValDate)
         {
-            if (Utilities.CheckForInternetConnection(10000, "https://www.rates-data.example/") == false)
+            if (Utilities.CheckForInternetConnection(10000, GlobalConfig.RatesDataURL) == false)
             {
                 MessageBox2.Show("Internet is unavailable or connection to https://www.rates-data.example/ is down: cannot source Risk Free Rate!", "Unable to Connect");
                 return null;
             }
             // ICS curves are requested up to tenor 120 and are not renamed.
             string request_param = "date=" + ValDate + "&tenor=120";
-            string result = await Utilities.GetRequest("https://www.rates-data.example/" + page_name + "?" + request_param);
+            string result = await Utilities.GetRequest(GlobalConfig.RatesDataURL + page_name + "?" + request_param);
             if (result == "No Record Found" || result == "Invalid Request")
             {
                 MessageBox2.Show("Error: " + result, "");
@@ -309,13 +309,13 @@ namespace CyraRia
             try
             {
                 Dictionary<string, double[]> res_dic = new Dictionary<string, double[]>();
-                if (Utilities.CheckForInternetConnection(10000, "https://www.rates-data.example/") == false)
+                if (Utilities.CheckForInternetConnection(10000, GlobalConfig.RatesDataURL) == false)
                 {
                     MessageBox2.Show("Internet is unavailable or connection to https://www.rates-data.example/ is down: cannot source " +
                     ((PhpPageName == "ma") ? "Fundamental Spread!" : "Long-Term Average Spread!"), "Unable to Connect");
                     return null;
                 }
-                string result_gov = await Utilities.GetRequest("https://www.rates-data.example/" + PhpPageName + ".php?date=" + ValDate + "&type=gov");
+                string result_gov = await Utilities.GetRequest(GlobalConfig.RatesDataURL + PhpPageName + ".php?date=" + ValDate + "&type=gov");
 
                 if (result_gov == "No Record Found" || result_gov == "Invalid Request")
                 {
@@ -347,7 +347,7 @@ namespace CyraRia
                         res_dic.Add(tmp_arr[0] == "EUR" ? "EU" : tmp_arr[0], FS_Arr);
                     }
                 }
-                string result_corp = await Utilities.GetRequest("https://www.rates-data.example/" + PhpPageName + ".php?date=" + ValDate + "&type=corp");
+                string result_corp = await Utilities.GetRequest(GlobalConfig.RatesDataURL + PhpPageName + ".php?date=" + ValDate + "&type=corp");
                 if (result_corp == "No Record Found" || result_corp == "Invalid Request")
                 {
                     MessageBox2.Show("Error: " + result_corp + " for Corp fundamental spreads", "");
@@ -382,12 +382,12 @@ namespace CyraRia
             try
             {
                 Dictionary<string, double> fx_dic = new Dictionary<string, double>();
-                if (Utilities.CheckForInternetConnection(10000, "https://www.rates-data.example/") == false)
+                if (Utilities.CheckForInternetConnection(10000, GlobalConfig.RatesDataURL) == false)
                 {
                     MessageBox2.Show("Internet is unavailable or connection to https://www.rates-data.example/ is down: cannot source Fundamental Spread!", "Unable to Connect");
                     return null;
                 }
-                string result = await Utilities.GetRequest("https://www.rates-data.example/fx.php?date=" + ValDate);
+                string result = await Utilities.GetRequest(GlobalConfig.RatesDataURL + "fx.php?date=" + ValDate);
                 if (result == "No Record Found" || result == "Invalid Request")
                 {
                     MessageBox2.Show("Error: " + result + " for FX rates", "");
@@ -433,12 +433,12 @@ namespace CyraRia
             try
             {
                 Dictionary<string, SMparameters> smp_dic = new Dictionary<string, SMparameters>();
-                if (Utilities.CheckForInternetConnection(10000, "https://www.rates-data.example/") == false)
+                if (Utilities.CheckForInternetConnection(10000, GlobalConfig.RatesDataURL) == false)
                 {
                     MessageBox2.Show("Internet is unavailable or connection to https://www.rates-data.example/ is down: cannot source Fundamental Spread!", "Unable to Connect");
                     return null;
                 }
-                string result = await Utilities.GetRequest("https://www.rates-data.example/smparameters.php?date=" + ValDate);
+                string result = await Utilities.GetRequest(GlobalConfig.RatesDataURL + "smparameters.php?date=" + ValDate);
                 if (result == "No Record Found" || result == "Invalid Request")
                 {
                     MessageBox2.Show("Error: " + result + " for EIOPA RFR Smith-Wilson parameters", "");
@@ -479,14 +479,14 @@ namespace CyraRia
         public async Task<double[]> sourceSA()
         {
             
-            if (Utilities.CheckForInternetConnection(10000, "https://www.rates-data.example/") == false)
+            if (Utilities.CheckForInternetConnection(10000, GlobalConfig.RatesDataURL) == false)
             {
                 MessageBox2.Show("Internet is unavailable or connection to https://www.rates-data.example/ is down: cannot source Symmetric Adjustment!", "Unable to Connect");
                 return null;
             }
             // The date comes from the date picker, not from the date passed to DownloadData, so
             // both have to refer to the same day.
-            string result = await Utilities.GetRequest("https://www.rates-data.example/sa.php?date=" + dtpValDate.Value.ToString("yyyy-MM-dd"));
+            string result = await Utilities.GetRequest(GlobalConfig.RatesDataURL + "sa.php?date=" + dtpValDate.Value.ToString("yyyy-MM-dd"));
             if (result == "No Record Found" || result == "Invalid Request")
             {
                 MessageBox2.Show("Error: " + result + " for Equity Symmetric Adjustment.", "");

@@ -665,7 +665,7 @@ namespace CyraRia
             try 
             {
                 string FileName = "NSSfit.xlsx";
-                Utilities.DownloadFile(FileName, "https://www.downloads.example/assets/demo/");
+                Utilities.DownloadFile(FileName, GlobalConfig.DemoDownloadURL);
                 MessageBox2.Show("Please find the '" + FileName + "' file in your 'Downloads' folder!", "File Downloaded", MessageBoxButtons.OK, 400);
             }
             catch (Exception ex) { MessageBox2.Show(ex.Message); } 

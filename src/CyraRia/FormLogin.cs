@@ -109,7 +109,7 @@ namespace CyraRia
 
         public async Task<string[]> SourceLatestVersionAndReleaseNote()
         {
-            if (Utilities.CheckForInternetConnection(10000, "https://www.vendor-portal.example/") == false)
+            if (Utilities.CheckForInternetConnection(10000, GlobalConfig.VendorPortalURL) == false)
             {
                 MessageBox2.Show("Internet is unavailable or connection to https://www.vendor-portal.example/ is down.", "Connection Error");
                 return null;
@@ -117,7 +117,7 @@ namespace CyraRia
             else
             {
                 // Check the built-in webpage for the latest version number
-                string resultstr = await Utilities.GetRequest("https://www.vendor-portal.example/index.php");
+                string resultstr = await Utilities.GetRequest(GlobalConfig.VendorPortalURL + "index.php");
                 if (string.IsNullOrEmpty(resultstr))
                 {
                     MessageBox2.Show("Cannot access the website frontpage", "Website Error");
@@ -162,11 +162,11 @@ namespace CyraRia
                 string userinfoserial = JsonConvert.SerializeObject(UserInfo);
                 byte[] encrypted = Utilities.Encrypt(userinfoserial, Utilities.key, Utilities.iv);
                 string encrypted64 = encrypted.Base64Encode();
-                string addStr = "https://www.vendor-portal.example/login2.php?userinfo=" + encrypted64;
+                string addStr = GlobalConfig.VendorPortalURL + "login2.php?userinfo=" + encrypted64;
 
                 try
                 {
-                    if (Utilities.CheckForInternetConnection(10000, "https://www.vendor-portal.example/") == false)
+                    if (Utilities.CheckForInternetConnection(10000, GlobalConfig.VendorPortalURL) == false)
                     {
                         MessageBox2.Show("Internet is unavailable or connection to https://www.vendor-portal.example/ is down: unable to proceed.", "Connection Error");
                         return;
@@ -483,7 +483,7 @@ namespace CyraRia
                 }
                 try
                 {
-                    if (Utilities.CheckForInternetConnection(10000, "https://www.vendor-portal.example/") == false)
+                    if (Utilities.CheckForInternetConnection(10000, GlobalConfig.VendorPortalURL) == false)
                     {
                         MessageBox2.Show("Internet is unavailable or connection to https://www.vendor-portal.example/ is down: unable to proceed.", "Connection Error");
                         return;
@@ -491,7 +491,7 @@ namespace CyraRia
                     string userinfoserial = JsonConvert.SerializeObject(UserInfo);
                     string userinfoserial2 = JsonConvert.SerializeObject(new Dictionary<string, string> { { "email", UserInfo["email"] }, { "Computer", UserInfo["Computer"] }, { "IP", UserInfo["IP"] }, { "RequestTime", UserInfo["RequestTime"] }, { "n", UserInfo["displayName"] }, { "p", UserInfo["businessPhones"] } });
                     string encrypted64 = userinfoserial2.Base64Encode();  //To simplify and not encrypt
-                    string addStr = "https://www.vendor-portal.example/login3a.php?userinfo=" + encrypted64;
+                    string addStr = GlobalConfig.VendorPortalURL + "login3a.php?userinfo=" + encrypted64;
                     string result = Task.Run(() => Utilities.GetRequest(addStr)).Result;
 
                     // Check whether can proceed or need to show msg box
@@ -641,7 +641,7 @@ namespace CyraRia
             this.SignOutButton.Visible = true;
             try
             {
-                if (Utilities.CheckForInternetConnection(10000, "https://www.vendor-portal.example/") == false)
+                if (Utilities.CheckForInternetConnection(10000, GlobalConfig.VendorPortalURL) == false)
                 {
                     MessageBox2.Show("Internet is unavailable or connection to https://www.vendor-portal.example/ is down: unable to proceed.", "Connection Error");
                     return;
@@ -660,7 +660,7 @@ namespace CyraRia
                 UserInfo["p"] = "";
                 string userinfoserial = JsonConvert.SerializeObject(UserInfo);
                 string encrypted64 = userinfoserial.Base64Encode();  //To simplify and not encrypt
-                string addStr = "https://www.vendor-portal.example/login3a.php?userinfo=" + encrypted64;
+                string addStr = GlobalConfig.VendorPortalURL + "login3a.php?userinfo=" + encrypted64;
                 string result = Task.Run(() => Utilities.GetRequest(addStr)).Result;
 
                 // Check whether can proceed or need to show msg box

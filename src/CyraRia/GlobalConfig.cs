@@ -1,8 +1,12 @@
+using System.Configuration;
+
 namespace CyraRia
 {
     /// <summary>
     /// Addresses of the "Explain the calcs" web pages. A link is
-    /// WebExplainURL + PhpExplainPageN + "regime=...&amp;cat=..." and so on.
+    /// WebExplainURL + PhpExplainPageN + "regime=...&amp;cat=..." and so on. Also the base
+    /// addresses of the servers the program asks for data, its licence and its demo files: each is a
+    /// setting of App.config (appSettings), whose default is the address the code names.
     /// </summary>
     public static class GlobalConfig
     {
@@ -21,5 +25,26 @@ namespace CyraRia
         /// Kong RBC, LICAT).
         /// </summary>
         public static string PhpExplainPage2 = "explain2.php?";
+
+        /// <summary>
+        /// The rates data server (curves, FX, spreads, symmetric adjustment).
+        /// </summary>
+        public static string RatesDataURL = Setting("RatesDataURL", "https://www.rates-data.example/");
+
+        /// <summary>
+        /// The vendor portal (latest version, sign-in).
+        /// </summary>
+        public static string VendorPortalURL = Setting("VendorPortalURL", "https://www.vendor-portal.example/");
+
+        /// <summary>
+        /// The demo download site (NSS template).
+        /// </summary>
+        public static string DemoDownloadURL = Setting("DemoDownloadURL", "https://www.downloads.example/assets/demo/");
+
+        private static string Setting(string key, string defaultValue)
+        {
+            string value = ConfigurationManager.AppSettings[key];
+            return string.IsNullOrEmpty(value) ? defaultValue : value;
+        }
     }
 }
