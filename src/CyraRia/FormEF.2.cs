@@ -1,4 +1,3 @@
-using Portfolio_Analytics;
 using CyraRia.Properties;
 using System;
 using System.Collections.Generic;

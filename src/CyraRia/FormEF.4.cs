@@ -679,7 +679,7 @@ namespace CyraRia
                     {
                         cht.Series[myEF.Name].Points.AddXY(x[i], y[i]);
                     }
-                    cht.Series[myEF.Name].ChartType = Spline;
+                    cht.Series[myEF.Name].ChartType = SeriesChartType.Spline;
                     cht.Series[myEF.Name].MarkerStyle = MarkerStyle.Diamond;
                     cht.Series[myEF.Name].IsVisibleInLegend = true;
                     cht.Series[myEF.Name].IsValueShownAsLabel = false;
