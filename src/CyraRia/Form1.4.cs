@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Microsoft.Web.WebView2.WinForms;
@@ -168,7 +167,7 @@ namespace CyraRia
                                     theCorpFSList.ToDT2(),
                                     theGovFSList.ToDT2()
                                 };
-                                Utilities.Utilities.ExportDTsToExcel(theCats, theBools, null, theDts);
+                                Utilities.ExportDTsToExcel(theCats, theBools, null, theDts);
 
                             }
                             else
@@ -185,7 +184,7 @@ namespace CyraRia
                                     theCorpFSList.ToDT2(),
                                     theGovFSList.ToDT2()
                                 };
-                                Utilities.Utilities.ExportDTsToExcel(theCats, theBools, null, theDts);
+                                Utilities.ExportDTsToExcel(theCats, theBools, null, theDts);
 
                             }
                         }
@@ -227,7 +226,7 @@ namespace CyraRia
                         // Sheets are read by name in this fixed order; indexes 0-4 below are the
                         // FS sheets and 5-7 the LTAS sheets, so this list and the merges must
                         // change together.
-                        var theDTs = Utilities.Utilities.ReadDTsFromExcel_v2(file, false, new[] { "GovFS", "CorpFS", "CorpPDprob", "CorpPDpct", "CorpCoD", "GovLTAS", "CorpLTASbasic", "CorpLTASoverEURO" });
+                        var theDTs = Utilities.ReadDTsFromExcel_v2(file, false, new[] { "GovFS", "CorpFS", "CorpPDprob", "CorpPDpct", "CorpCoD", "GovLTAS", "CorpLTASbasic", "CorpLTASoverEURO" });
                         // A workbook lacking any of the eight sheets is rejected before anything
                         // is replaced, so a partial upload never overwrites stored data.
                         if (theDTs == null || theDTs.Length < 8)
@@ -235,8 +234,8 @@ namespace CyraRia
                             MessageBox2.Show("Input sheets empty or incomplete","Error");
                             return;
                         }
-                        var theMergedFS_DT = Utilities.Utilities.MergeDataTables(new[] { theDTs[0], theDTs[1], theDTs[2], theDTs[3], theDTs[4] });
-                        var theMergedLTAS_DT = Utilities.Utilities.MergeDataTables(new[] { theDTs[5], theDTs[6], theDTs[7] });
+                        var theMergedFS_DT = Utilities.MergeDataTables(new[] { theDTs[0], theDTs[1], theDTs[2], theDTs[3], theDTs[4] });
+                        var theMergedLTAS_DT = Utilities.MergeDataTables(new[] { theDTs[5], theDTs[6], theDTs[7] });
 
                         // The stored entry is keyed by the valuation date as yyyy-MM-dd; if no
                         // data was downloaded for that date the indexer throws and the error is
@@ -286,7 +285,7 @@ namespace CyraRia
 
                             // Sheet names are given Down, Up, Base, with tables in the same order;
                             // both arrays must stay paired by position.
-                            Utilities.Utilities.ExportDTsToExcel(new[] { "DownCurve", "UpCurve", "BaseCurve" }, new bool[3], null, new DataTable[]
+                            Utilities.ExportDTsToExcel(new[] { "DownCurve", "UpCurve", "BaseCurve" }, new bool[3], null, new DataTable[]
                             {
                                 theDownRFRdt,
                                 theUpRFRdt,
@@ -330,7 +329,7 @@ namespace CyraRia
 
                         // Six names pair by position with the six tables: CORP down/up/base, then
                         // RFR down/up/base.
-                        Utilities.Utilities.ExportDTsToExcel(new[] { "DownCORP", "UpCORP", "BaseCORP" ,"DownRFR", "UpRFR", "BaseRFR" }, new bool[6], null, new DataTable[]
+                        Utilities.ExportDTsToExcel(new[] { "DownCORP", "UpCORP", "BaseCORP" ,"DownRFR", "UpRFR", "BaseRFR" }, new bool[6], null, new DataTable[]
                         {
                                 theCORPdownCurve.ToDT2(),
                                 theCORPupCurve.ToDT2(),
@@ -377,7 +376,7 @@ namespace CyraRia
 
                         // Names and tables are both ordered ExpInfDown, ExpInfUp, RealIntDown,
                         // RealIntUp, Base and must stay paired.
-                        Utilities.Utilities.ExportDTsToExcel(new[] { "ExpInfDown", "ExpInfUp", "RealIntDown", "RealIntUp", "Base"}, new bool[5], null, new DataTable[]
+                        Utilities.ExportDTsToExcel(new[] { "ExpInfDown", "ExpInfUp", "RealIntDown", "RealIntUp", "Base"}, new bool[5], null, new DataTable[]
                         {
                                 theExpInfDown.ToDT2(),
                                 theExpInfUp.ToDT2(),
@@ -424,7 +423,7 @@ namespace CyraRia
                         // One flag per sheet, all false, sized from the names so it tracks
                         // ICS.CurveSetNames when that list changes.
                         var theBools =  false.Rep(theCurveSetNames.Length);
-                        Utilities.Utilities.ExportDTsToExcel(theCurveSetNames.Reverse().ToArray(), theBools, null, theListOfDT);
+                        Utilities.ExportDTsToExcel(theCurveSetNames.Reverse().ToArray(), theBools, null, theListOfDT);
 
                     }
                     catch (Exception ex)
@@ -460,7 +459,7 @@ namespace CyraRia
 
 
                             // Names Down, Up, Base are paired by position with the three tables.
-                            Utilities.Utilities.ExportDTsToExcel(theCatNames, false.Rep(3), null, new DataTable[]
+                            Utilities.ExportDTsToExcel(theCatNames, false.Rep(3), null, new DataTable[]
                             {
                                 theDownRFRdt,
                                 theUpRFRdt,
@@ -501,7 +500,7 @@ namespace CyraRia
 
 
                             // Names Down, Up, Base are paired by position with the three tables.
-                            Utilities.Utilities.ExportDTsToExcel(theCatNames, false.Rep(3), null, new DataTable[]
+                            Utilities.ExportDTsToExcel(theCatNames, false.Rep(3), null, new DataTable[]
                             {
                                 theDownRFRdt,
                                 theUpRFRdt,
@@ -547,7 +546,7 @@ namespace CyraRia
                         // ToDT2 conversion as the curve text.
                         var theSpds = LICATSpds.ToStrArr();
 
-                        Utilities.Utilities.ExportDTsToExcel(theCategoryFS, false.Rep(6), null, new DataTable[] { theSpds.ToDT2(), theDUU.ToDT2(), theUUU.ToDT2(), theUND.ToDT2(), theDDD.ToDT2(),theBaseCurve.ToDT2() });
+                        Utilities.ExportDTsToExcel(theCategoryFS, false.Rep(6), null, new DataTable[] { theSpds.ToDT2(), theDUU.ToDT2(), theUUU.ToDT2(), theUND.ToDT2(), theDDD.ToDT2(),theBaseCurve.ToDT2() });
 
                     }
                     catch (Exception ex)

@@ -454,7 +454,7 @@ namespace CyraRia
                     {
                         string[] tmp_arr = a.Replace("<br/>", "").Split(",");
                         string currency = tmp_arr[0];
-                        int.TryParse(tmp_arr[1], out int UFR);
+                        double.TryParse(tmp_arr[1], out double UFR);
                         int.TryParse(tmp_arr[2], out int CP);
                         int.TryParse(tmp_arr[3], out int LLP);
                         double.TryParse(tmp_arr[4], out double Alpha);

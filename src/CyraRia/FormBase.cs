@@ -10,6 +10,7 @@ namespace CyraRia
     public class FormBase : Form
     {
         private System.ComponentModel.IContainer components;
+        protected static readonly Color MICROSOFT_BLUE = Color.FromArgb(0, 120, 215);
 
         /// <summary>
         /// Initializes a new instance of the <see cref="FormBase"/> class.

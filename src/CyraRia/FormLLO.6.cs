@@ -355,7 +355,7 @@ public partial class FormLLO : FormBase
     {
         // All columns in BLOOMBERG_INPUTSHEET_COLUMNS must be present. Every missing name is
         // listed in one message.
-        var missingcols = dt.FindMissingCols(BLOOMBERG_INPUTSHEET_COLUMNS);
+        var missingcols = dt.FindMissingCols(FormPort.BLOOMBERG_INPUTSHEET_COLUMNS);
         if (missingcols.Count > 0)
         {
             MessageBox2.Show("These columns are needed but missing: " + String.Join(", ", missingcols) + ". Please revise.", "Missing Columns");

@@ -391,7 +391,7 @@ namespace CyraRia
                         }
                         // A destructive validation failure closes and disposes the whole form
                         // rather than leaving a partial load.
-                        if (!Validate_dtMain_and_Generate_Port1(ImportSheetMode, UKDateFmt, destructive: true))
+                        if (!Validate_dtMain_and_Generate_Port1(ImportSheetMode, UKDateFmt, AskPCLC: true))
                         {
 							dtMain = null;
 							if (this.Owner != null) { this.Owner.Activate(); }

@@ -31,8 +31,8 @@ namespace CyraRia
                     // market values in local currency reflect the FX tab. FXEntriesValid above
                     // makes sure this table is usable first.
                     Port1.ReadFXRatesAndHC(in dtFX);
-                    Port1.CalcStats(MainForm.AllCurveSetsDicForCheck, in MainForm.FS_Dic, in MainForm.LTAS_Dic, ImportSheetMode, ref dtMain,
-                        Optimiser: MainForm.refData.DataChoice == "PRA");
+                    Port1.CalcStats(MainForm.AllCurveSetsDicForCheck, MainForm.FS_Dic, MainForm.LTAS_Dic, ImportSheetMode, ref dtMain,
+                        PRAData: MainForm.refData.DataChoice == "PRA");
                     FillinMVTextBoxes();
                     FillinStatsTextBoxes();
                     FillinFXExposures();
@@ -83,7 +83,7 @@ namespace CyraRia
                         if (!asset.CalcAllCapitalRegimesForThisSingleAsset(MainForm.AllCurveSetsDicForCheck, MainForm.BMACurveSets,
                                 MainForm.licatCurveSets, MainForm.LagicCurveSets, MainForm.refData, MainForm.ICSCurveSets, false, randSeeds, // 0 - Extended VAR
                                 IntRateEqPos, IntDown, KeepIntSCRPos, IncludeIntMktRiskCalc, IncCurrSCR, IncConcenSCR, out AssetMsg,
-                                CalcChoice: new bool[] {true, CalcBSCRs, CalcSSTs, CalcCROSS, CalcLAGIC, CalcSnP, CalcICS, 
+                                Regimes: new bool[] {true, CalcBSCRs, CalcSSTs, CalcCROSS, CalcLAGIC, CalcSnP, CalcICS, 
                                     CalcSingRBC, CalcTaiwanRBC, CalcHKRBC, CalcLicat}) && !String.IsNullOrEmpty(AssetMsg))
                             InstantMsg += AssetMsg;
                     }
@@ -104,7 +104,7 @@ namespace CyraRia
                     // Portfolio sums must come after every asset has its per-regime figures. The
                     // same IntDown, KeepIntSCRPos and include flags as the asset run are passed,
                     // so the totals match the per-asset charges.
-                    Port1.SumUpSIISCRs(IntDown: IntDown, KeepIntSCRPos: KeepIntSCRPos, IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR, IncConcenSCR: IncConcenSCR);
+                    Port1.SumUpSIISCRs(RateStressDn: IntDown, IntRateSCRKeepPositive: KeepIntSCRPos, calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR, CalcConcRisk: IncConcenSCR);
                     bool ShowAmt = MainForm.rdbSCRasAmount.Checked;
                     PopulateSIIBoxes(ShowAmt);         //populate all txtPortxxSCR textboxes on FormPort
                     refreshDataColumns(tabSII);
@@ -127,7 +127,7 @@ namespace CyraRia
 
                     if (CalcBSCRs)
                     {
-                        Port1.SumUpBSCRs(IntDown: IntDown, KeepIntSCRPos: KeepIntSCRPos, IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR, IncConcenSCR: IncConcenSCR);
+                        Port1.SumUpBSCRs(RateStressDn: IntDown, IntRateSCRKeepPositive: KeepIntSCRPos, calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR, CalcConcRisk: IncConcenSCR);
                         PopulateBSCRBoxes(ShowAmt);
                         refreshDataColumns(tabBSCR);
                         if (!chkPortFixTab.Checked)
@@ -149,7 +149,7 @@ namespace CyraRia
 
                     if (CalcSSTs)
                     {
-                        Port1.SumUpSSTs(IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR);
+                        Port1.SumUpSSTs(calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR);
                         PopulateSSTBoxes(ShowAmt);
                         refreshDataColumns(tabSST);
                         if (!chkPortFixTab.Checked)
@@ -199,7 +199,7 @@ namespace CyraRia
 
                     if (CalcLAGIC)
                     {
-                        Port1.SumUpLAGICs(IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR);
+                        Port1.SumUpLAGICs(calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR);
                         PopulateLAGICBoxes(ShowAmt);
                         refreshDataColumns(tabLAGIC);
                         if (!chkPortFixTab.Checked)
@@ -217,7 +217,7 @@ namespace CyraRia
                         
                     if (CalcSnP)
                     {
-                        Port1.SumUpSnPCapital(IntDown: IntDown, KeepIntSCRPos: KeepIntSCRPos, IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, MainForm.refData.SnPInsurerTargetRating);
+                        Port1.SumUpSnPCapital(RateStressDn: IntDown, IntRateSCRKeepPositive: KeepIntSCRPos, calcIntRateRisk: IncludeIntMktRiskCalc, MainForm.refData.SnPInsurerTargetRating);
                         PopulateSnPBoxes(ShowAmt);
                         refreshDataColumns(tabSnP);
                         if (!chkPortFixTab.Checked)
@@ -236,9 +236,9 @@ namespace CyraRia
                     if (CalcICS)
                     {
                         Dictionary<string,string> icsIssuerRatings = null;
-                        // icsIssuerRatings is passed as null for the IcsKspreadDuration argument.
-                        Port1.SumUpICSs(IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR, IncConcenSCR: IncConcenSCR,
-                            IcsKspreadDuration: icsIssuerRatings, MainForm.FX_Dic, MainForm.refData, MainForm.ICSCurveSets, randSeeds);
+                        // icsIssuerRatings is passed as null for the ProxyCurrs argument.
+                        Port1.SumUpICSs(calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR, CalcConcRisk: IncConcenSCR,
+                            ProxyCurrs: icsIssuerRatings, MainForm.FX_Dic, MainForm.refData, MainForm.ICSCurveSets, randSeeds);
                         PopulateICSBoxes(ShowAmt);
                         refreshDataColumns(tabICS);
                         if (!chkPortFixTab.Checked)
@@ -265,7 +265,7 @@ namespace CyraRia
 
                     if (CalcSingRBC)
                     {
-                        Port1.SumUpSingRBCs(IntDown: IntDown, KeepIntSCRPos: KeepIntSCRPos, IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR);
+                        Port1.SumUpSingRBCs(RateStressDn: IntDown, IntRateSCRKeepPositive: KeepIntSCRPos, calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR);
                         PopulateSingRBCBoxes(ShowAmt);
                         refreshDataColumns(tabSingRBC);
                         if (!chkPortFixTab.Checked)
@@ -286,7 +286,7 @@ namespace CyraRia
                     }
                     if (CalcTaiwanRBC)
                     {
-                        Port1.SumUpTaiwanRBCs(IncCurrSCR: IncCurrSCR, IncConcenSCR: IncConcenSCR);
+                        Port1.SumUpTaiwanRBCs(calcCurrencyRisk: IncCurrSCR, calcConcentrationRisk: IncConcenSCR);
                         PopulateTaiwanRBCBoxes(ShowAmt);
                         refreshDataColumns(tabTaiwanRBC);
                         if (!chkPortFixTab.Checked)
@@ -303,7 +303,7 @@ namespace CyraRia
                     }
                     if (CalcHKRBC)
                     {
-                        Port1.SumUpHKRBCs(IntDown: IntDown, IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR);
+                        Port1.SumUpHKRBCs(RateStressDn: IntDown, calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR);
                         PopulateHKRBCBoxes(ShowAmt);
                         refreshDataColumns(tabHKRBC);
                         if (!chkPortFixTab.Checked)
@@ -325,9 +325,9 @@ namespace CyraRia
                     }
                     if (CalcLicat)
                     {
-                        // The LICAT sum-up takes the interest-rate direction through its BottomUp
+                        // The LICAT sum-up takes the interest-rate direction through its RateStressDn
                         // parameter.
-                        Port1.SumUpLICAT(BottomUp: IntDown, IncludeIntMktRiskCalc: IncludeIntMktRiskCalc, IncCurrSCR: IncCurrSCR);
+                        Port1.SumUpLICAT(RateStressDn: IntDown, calcIntRateRisk: IncludeIntMktRiskCalc, calcCurrencyRisk: IncCurrSCR);
                         PopulateLICATBoxes(ShowAmt);
                         refreshDataColumns(tabLicat);
                         if (!chkPortFixTab.Checked)

@@ -402,7 +402,7 @@ namespace CyraRia
                 if (a is Corp)
                 {
                     // Every seniority other than Senior is reported as subordinated.
-                    if ((a as Corp).Seniority != BondSeniority.Senior)
+                    if ((a as Corp).Seniority != Seniority_Rank.Senior)
                         newrow["58_Subordinated_debt"] = "Y";
                     else
                         newrow["58_Subordinated_debt"] = "N";

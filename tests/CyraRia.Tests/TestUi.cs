@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using CyraRia;
+using Xunit;
+
+// The program's dialogs are answered through static hooks, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CyraRia.Tests
 {
