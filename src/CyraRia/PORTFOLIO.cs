@@ -12,7 +12,7 @@ namespace CyraRia
     /// A portfolio is an Asset holding a list of assets. Its own risk fields are filled by
     /// weighting the asset figures by Weight.
     /// </summary>
-    public class PORTFOLIO : Asset
+    public partial class PORTFOLIO : Asset
     {
         // members
         public List<Asset> Assets;
