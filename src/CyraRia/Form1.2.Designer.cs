@@ -10,14 +10,7 @@ using ExcelDataReader; // https://github.com/ExcelDataReader/ExcelDataReader
 
 namespace CyraRia
 {
-    partial class Form1 :
-#if DESIGNER || DEBUG
-#pragma warning disable CA1001
-        System.Windows.Forms.Form
-#pragma warning restore CA1001
-#else
-        Lib1.LibForm.FormBase
-#endif
+    partial class Form1 : FormBase
     {
         private void InitializeComponentPart5()
         {

@@ -6,9 +6,6 @@ namespace CyraRia
 {
     public partial class Form1 : FormBase
     {
-        public Asset theAsset;
-        public FormCFs frmCFs;
-
         /// <summary>
         /// Writes a sample sheet of five unrated corporate bonds, all NR with the same notional,
         /// coupon and maturity, so only the sub category, the Info text and the market value differ

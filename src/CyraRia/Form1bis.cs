@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using ExcelDataReader;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Identity.Client;
 using System.Net.Mail;
