@@ -19,6 +19,7 @@ namespace CyraRia
             FormLogin login = new FormLogin();
             if (login.ShowDialog() != DialogResult.OK)
                 return;
+            Application.Run(new Form1(login));
         }
     }
 }
