@@ -77,6 +77,9 @@ namespace CyraRia
 
             // With nothing selected, the handler is run once so ImportSheetMode is set before it
             // is read.
+            // Basic is selected first, so that the handler (whose Reset All closes and disposes
+            // the form) finds the mode unchanged and the new window is not disposed.
+            ImportSheetMode = "Basic"; lstPortMode.SelectedIndex = 0;
             if (lstPortMode.SelectedIndex == -1) cboPortMode_SelectedIndexChanged(null, null);
             ImportSheetMode = lstPortMode.Text;
 
