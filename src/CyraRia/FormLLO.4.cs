@@ -230,7 +230,7 @@ namespace CyraRia
                     double[,] conParams = Extensions.Rep(1d, szCombinedSamples).ToMatrix(true);
 
                     // Duration
-                    if (!string.IsNullOrEmpty(txtConMinPortDur.Text) || !string.IsNullOrEmpty(txtConMaxPortDur.Text) && rdbUseCPC.Checked)
+                    if ((!string.IsNullOrEmpty(txtConMinPortDur.Text) || !string.IsNullOrEmpty(txtConMaxPortDur.Text)) && rdbUseCPC.Checked)
                     {
                         szLPParamsRows++;
                         double minValue;
