@@ -70,6 +70,7 @@ public partial class FormLLO : FormBase
                                         var woproportional = v.Substring(8, 5).Trim();
                                         if (woproportional == "W.A.") { cboObjMetric.Text = "Weighted Average of"; }
                                         else { cboObjMetric.Text = "Proportional Sum of"; }
+                                        rdbObjOther.Checked = true;
                                     }
                                 }
                                 else if (k == "Min Portfolio Size") { txtMinTotWgt.Text = v; }
