@@ -202,9 +202,9 @@ namespace CyraRia
                 DateTime currentDate = penultimateDate;
 
                 int leftAmort = amortCF;
-                // Each date is rebuilt from penultimateDate and not from the previous date, so
-                // month-end rolls do not drift. Example: 31 Jan + 1 month gives 28 or 29 Feb, and
-                // + 2 months still gives 31 Mar.
+                // Each date is rebuilt from the maturity date, as penultimateDate is, and not from
+                // the previous date, so month-end rolls do not drift and the last date is the
+                // maturity. Example: maturity 31 Dec with a first coupon on 30 Jun still pays on 31 Dec.
                 while (currentDate <= Maturity.Date)
                 {
                     double interestPayment;
@@ -279,7 +279,7 @@ namespace CyraRia
 
 
                     ultCF++;
-                    currentDate = penultimateDate.AddMonths(ultCF * n);
+                    currentDate = Maturity.Date.AddMonths(-(penultCF - 1 - ultCF) * n);
                 }
             }
 
