@@ -32,7 +32,9 @@ namespace CyraRia
                 return wi;
             }
 
-            Solver solver = new Solver(200, 1e-10f);
+            // The tolerance follows the size of the market value: a fixed 1e-10 lies below the
+            // rounding of a PV in the millions, so the seek ran out of steps and fell back.
+            Solver solver = new Solver(200, Math.Max(1e-10, Math.Abs(goalMV) * 1e-12));
             string message;
             double res = solver.Solve(-10, 300, goalMV, rolledBackPV, out message);
 

@@ -36,6 +36,23 @@ namespace CyraRia.Tests
         }
 
         [Fact]
+        public void CallableBondScenariosRollBackToTheMarketValue()
+        {
+            // 7% annual coupon, 10 years, callable at 100 after 3: the common spread found for the
+            // exercise scenarios (FI.DetermineBaseSpread) rolls back to the market value.
+            DateTime vd = TestUi.Field<DateTimePicker>(fx.Main, "dtpValDate").Value.Date;
+            DateTime mat = vd.AddYears(10).AddMonths(3), call = vd.AddYears(3).AddMonths(3);
+            var c = new Corp("rated", vd, "", 4, "France", "", "EUR", 1050000, "A", 7, 1, 1000000, mat, mat, 0, 0,
+                new double[] { 100 }, new[] { call }, new double[0], new DateTime[0], false, "", false, false, mat, false, Seniority_Rank.Senior, new double[0]);
+            c.SIICurveBase = fx.Main.SIICurveSets["Base"].Curves["France"];
+            c.generateCFs(0.0, 0);
+
+            Assert.Equal(2, c.dtCallPutDatePVs.Rows.Count);
+            Assert.Equal(1050000, Convert.ToDouble(c.dtCallPutDatePVs.Rows[0]["Wi"]), 0);
+            Assert.Equal(1000000, c.CFs.Principal.Sum(), 0);
+        }
+
+        [Fact]
         public void StressedCurveSetsLeaveTheirBaseCurvesAsTheyWere()
         {
             Form1 m = fx.Main;
