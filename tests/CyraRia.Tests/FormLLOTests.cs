@@ -84,7 +84,7 @@ namespace CyraRia.Tests
         private FormLLO OpenAndImport(string book = null)
         {
             var llo = Open();
-            var msgs = TestUi.Messages(() => FileDialogs.Answer(book ?? Book.Value, () => TestUi.Click(llo, "btnImportCurr_Click")), DialogResult.Yes);
+            var msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(llo, "btnImportCurr_Click"), book ?? Book.Value), DialogResult.Yes);
             Assert.Empty(msgs);
             return llo;
         }
@@ -156,7 +156,7 @@ namespace CyraRia.Tests
             try
             {
                 string book = WriteBook("no-oas.xlsx", "OAS vs Swap");
-                var msgs = TestUi.Messages(() => FileDialogs.Answer(book, () => TestUi.Click(llo, "btnImportCurr_Click")), DialogResult.Yes);
+                var msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(llo, "btnImportCurr_Click"), book), DialogResult.Yes);
                 Assert.Contains("Missing Columns: These columns are needed but missing: OAS vs Swap. Please revise.", msgs);
                 Assert.Null(F<DataTable>(llo, "dtCurr"));
             }
@@ -202,7 +202,7 @@ namespace CyraRia.Tests
                     string ppt = ExportVia(export.PerformClick, "PowerPoint");
                     Assert.Contains("Cashflows", ppt);
                     string png = Path.Combine(Dir, "cfs.png");
-                    FileDialogs.Answer(png, () => ExportVia(export.PerformClick, "Picture"));
+                    FileDialogs.Answer(() => ExportVia(export.PerformClick, "Picture"), png);
                     Assert.True(new FileInfo(png).Length > 0);
                 }
                 finally { cfForm.Close(); cfForm.Dispose(); }
@@ -308,7 +308,7 @@ namespace CyraRia.Tests
                 Assert.Equal("", Txt(llo, "txtCC"));
                 Check(llo, "rdbObjMaxYld");
 
-                Assert.Empty(TestUi.Messages(() => FileDialogs.Answer(saved, () => TestUi.Click(llo, "btnLoadSettings_Click"))));
+                Assert.Empty(TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(llo, "btnLoadSettings_Click"), saved)));
                 Assert.Equal("25", Txt(llo, "txtConDMCountry"));
                 Assert.Equal(minDur, Txt(llo, "txtConMinPortDur"));
                 Assert.Equal("30", Txt(llo, "txtMaxTurnover"));
@@ -474,7 +474,7 @@ namespace CyraRia.Tests
                     string ppt = ExportVia(() => TestUi.Click(llo, handler), "PowerPoint");
                     Assert.Contains(F<Chart>(llo, chart).Titles[0].Text, ppt);
                     string png = Path.Combine(Dir, chart + ".png");
-                    FileDialogs.Answer(png, () => ExportVia(() => TestUi.Click(llo, handler), "Picture"));
+                    FileDialogs.Answer(() => ExportVia(() => TestUi.Click(llo, handler), "Picture"), png);
                     Assert.True(new FileInfo(png).Length > 0, chart);
                 }
 
@@ -486,37 +486,6 @@ namespace CyraRia.Tests
                 Assert.DoesNotContain(F<TabPage>(llo, "tabResult"), F<TabControl>(llo, "tabsMain").TabPages.Cast<TabPage>());
             }
             finally { Close(llo); }
-        }
-    }
-
-    /// <summary>
-    /// Answers the program's file dialogs as a user would: under Mono a FileDialog is a managed
-    /// form (CommonDialog.DialogForm); while the action runs, a timer finds it among the open
-    /// forms, types the file name into it and clicks its Open/Save button.
-    /// </summary>
-    internal static class FileDialogs
-    {
-        public static void Answer(string path, Action action)
-        {
-            bool answered = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    if (answered) return;
-                    Form dlgForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                    if (dlgForm == null) return;
-                    var owner = dlgForm.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlgForm) as FileDialog;
-                    if (owner == null) return;
-                    answered = true;
-                    var fields = typeof(FileDialog);
-                    ((ComboBox)fields.GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = path;
-                    fields.GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
-                };
-                timer.Start();
-                action();
-            }
-            Assert.True(answered, "no file dialog was shown");
         }
     }
 }

@@ -19,25 +19,6 @@ namespace CyraRia.Tests
         private readonly MainWindowFixture fx;
         public UtilitiesTests(MainWindowFixture fx) { this.fx = fx; }
 
-        /// <summary>
-        /// Answers the next showing of a file dialog with a path, as a user typing it and pressing
-        /// Open would (Mono's own dialog, driven from a timer inside its modal loop).
-        /// </summary>
-        private static void ChooseFile(FileDialog dialog, string path)
-        {
-            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = (Form)typeof(FileDialog).GetField("form", flags).GetValue(dialog);
-                if (form == null || !form.Visible) return;
-                timer.Stop();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void CallPutScheduleDownloadedThenUploadedGivesTheSameTable()
         {
@@ -54,8 +35,7 @@ namespace CyraRia.Tests
                 Assert.True(File.Exists(path));
 
                 form.dtMain.Clear();
-                ChooseFile(TestUi.Field<OpenFileDialog>(form, "openFileDialog1"), path);
-                Assert.Empty(TestUi.Messages(() => TestUi.Click(form, "btnUpload_Click")));
+                Assert.Empty(TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(form, "btnUpload_Click"), path)));
 
                 Assert.Equal(new[] { "Date", "Type", "Price" }, form.dtMain.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 object[][] after = form.dtMain.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
