@@ -51,11 +51,12 @@ namespace CyraRia
             try
             {
                 // The domestic boxes are user input that feeds the recalculation, so they are
-                // kept. Every other box is cleared so that no stale figure survives a refresh.
+                // kept, as is the hidden explain link. Every other box is cleared so that no stale
+                // figure survives a refresh.
                 var txts = flpCROSS.GetAllSubControls<TextBox>();
                 foreach (var TXT in txts)
                 {
-                    if (TXT != txtDomesticGrowthCROSS && TXT != txtDomesticIntRateCROSS && TXT != txtDomesticRECROSS)
+                    if (TXT != txtDomesticGrowthCROSS && TXT != txtDomesticIntRateCROSS && TXT != txtDomesticRECROSS && TXT != lblExplainCROSShidden)
                         TXT.Clear();
                 }
 
