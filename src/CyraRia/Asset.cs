@@ -1791,7 +1791,7 @@ namespace CyraRia
             UnhedgedCurrencySingRBC = SingRBC.CurrencyRisk(ForeignCurr);
             CurrencySingRBC = UnhedgedCurrencySingRBC * (1 - HR);
             // Appended, not assigned, so the label grows with each call.
-            SingRBCllbText += $"&country={CountryCode}&currency={Currency}&basecurrency={PortfolioCurrency}&hedgeratio={HR.ToString("0.0000")}&unhedgedcurrencySingRBC{UnhedgedCurrencySingRBC.ToString("0.0000")}&currencySingRBC={CurrencySingRBC.ToString("0.0000")}";
+            SingRBCllbText += $"&country={CountryCode}&currency={Currency}&basecurrency={PortfolioCurrency}&hedgeratio={HR.ToString("0.0000")}&unhedgedcurrencySingRBC={UnhedgedCurrencySingRBC.ToString("0.0000")}&currencySingRBC={CurrencySingRBC.ToString("0.0000")}";
         }
         public void calcTotalMktSingRBC(bool Down, bool IntRateSingRBCKeepPositive)
         {
