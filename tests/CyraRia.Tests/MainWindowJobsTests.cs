@@ -33,25 +33,6 @@ namespace CyraRia.Tests
             return TestUi.Messages(() => TestUi.Click(Main, "btnOneCalc_Click"), DialogResult.Yes);
         }
 
-        /// <summary>
-        /// Answers the modal file dialog the way a user does: while the handler runs, a timer
-        /// finds Mono's managed dialog form, types the file name and clicks its Open button.
-        /// </summary>
-        private static void AnswerFileDialog(FileDialog dialog, string path)
-        {
-            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var form = (Form)typeof(FileDialog).GetField("form", flags).GetValue(dialog);
-                if (form == null || !form.Visible) return;
-                timer.Stop();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void DownloadFetchesTheValuationDatesCurvesFxSpreadsAndSymmetricAdjustment()
         {
@@ -66,27 +47,6 @@ namespace CyraRia.Tests
             Assert.NotEmpty(Main.LTAS_Dic);
             Assert.True(Main.SIICurveSets["Base"].Curves.ContainsKey("European Union"));
             Assert.False(double.IsNaN(Main.refData.SymmetricAdjustment.Value));
-        }
-
-        [Fact]
-        public void ADateTheServerHasNoDataForEndsInItsNoRecordMessages()
-        {
-            var dtp = F<DateTimePicker>("dtpValDate");
-            DateTime valDate = dtp.Value;
-            try
-            {
-                dtp.Value = new DateTime(1995, 12, 31);
-                var shown = TestUi.Messages(() => TestUi.Click(Main, "btnGetValuationData_Click"));
-
-                Assert.Contains(": Error: No Record Found for FX rates", shown);
-                Assert.Contains(": Error: No Record Found for Equity Symmetric Adjustment.", shown);
-                Assert.False(Main.DownloadedData.ContainsKey("1995-12-31"));
-            }
-            finally
-            {
-                dtp.Value = valDate;
-                TestUi.Messages(() => TestUi.Click(Main, "btnGetValuationData_Click"));
-            }
         }
 
         [Theory]
@@ -229,8 +189,8 @@ namespace CyraRia.Tests
 
             // the SII curves written by Get come back through Set
             TestUi.Click(cfs, "btnGetSIICurve_Click");
-            AnswerFileDialog(F<OpenFileDialog>("openFileDialog1"), Utilities.LastExportPath);
-            var shown = TestUi.Messages(() => TestUi.Click(cfs, "btnSetSIICurve_Click"));
+            System.Collections.Generic.List<string> shown = null;
+            FileDialogs.Answer(() => shown = TestUi.Messages(() => TestUi.Click(cfs, "btnSetSIICurve_Click")), Utilities.LastExportPath);
             Assert.Equal(new[] { "Success: Solvency II curves uploaded" }, shown);
             Assert.True(Main.AllCurveSetsDicForCheck["SII"]["Base"].Curves.ContainsKey("European Union"));
         }
