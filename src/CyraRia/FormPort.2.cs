@@ -119,11 +119,11 @@ namespace CyraRia
         private void cboPortMode_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            // Changing the sheet mode clears the grid; the new mode is kept only if the clear
-            // emptied the table, otherwise the previous mode is restored.
+            // Changing the sheet mode clears a filled grid (which closes the form); the new mode is
+            // kept only if the table is empty, otherwise the previous mode is restored.
             if (lstPortMode.Text != ImportSheetMode)
             {
-                this.btnClear_Click(null, null);
+                if (dtMain != null && dtMain.Rows.Count > 0) this.btnClear_Click(null, null);
 
                 if (dtMain == null || dtMain.Rows.Count == 0)
                 {

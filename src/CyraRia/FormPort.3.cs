@@ -250,8 +250,9 @@ namespace CyraRia
                                     invalid = true;
                                 }
 
-                                // Maturity must be a valid date
-                                if (!DateTime.TryParse(maturity, out _))
+                                // Maturity must be a valid date, read as the portfolio reader reads it
+                                try { maturity.ToDateTime(UKDateFmt); }
+                                catch
                                 {
                                     invalid = true;
                                 }

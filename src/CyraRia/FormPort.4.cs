@@ -795,7 +795,7 @@ namespace CyraRia
 
                     PopulateSingRBCBoxes(showSCRasAmount);
                     string singIRBox = showIntRateDownStress ? txtSingRBCIntRateDn.Text : txtSingRBCIntRateUp.Text;
-                    Utilities.DrawSingRBCWaterfall(txtSingRBCEq.Text, singIRBox, txtSingRBCProp.Text, txtSingRBCSpd.Text, txtSingRBCCurrency.Text, txtSingRBCDivBen.Text, ChartSingRBC, showSCRasAmount);
+                    Utilities.DrawSingRBCWaterfall(txtSingRBCEq.Text, singIRBox, txtSingRBCSpd.Text, txtSingRBCProp.Text, txtSingRBCCurrency.Text, txtSingRBCDivBen.Text, ChartSingRBC, showSCRasAmount);
 
                     PopulateTaiwanRBCBoxes(showSCRasAmount);
                     Utilities.DrawTaiwanRBCWaterfall(txtTaiwanRBCEq.Text, txtTaiwanRBCProp.Text, txtTaiwanRBCFI.Text, txtTaiwanRBCCurr.Text, txtTaiwanRBCConc.Text, txtTaiwanRBCDivBen.Text, ChartTaiwanRBC, showSCRasAmount);

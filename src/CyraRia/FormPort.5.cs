@@ -281,8 +281,8 @@ namespace CyraRia
                             txtSingRBCIntRateDn.Text : 
                             txtSingRBCIntRateUp.Text;
 
-                        Utilities.DrawSingRBCWaterfall(txtSingRBCEq.Text, IntRiskScr, txtSingRBCProp.Text,
-                            txtSingRBCSpd.Text, txtSingRBCCurrency.Text, txtSingRBCDivBen.Text, ChartSingRBC, ShowAmt);
+                        Utilities.DrawSingRBCWaterfall(txtSingRBCEq.Text, IntRiskScr, txtSingRBCSpd.Text,
+                            txtSingRBCProp.Text, txtSingRBCCurrency.Text, txtSingRBCDivBen.Text, ChartSingRBC, ShowAmt);
                     }
                     if (CalcTaiwanRBC)
                     {

@@ -459,7 +459,7 @@ namespace CyraRia
                             string CallPutSchedule = row["CallPutSchedule"].ToString();
                             if (!string.IsNullOrEmpty(CallPutSchedule))
                             {
-                                foreach (string t in CallPutSchedule.Split(','))
+                                foreach (string t in CallPutSchedule.Split(';'))
                                 {
                                     string t2 = t.Trim('\n').Trim();
                                     if (!string.IsNullOrEmpty(t2))
@@ -946,7 +946,7 @@ namespace CyraRia
                             string CallPutSchedule = row["CallPutSchedule"].ToString();
                             if (!string.IsNullOrEmpty(CallPutSchedule))
                             {
-                                foreach (string t in CallPutSchedule.Split(','))
+                                foreach (string t in CallPutSchedule.Split(';'))
                                 {
                                     string t2 = t.Trim('\n').Trim();
                                     if (!string.IsNullOrEmpty(t2))
