@@ -43,6 +43,10 @@ namespace CyraRia
                     sheets.Add(tab.Text);
                     tables.Add(SCRReportResults(tab));
                 }
+                // The last table's sheet comes first in the workbook, so the tables are given in
+                // reverse to put "Settings" first.
+                sheets.Reverse();
+                tables.Reverse();
 
                 Utilities.ExportDTsToExcel(sheets.ToArray(), null, null, tables.ToArray());
             }

@@ -1,0 +1,530 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using MiniExcelLibs;
+using Xunit;
+
+namespace CyraRia.Tests
+{
+    /// <summary>
+    /// The portfolio window (FormPort), opened from the main window's menu behind the login, with
+    /// portfolios imported through its Import button (the file dialog answered as a user would).
+    /// </summary>
+    [Collection("MainWindow")]
+    public class PortfolioWindowTests : IDisposable
+    {
+        private readonly MainWindowFixture fx;
+        private readonly string dir;
+
+        public PortfolioWindowTests(MainWindowFixture fx)
+        {
+            this.fx = fx;
+            dir = Path.Combine(Path.GetTempPath(), "CyraRia.PortTests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            InputPrompt.Handler = null; InputPrompt.ListHandler = null;
+            fx.Main.LicenseType = 1;
+            if (fx.Main.frmPort != null && !fx.Main.frmPort.IsDisposed)
+                TestUi.Messages(() => fx.Main.frmPort.btnClear_Click(null, null));
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        #region Inputs
+
+        private static readonly string[] FXCols = FormPort.dtFXtitles.Take(6).ToArray();
+
+        private static Dictionary<string, object> Row(string[] cols, params object[] vals)
+        {
+            var d = new Dictionary<string, object>();
+            for (int i = 0; i < cols.Length; i++) d[cols[i]] = i < vals.Length ? vals[i] : null;
+            return d;
+        }
+
+        // ID, Issuer, Port, Cat, Sub Cat, Info, Country, Notional, Currency, MV_LC, CurrHR, Exp Ret LC, Rating, Maturity, Cpn Rate, Cpn Freq, Floating, Seniority, CallPutSchedule
+        private static List<Dictionary<string, object>> BasicRows(int extraCash = 0)
+        {
+            string[] c = FormPort.BASIC_INPUTSHEET_COLUMNS;
+            var rows = new List<Dictionary<string, object>>
+            {
+                Row(c, "Gov001", "Germany", "PortA", "gov", null, "ComboID=X1", "DE", 100, "EUR", 101, null, 3, "AAA", "28/02/2034", 2.2, 2),
+                Row(c, "Gov002", "US Treasury", "PortB", "gov", null, null, "US", 100, "USD", 98, 50, 5, "AA+", "28/03/2039", 4.8, 2),
+                Row(c, "Corp001", "Company1", "PortA", "corp", null, "ComboID=X1", "FR", 100, "EUR", 99, null, 4, "A", "28/02/2035", 3.5, 1, null, null, "2031-02-28,call,100;2032-02-28,call,100;"),
+                Row(c, "Corp002", "Company2", "PortB", "corp", null, null, "GB", 100, "GBP", 95, 100, 5, "BBB", "28/02/2033", 4, 2, null, "Sub"),
+                Row(c, "EQ001", "Company3", "PortA", "eq", "Listed Common Stock", null, "FR", null, "EUR", 80, null, 6),
+                Row(c, "Prop001", "Property Co", "PortB", "prop", "Physical Property, Investment", null, "FR", null, "EUR", 60, null, 5),
+                Row(c, "Cash001", "European Union", "PortA", "cash", null, null, "EU", null, "EUR", 20, null, 0.5, "AAA"),
+            };
+            for (int i = 0; i < extraCash; i++)
+                rows.Add(Row(c, "Cash1" + i.ToString("D2"), "European Union", "PortA", "cash", null, null, "EU", null, "EUR", 5, null, 0.5, "AAA"));
+            return rows;
+        }
+
+        private static List<Dictionary<string, object>> FXRows() => new List<Dictionary<string, object>>
+        {
+            Row(FXCols, "USD", 1.08, 10, 20, 30, 40),
+            Row(FXCols, "GBP", 0.85, 5, 10, 15, 20),
+        };
+
+        private string Workbook(string name, object port1, object fxSheet = null)
+        {
+            string path = Path.Combine(dir, name + ".xlsx");
+            var sheets = new Dictionary<string, object> { { "Port1", port1 } };
+            if (fxSheet != null) sheets.Add("FX", fxSheet);
+            MiniExcel.SaveAs(path, sheets);
+            return path;
+        }
+
+        #endregion
+
+        #region Driving the window
+
+        /// <summary>
+        /// Runs the action while answering the modal window it opens, as a user would: a timer
+        /// waits for an open form that <paramref name="answer"/> accepts (it returns true once it
+        /// has answered it).
+        /// </summary>
+        internal static void WhileAnswering(Func<Form, bool> answer, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Visible && answer(f)) { timer.Stop(); return; }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// Answers Mono's managed file dialog (Open or Save): types the path in its file-name box
+        /// and clicks its Open/Save button.
+        /// </summary>
+        internal static void AnswerFileDialog(string path, Action action)
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            WhileAnswering(f =>
+            {
+                if (f.GetType().Name != "DialogForm") return false;
+                var dialog = f.GetType().GetField("owner", flags).GetValue(f) as FileDialog;
+                if (dialog == null) return false;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+                return true;
+            }, action);
+        }
+
+        /// <summary>
+        /// Clicks the given button of a WinForms MessageBox (the few the window shows directly).
+        /// </summary>
+        internal static void AnswerMessageBox(string button, Action action) =>
+            WhileAnswering(f =>
+            {
+                if (f.GetType().Name != "MessageBoxForm") return false;
+                var b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
+                if (b == null) return false;
+                b.PerformClick();
+                return true;
+            }, action);
+
+        private FormPort OpenPortfolioWindow()
+        {
+            var shown = TestUi.Messages(() => TestUi.Click(fx.Main, "menuItemPortfolioSCRForm_Click"));
+            Assert.Empty(shown);
+            return fx.Main.frmPort;
+        }
+
+        private List<string> Import(FormPort port, string path)
+        {
+            return TestUi.Messages(() => AnswerFileDialog(path, () => TestUi.Click(port, "btnPortImport_Click")));
+        }
+
+        private FormPort OpenAndImportBasic()
+        {
+            FormPort port = OpenPortfolioWindow();
+            var shown = Import(port, Workbook("basic", BasicRows(), FXRows()));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            return port;
+        }
+
+        #endregion
+
+        private static readonly string[] ChartNames = { "ChartSII", "ChartBSCR", "ChartSST", "ChartCROSS", "ChartLAGIC", "ChartSnP", "ChartICS", "ChartSingRBC", "ChartTaiwanRBC", "ChartHKRBC", "chartLicat" };
+
+        private static double Bar(FormPort port, string chart, string bar) =>
+            TestUi.Field<Chart>(port, chart).Series[bar].Points.Max(p => Math.Abs(p.YValues[0]));
+
+        private static double Box(FormPort port, string box) =>
+            Math.Abs(Convert.ToDouble(TestUi.Field<TextBox>(port, box).Text.Replace("%", "")));
+
+        // Job 1: Basic import, with the FX sheet and a call schedule as btnSaveAsset writes it.
+        [Fact]
+        public void ImportsABasicPortfolioWithItsFXSheet()
+        {
+            FormPort port = OpenAndImportBasic();
+
+            Assert.Equal(7, port.Port1.Assets.Count);
+            Assert.Equal(7, port.dtMain.Rows.Count);
+            Assert.Equal(new[] { "GBP", "USD" }, port.dtFX.Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(x => x));
+            Assert.Equal(2, port.Port1.FindAssetByID("Corp001").CallDates.Length);
+        }
+
+        // Job 1: Bloomberg import, the mode chosen in the list first.
+        [Fact]
+        public void ImportsABloombergPortfolio()
+        {
+            FormPort port = OpenPortfolioWindow();
+            TestUi.Field<ListBox>(port, "lstPortMode").SelectedItem = "Bloomberg";
+            Assert.Equal("Bloomberg", port.ImportSheetMode);
+            string[] c = FormPort.BLOOMBERG_INPUTSHEET_COLUMNS;
+            var rows = new[]
+            {
+                Row(c, "6ABCDEFG", "XS1234567890", "ABCDEF", 1, new DateTime(2032, 3, 21), "BBB3", "EUR", "CH", "Corporate", "Industrials", "Services", "Support-Services", "SUB", 763.6, 78.48, 0.95, 60, 3.67, 5.05, 2.67, 159),
+                Row(c, "7ABCDEFG", "DE0001102341", "DBR", 2.5, new DateTime(2034, 8, 15), "AAA", "EUR", "DE", "Treasury", "Treasury", "Treasury", "Treasury", "SR", 500, 98.1, 0.5, 40, 7.5, 2.7, 7.4, 5),
+            };
+            var shown = Import(port, Workbook("bbg", rows));
+
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(2, port.Port1.Assets.Count);
+            Assert.True(Bar(port, "ChartSII", "Market SCR") > 0);
+        }
+
+        // Job 1 rules: a missing required column ends in the code's message and the form closes;
+        // an unknown category and an empty ID are met as the code meets them.
+        [Fact]
+        public void ImportValidationRefusesMissingColumnsAndDropsRowsWithoutID()
+        {
+            FormPort port = OpenPortfolioWindow();
+            var noRating = BasicRows().Select(r => { r.Remove("Rating"); return r; }).ToList();
+            var shown = Import(port, Workbook("norating", noRating, FXRows()));
+            Assert.Equal(new[] { "Missing Columns: These columns are needed but missing: Rating. Please revise." }, shown);
+            Assert.True(port.IsDisposed);
+
+            port = OpenPortfolioWindow();
+            var rows = BasicRows();
+            rows[6]["ID"] = null;
+            shown = Import(port, Workbook("noid", rows, FXRows()));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(6, port.Port1.Assets.Count);
+            Assert.Null(port.Port1.FindAssetByID("Cash001"));
+            TestUi.Messages(() => port.btnClear_Click(null, null));
+
+            port = OpenPortfolioWindow();
+            rows = BasicRows();
+            rows[4]["Cat"] = "crypto";
+            shown = Import(port, Workbook("badcat", rows, FXRows()));
+            Assert.Equal(new[] { "Error: Failed to initiate Asset ID 'EQ001'. Please check its data." }, shown);
+            Assert.True(port.IsDisposed);
+        }
+
+        // Job 1 rule: the restricted (free-trial) licence imports at most 10 assets.
+        [Fact]
+        public void FreeTrialImportIsCappedAtTenAssets()
+        {
+            FormPort port = OpenPortfolioWindow();
+            fx.Main.LicenseType = Form1.LicenseTypes.FreeTrial;
+            var shown = Import(port, Workbook("eleven", BasicRows(4), FXRows()));
+            Assert.Equal(new[] { "License Purchase/Renewal Needed: Your subscription has expired and cannot run portfolio SCR form for more than 10 assets." }, shown);
+            Assert.Equal(0, port.dtMain.Rows.Count);
+        }
+
+        // Job 2: every regime calculated, its tab's boxes filled and its waterfall drawn; the
+        // Singapore RBC waterfall shows spread and property in their own bars.
+        [Fact]
+        public void CalculatesAndDrawsEveryRegime()
+        {
+            FormPort port = OpenAndImportBasic();
+
+            foreach (string chart in ChartNames)
+                Assert.True(TestUi.Field<Chart>(port, chart).Series.Count > 2, chart);
+            Assert.Equal(Box(port, "txtSingRBCSpd"), Bar(port, "ChartSingRBC", "Spread"), 2);
+            Assert.Equal(Box(port, "txtSingRBCProp"), Bar(port, "ChartSingRBC", "Property"), 2);
+            Assert.NotEqual(Box(port, "txtSingRBCSpd"), Box(port, "txtSingRBCProp"));
+        }
+
+        // Job 2: "SII only" calculates Solvency II alone.
+        [Fact]
+        public void SIIOnlyLeavesTheOtherRegimesUndrawn()
+        {
+            FormPort port = OpenPortfolioWindow();
+            TestUi.Field<CheckBox>(port, "chkSIICalcsOnly").Checked = true;
+            Assert.Empty(Import(port, Workbook("basic", BasicRows(), FXRows())));
+
+            Assert.True(TestUi.Field<Chart>(port, "ChartSII").Series.Count > 2);
+            Assert.DoesNotContain(TestUi.Field<Chart>(port, "ChartBSCR").Series, x => x.Name == "Market BSCR");
+        }
+
+        // Job 2: the amount/% toggle on the main window refills the boxes and redraws the
+        // portfolio's waterfalls.
+        [Fact]
+        public void AmountOrPercentToggleRedrawsTheWaterfalls()
+        {
+            FormPort port = OpenAndImportBasic();
+            Assert.True(fx.Main.rdbSCRasPct.Checked);
+            double pct = Bar(port, "ChartSII", "Market SCR");
+
+            var shown = TestUi.Messages(() => fx.Main.rdbSCRasAmount.Checked = true);
+            try
+            {
+                Assert.True(shown.Count == 0, string.Join("\n", shown));
+                Assert.Equal(pct / 100 * port.Port1.MV_LC, Bar(port, "ChartSII", "Market SCR"), 0.01 * port.Port1.MV_LC / 100);
+                Assert.Equal(Box(port, "txtSingRBCSpd"), Bar(port, "ChartSingRBC", "Spread"), 2);
+                Assert.DoesNotContain("%", TestUi.Field<TextBox>(port, "txtSingRBCSpd").Text);
+            }
+            finally { TestUi.Messages(() => fx.Main.rdbSCRasPct.Checked = true); }
+        }
+
+        // Job 2: Redraw C-ROSS takes the domestic inputs typed in.
+        [Fact]
+        public void RedrawCROSSUsesTheDomesticInputs()
+        {
+            FormPort port = OpenAndImportBasic();
+            TestUi.Field<TextBox>(port, "txtPortDomesIntRateCROSS").Text = "50";
+            var shown = TestUi.Messages(() => TestUi.Click(port, "btnPortRedrawCROSS_Click"));
+
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(50, Bar(port, "ChartCROSS", "Domestic Interest Rate"), 2);
+        }
+
+        // Job 3: sub-portfolio and combo-ID filters, and Clear filter.
+        [Fact]
+        public void FiltersBySubPortfolioAndComboID()
+        {
+            FormPort port = OpenAndImportBasic();
+            var cbo = TestUi.Field<ComboBox>(port, "cboSelectedPortfolio");
+
+            var shown = TestUi.Messages(() => cbo.SelectedItem = "PortB");
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(new[] { "Corp002", "Gov002", "Prop001" }, port.Port1.Assets.Select(a => a.ID).OrderBy(x => x));
+            TestUi.Messages(() => cbo.SelectedItem = "All");
+            Assert.Equal(7, port.Port1.Assets.Count);
+
+            TestUi.Field<TextBox>(port, "txtComboIDFilter").Text = "x1";
+            shown = TestUi.Messages(() => TestUi.Click(port, "btnComboIDFilter_Click"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(new[] { "Corp001", "Gov001" }, port.Port1.Assets.Select(a => a.ID).OrderBy(x => x));
+
+            shown = TestUi.Messages(() => TestUi.Click(port, "btnComboIDClear_Click"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(7, port.Port1.Assets.Count);
+        }
+
+        private List<string> EditCell(FormPort port, int row, string col, string value)
+        {
+            var dgv = TestUi.Field<DataGridView>(port, "dgv1");
+            int c = dgv.Columns[col].Index;
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            return TestUi.Messages(() =>
+            {
+                typeof(FormPort).GetMethod("dgv1_CellBeginEdit", flags).Invoke(port, new object[] { dgv, new DataGridViewCellCancelEventArgs(c, row) });
+                dgv.Rows[row].Cells[c].Value = value;
+                typeof(FormPort).GetMethod("dgv1_CellEndEdit", flags).Invoke(port, new object[] { dgv, new DataGridViewCellEventArgs(c, row) });
+            });
+        }
+
+        // Job 4: a valid cell edit recalculates; invalid country, currency, rating and category
+        // edits are reverted.
+        [Fact]
+        public void GridEditsAreValidatedAndRecalculate()
+        {
+            FormPort port = OpenAndImportBasic();
+
+            var shown = EditCell(port, 1, "Currency", "EUR");
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal("EUR", port.Port1.FindAssetByID("Gov002").Currency);
+            Assert.Equal("EUR", port.dtMain_backup.Select("ID = 'Gov002'")[0]["Currency"].ToString());
+
+            foreach (var bad in new[] { ("Country", "ZZ"), ("Currency", "XYZ"), ("Rating", "QQQ"), ("Cat", "crypto") })
+            {
+                string old = port.dtMain.Rows[0][bad.Item1].ToString();
+                Assert.Equal(new[] { "Invalid Change: Invalid change abandoned; Revert to original value." }, EditCell(port, 0, bad.Item1, bad.Item2));
+                Assert.Equal(old, port.dtMain.Rows[0][bad.Item1].ToString());
+            }
+        }
+
+        // Job 4: an FX grid edit reaches the rates the next calculation reads.
+        [Fact]
+        public void FXGridEditUpdatesTheRates()
+        {
+            FormPort port = OpenAndImportBasic();
+            var dgv2 = TestUi.Field<DataGridView>(port, "dgv2");
+            int r = port.dtFX.Rows.Cast<DataRow>().ToList().FindIndex(x => x[0].ToString() == "USD");
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var shown = TestUi.Messages(() =>
+            {
+                typeof(FormPort).GetMethod("dgv2_CellBeginEdit", flags).Invoke(port, new object[] { dgv2, new DataGridViewCellCancelEventArgs(1, r) });
+                dgv2.Rows[r].Cells[1].Value = "2";
+                typeof(FormPort).GetMethod("dgv2_CellEndEdit", flags).Invoke(port, new object[] { dgv2, new DataGridViewCellEventArgs(1, r) });
+                port.btnPortCalcStatsAndSCRs_Click(null, null);
+            });
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(98 / 2.0, port.Port1.FindAssetByID("Gov002").MV_PC, 6);
+        }
+
+        // Job 4: data columns added and removed with the check boxes, tick all / untick all.
+        [Fact]
+        public void DataColumnsFollowTheCheckBoxes()
+        {
+            FormPort port = OpenAndImportBasic();
+            var tabs = TestUi.Field<TabControl>(port, "tabPortResults");
+            tabs.SelectedTab = TestUi.Field<TabPage>(port, "tabSII");
+            int before = port.dtMain.Columns.Count;
+
+            var shown = TestUi.Messages(() => TestUi.Click(port, "btnPortChkAll_Click"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.True(port.dtMain.Columns.Count > before);
+            Assert.Equal(port.dtMain.Columns.Count, TestUi.Field<DataGridView>(port, "dgv1").Columns.Count);
+
+            shown = TestUi.Messages(() => TestUi.Click(port, "btnPortUnchkAll_Click"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(before, port.dtMain.Columns.Count);
+        }
+
+        private static void ClickRowMenu(FormPort port, int row, string handler, Action<Action> around = null)
+        {
+            var menu = new ContextMenuStrip { Tag = port.dtMain.Rows[row] };
+            var item = (ToolStripMenuItem)menu.Items.Add("item");
+            var h = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), port, handler);
+            (around ?? (a => a()))(() => h(item, EventArgs.Empty));
+            menu.Dispose();
+        }
+
+        // Job 5: Investigate loads the row into the main window's panel and calculates it.
+        [Fact]
+        public void InvestigateLoadsTheRowIntoTheMainWindow()
+        {
+            FormPort port = OpenAndImportBasic();
+            var shown = TestUi.Messages(() => ClickRowMenu(port, 2, "InvestigateDgvRow"));
+            try
+            {
+                Assert.True(shown.Count == 0, string.Join("\n", shown));
+                Assert.NotNull(fx.Main.theAsset);
+                Assert.Equal("corp", Form1.Cats[TestUi.Field<ComboBox>(fx.Main, "cboAC").SelectedIndex]);
+                Assert.Equal(99, fx.Main.theAsset.MV_LC, 6);
+                Assert.Equal(2, fx.Main.theAsset.CallDates.Length);
+            }
+            finally { TestUi.Messages(() => TestUi.Click(fx.Main, "btnClearSIOutputs_Click")); }
+        }
+
+        // Job 5: Scale MV and Delete row recalculate the portfolio.
+        [Fact]
+        public void ScaleAndDeleteRowsRecalculate()
+        {
+            FormPort port = OpenAndImportBasic();
+            InputPrompt.ListHandler = (prompt, items, caption) => new[] { "MV_LC" };
+            InputPrompt.Handler = (prompt, caption, def) => "202";
+            var shown = TestUi.Messages(() => ClickRowMenu(port, 0, "ScaleMVDgvRow"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(202, port.Port1.FindAssetByID("Gov001").MV_LC, 6);
+            Assert.Equal(200, Convert.ToDouble(port.dtMain_backup.Select("ID = 'Gov001'")[0]["Notional"]), 6);
+
+            shown = TestUi.Messages(() => ClickRowMenu(port, 6, "DeleteDgvRow", a => AnswerMessageBox("Yes", a)));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(6, port.Port1.Assets.Count);
+            Assert.Equal(6, port.dtMain_backup.Rows.Count);
+        }
+
+        private static string[] SheetNames(string path) => MiniExcel.GetSheetNames(path).ToArray();
+
+        // Job 6: the reports and exports each write their workbook (or file).
+        [Fact]
+        public void ReportsAndExportsAreWritten()
+        {
+            bool conc = fx.Main.chkIncConcenRisk.Checked;
+            TestUi.Messages(() => fx.Main.chkIncConcenRisk.Checked = true);
+            FormPort port;
+            try { port = OpenAndImportBasic(); }
+            finally { TestUi.Messages(() => fx.Main.chkIncConcenRisk.Checked = conc); }
+
+            string Report(string handler)
+            {
+                Utilities.LastExportPath = null;
+                var shown = TestUi.Messages(() => TestUi.Click(port, handler), DialogResult.Yes).Where(m => !m.StartsWith("Cashflow Aggregation: ")).ToList();
+                Assert.True(shown.Count == 0, handler + ": " + string.Join("\n", shown));
+                Assert.NotNull(Utilities.LastExportPath);
+                return Utilities.LastExportPath;
+            }
+
+            InputPrompt.ListHandler = (prompt, items, caption) => new[] { "SII" };
+            Assert.Contains("SII Base", SheetNames(Report("btnCashflows_Click")));
+            Assert.Equal(new[] { "TPT" }, SheetNames(Report("btnTripartiteV6_Click")));
+            Assert.Equal(new[] { "Non-Prop Conc", "Prop Conc" }, SheetNames(Report("btnICSConcRiskReport_Click")));
+            Assert.Contains("Interest Rate Calcs", SheetNames(Report("btnICSIntRateReport_Click")));
+            string scr = Report("btnSCRReport_Click");
+            Assert.Equal(new[] { "Settings", "FX", "Port1", "Stats", "SII", "BSCR", "SST", "C-ROSS", "LAGIC", "SnP", "ICS", "SgRBC", "TaiwanRBC", "HK RBC", "LICAT" }, SheetNames(scr));
+            var sii = MiniExcel.Query(scr, true, "SII").Cast<IDictionary<string, object>>().ToList();
+            Assert.Contains(sii, r => Convert.ToString(r["Value"]) == TestUi.Field<TextBox>(port, "txtPortTotalMktSCR").Text);
+            var inputs = Report("btnPortExport_Click");
+            Assert.Equal(new[] { "Port1", "FX" }, SheetNames(inputs));
+            Assert.Equal(7, MiniExcel.Query(inputs, true, "Port1").Count());
+
+            string csv = Path.Combine(dir, "ConcSCR.csv");
+            var msgs = TestUi.Messages(() => AnswerFileDialog(csv, () => TestUi.Click(port, "btnConcRiskReport_Click")));
+            Assert.True(msgs.Count == 0, string.Join("\n", msgs));
+            Assert.Contains("Issuer-Level", File.ReadAllText(csv));
+        }
+
+        // Job 6: the current tab's waterfall goes to PowerPoint (stand-in) or to a picture.
+        [Fact]
+        public void ExportsTheCurrentTabsChart()
+        {
+            FormPort port = OpenAndImportBasic();
+            TestUi.Field<TabControl>(port, "tabPortResults").SelectedTab = TestUi.Field<TabPage>(port, "tabSingRBC");
+
+            InputPrompt.ListHandler = (prompt, items, caption) => new[] { "PowerPoint" };
+            var shown = TestUi.Messages(() => TestUi.Click(port, "btnDownloadChart_Click"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            string slide = File.ReadAllText(Microsoft.Office.Interop.PowerPoint.Application.LastShownFile);
+            Assert.Contains("Spread", slide);
+
+            InputPrompt.ListHandler = (prompt, items, caption) => new[] { "Picture" };
+            string png = Path.Combine(dir, "chart.png");
+            shown = TestUi.Messages(() => AnswerFileDialog(png, () => TestUi.Click(port, "btnDownloadChart_Click")));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.True(new FileInfo(png).Length > 0);
+        }
+
+        // Job 7: Save to Portfolio on the main window adds the asset as a row and recalculates.
+        [Fact]
+        public void SaveToPortfolioAddsARowAndRecalculates()
+        {
+            FormPort port = OpenAndImportBasic();
+            var shown = TestUi.Messages(() => fx.Main.btnOneCalc_Click(null, null));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+
+            shown = TestUi.Messages(() => TestUi.Click(fx.Main, "btnSaveAsset_Click"));
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Same(port, fx.Main.frmPort);
+            Assert.Equal(8, port.dtMain.Rows.Count);
+            Assert.Equal(8, port.Port1.Assets.Count);
+            Assert.Equal(8, port.dtMain_backup.Rows.Count);
+        }
+
+        // Job 7: closing hides the window (kept for reopening) and restores the main window;
+        // Clear closes it for good.
+        [Fact]
+        public void ClosingHidesAndClearCloses()
+        {
+            FormPort port = OpenAndImportBasic();
+            fx.Main.WindowState = FormWindowState.Minimized;
+
+            TestUi.Messages(() => port.Close());
+            Assert.False(port.IsDisposed);
+            Assert.False(port.Visible);
+            Assert.Equal(FormWindowState.Normal, fx.Main.WindowState);
+
+            Assert.Same(port, OpenPortfolioWindow());
+            Assert.True(port.Visible);
+            TestUi.Messages(() => TestUi.Click(port, "btnClear_Click"));
+            Assert.True(port.IsDisposed);
+        }
+    }
+}
