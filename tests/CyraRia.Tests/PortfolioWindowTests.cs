@@ -86,55 +86,6 @@ namespace CyraRia.Tests
 
         #region Driving the window
 
-        /// <summary>
-        /// Runs the action while answering the modal window it opens, as a user would: a timer
-        /// waits for an open form that <paramref name="answer"/> accepts (it returns true once it
-        /// has answered it).
-        /// </summary>
-        internal static void WhileAnswering(Func<Form, bool> answer, Action action)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Visible && answer(f)) { timer.Stop(); return; }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        /// <summary>
-        /// Answers Mono's managed file dialog (Open or Save): types the path in its file-name box
-        /// and clicks its Open/Save button.
-        /// </summary>
-        internal static void AnswerFileDialog(string path, Action action)
-        {
-            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            WhileAnswering(f =>
-            {
-                if (f.GetType().Name != "DialogForm") return false;
-                var dialog = f.GetType().GetField("owner", flags).GetValue(f) as FileDialog;
-                if (dialog == null) return false;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
-                return true;
-            }, action);
-        }
-
-        /// <summary>
-        /// Clicks the given button of a WinForms MessageBox (the few the window shows directly).
-        /// </summary>
-        internal static void AnswerMessageBox(string button, Action action) =>
-            WhileAnswering(f =>
-            {
-                if (f.GetType().Name != "MessageBoxForm") return false;
-                var b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
-                if (b == null) return false;
-                b.PerformClick();
-                return true;
-            }, action);
-
         private FormPort OpenPortfolioWindow()
         {
             var shown = TestUi.Messages(() => TestUi.Click(fx.Main, "menuItemPortfolioSCRForm_Click"));
@@ -144,7 +95,7 @@ namespace CyraRia.Tests
 
         private List<string> Import(FormPort port, string path)
         {
-            return TestUi.Messages(() => AnswerFileDialog(path, () => TestUi.Click(port, "btnPortImport_Click")));
+            return TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(port, "btnPortImport_Click"), path));
         }
 
         private FormPort OpenAndImportBasic()
@@ -426,7 +377,7 @@ namespace CyraRia.Tests
             Assert.Equal(202, port.Port1.FindAssetByID("Gov001").MV_LC, 6);
             Assert.Equal(200, Convert.ToDouble(port.dtMain_backup.Select("ID = 'Gov001'")[0]["Notional"]), 6);
 
-            shown = TestUi.Messages(() => ClickRowMenu(port, 6, "DeleteDgvRow", a => AnswerMessageBox("Yes", a)));
+            shown = TestUi.Messages(() => ClickRowMenu(port, 6, "DeleteDgvRow", a => Assert.Equal(new[] { "Are you sure?" }, FileDialogs.Answer(a))));
             Assert.True(shown.Count == 0, string.Join("\n", shown));
             Assert.Equal(6, port.Port1.Assets.Count);
             Assert.Equal(6, port.dtMain_backup.Rows.Count);
@@ -467,7 +418,7 @@ namespace CyraRia.Tests
             Assert.Equal(7, MiniExcel.Query(inputs, true, "Port1").Count());
 
             string csv = Path.Combine(dir, "ConcSCR.csv");
-            var msgs = TestUi.Messages(() => AnswerFileDialog(csv, () => TestUi.Click(port, "btnConcRiskReport_Click")));
+            var msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(port, "btnConcRiskReport_Click"), csv));
             Assert.True(msgs.Count == 0, string.Join("\n", msgs));
             Assert.Contains("Issuer-Level", File.ReadAllText(csv));
         }
@@ -487,7 +438,7 @@ namespace CyraRia.Tests
 
             InputPrompt.ListHandler = (prompt, items, caption) => new[] { "Picture" };
             string png = Path.Combine(dir, "chart.png");
-            shown = TestUi.Messages(() => AnswerFileDialog(png, () => TestUi.Click(port, "btnDownloadChart_Click")));
+            shown = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(port, "btnDownloadChart_Click"), png));
             Assert.True(shown.Count == 0, string.Join("\n", shown));
             Assert.True(new FileInfo(png).Length > 0);
         }
