@@ -348,21 +348,26 @@ namespace CyraRia.Tests
             menu.Dispose();
         }
 
-        // Job 5: Investigate loads the row into the main window's panel and calculates it.
+        // Job 5: Investigate loads the row into the main window's panel and calculates it. The
+        // main window's own asset is saved to the portfolio first and investigated back after,
+        // so its panel is left as it was.
         [Fact]
         public void InvestigateLoadsTheRowIntoTheMainWindow()
         {
             FormPort port = OpenAndImportBasic();
-            var shown = TestUi.Messages(() => ClickRowMenu(port, 2, "InvestigateDgvRow"));
+            TestUi.Messages(() => { fx.Main.btnOneCalc_Click(null, null); TestUi.Click(fx.Main, "btnSaveAsset_Click"); });
+            Assert.Equal(8, port.dtMain.Rows.Count);
             try
             {
+                var shown = TestUi.Messages(() => ClickRowMenu(port, 2, "InvestigateDgvRow"));
                 Assert.True(shown.Count == 0, string.Join("\n", shown));
-                Assert.NotNull(fx.Main.theAsset);
+                Assert.Equal("Corp001", port.dtMain.Rows[2]["ID"]);
                 Assert.Equal("corp", Form1.Cats[TestUi.Field<ComboBox>(fx.Main, "cboAC").SelectedIndex]);
                 Assert.Equal(99, fx.Main.theAsset.MV_LC, 6);
                 Assert.Equal(2, fx.Main.theAsset.CallDates.Length);
             }
-            finally { TestUi.Messages(() => TestUi.Click(fx.Main, "btnClearSIOutputs_Click")); }
+            finally { TestUi.Messages(() => { ClickRowMenu(port, 7, "InvestigateDgvRow"); TestUi.Click(fx.Main, "btnClearSIOutputs_Click"); }); }
+            Assert.Null(fx.Main.CallDates);
         }
 
         // Job 5: Scale MV and Delete row recalculate the portfolio.
