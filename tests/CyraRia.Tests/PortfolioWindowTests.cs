@@ -388,6 +388,28 @@ namespace CyraRia.Tests
             Assert.Equal(6, port.dtMain_backup.Rows.Count);
         }
 
+        // Main window job 12: the settings strip acts on the open portfolio: ticking concentration
+        // risk or interest-rate calcs recalculates it.
+        [Fact]
+        public void SettingsStripRecalculatesTheOpenPortfolio()
+        {
+            bool conc = fx.Main.chkIncConcenRisk.Checked, intRate = fx.Main.chkIncIntRateCalc.Checked;
+            TestUi.Messages(() => fx.Main.chkIncConcenRisk.Checked = false);
+            FormPort port = OpenAndImportBasic();
+            try
+            {
+                string before = TestUi.Field<TextBox>(port, "txtPortConcenSCR").Text;
+                Assert.Empty(TestUi.Messages(() => fx.Main.chkIncConcenRisk.Checked = true));
+                Assert.True(Box(port, "txtPortConcenSCR") > 0, "no concentration SCR after ticking (was '" + before + "')");
+
+                string totalBefore = TestUi.Field<TextBox>(port, "txtPortTotalMktSCR").Text;
+                Assert.Empty(TestUi.Messages(() => fx.Main.chkIncIntRateCalc.Checked = false));
+                Assert.Empty(TestUi.Messages(() => fx.Main.chkIncIntRateCalc.Checked = true));
+                Assert.Equal(totalBefore, TestUi.Field<TextBox>(port, "txtPortTotalMktSCR").Text);
+            }
+            finally { TestUi.Messages(() => { fx.Main.chkIncConcenRisk.Checked = conc; fx.Main.chkIncIntRateCalc.Checked = intRate; }); }
+        }
+
         private static string[] SheetNames(string path) => MiniExcel.GetSheetNames(path).ToArray();
 
         // Job 6: the reports and exports each write their workbook (or file).
