@@ -88,7 +88,7 @@ namespace CyraRia
                                             if (assetClassStr.Contains("OAT")) CCC = "FR";
                                             if (assetClassStr.ContainsIC("Bund")) CCC = "DE";
                                             if (assetClassStr.ContainsIC("US Treas") || assetClassStr.ContainsIC("UST") || assetClassStr.ContainsIC("T-bill") || assetClassStr.ContainsIC("Tbill")) CCC = "US";
-                                            if (assetClassStr.ContainsIC("Gilt") || assetClassStr.Contains("ILG")) CCC = "UK";
+                                            if (assetClassStr.ContainsIC("Gilt") || assetClassStr.Contains("ILG")) CCC = "GB";
                                         }
                                         // This EUR default is overwritten at line 75 whenever a
                                         // country code is known.

@@ -39,7 +39,7 @@ namespace CyraRia
         public bool ThereAreLiabilities;
         public static string[] UserInputCols = new string[] { "Asset Class", "Current Allocation" };
         public static string[] AbsoluteRequiredColumns = new string[] { "Asset Class", "Current Allocation" };
-        public static string[] MinimumAllocsColumns = new string[] { "Asset Class", "Current Allocation", "Expected Return", "Annualised Volatility" };
+        public static string[] MinimumAllocsColumns = new string[] { "Index", "Asset Class", "Current Allocation", "Expected Return", "Annualised Volatility", "Lower Bound", "Upper Bound" };
         public static string[] NoSummaryActionColumns = new string[] { "Asset Class", "ID", "Model ISIN", "CoRe ISIN", "CoRe Identifier", "CoRe PortCode", "Corresponding Column", "IDX SYS Link", "Key Idx", "Rating Driver Country", "Currency", "Rating", "Rating Driver Sector" };
         private List<double> AnnVols;
         private DataTable dtAnnVols;
