@@ -16,7 +16,7 @@ namespace CyraRia.Tests
     /// Answers the program's own modal windows as a user does: while the handler runs, a WinForms
     /// timer looks among the open forms for the modal one and acts on it. File dialogs (Mono's
     /// managed FileDialog form) get the file name typed into their file-name box and their
-    /// Open/Save button pressed; plain MessageBox windows get their Yes/OK button pressed.
+    /// Open/Save button pressed.
     /// </summary>
     internal static class Modal
     {
@@ -43,20 +43,6 @@ namespace CyraRia.Tests
             typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(owner, new object[] { owner, EventArgs.Empty });
             return true;
         });
-
-        public static List<string> MessageBoxYes(Action action)
-        {
-            var shown = new List<string>();
-            While(action, f =>
-            {
-                if (f.GetType().Name != "MessageBoxForm") return false;
-                shown.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                var b = ((Button[])f.GetType().GetField("buttons", Any).GetValue(f)).First(x => x != null && (x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK));
-                b.PerformClick();
-                return true;
-            });
-            return shown;
-        }
     }
 
     /// <summary>The optimiser's input workbook, made for the tests.</summary>
@@ -355,7 +341,7 @@ namespace CyraRia.Tests
                 TestUi.Click(ef, "btnDownloadCustomObj_Click");
                 var back = MiniExcel.Query(Utilities.LastExportPath, useHeaderRow: true, sheetName: "CustomObj").Cast<IDictionary<string, object>>().ToList();
                 Assert.Equal(2, back.Count);
-                Assert.Equal(0.5, D(back[0]["Equity SCR"]), 9);
+                Assert.Equal(0.75, D(back[0]["Equity SCR"]), 9);   // an equity pair
 
                 // a matrix that is not positive definite is refused
                 string bad = Path.Combine(Path.GetTempPath(), "h-ef-tests", "custom-bad.xlsx");
