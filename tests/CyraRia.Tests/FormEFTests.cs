@@ -14,14 +14,10 @@ namespace CyraRia.Tests
 {
     /// <summary>
     /// Answers the program's own modal windows as a user does: while the handler runs, a WinForms
-    /// timer looks among the open forms for the modal one and acts on it. File dialogs (Mono's
-    /// managed FileDialog form) get the file name typed into their file-name box and their
-    /// Open/Save button pressed.
+    /// timer looks among the open forms for the modal one and acts on it.
     /// </summary>
     internal static class Modal
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         public static void While(Action action, Func<Form, bool> answer)
         {
             var timer = new Timer { Interval = 50 };
@@ -34,15 +30,6 @@ namespace CyraRia.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
         }
-
-        public static void FileDialog(string path, Action action) => While(action, f =>
-        {
-            var owner = f.GetType().GetField("owner", Any)?.GetValue(f) as FileDialog;
-            if (owner == null) return false;
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
-            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(owner, new object[] { owner, EventArgs.Empty });
-            return true;
-        });
     }
 
     /// <summary>The optimiser's input workbook, made for the tests.</summary>
@@ -107,11 +94,11 @@ namespace CyraRia.Tests
             var msgs = TestUi.Messages(() => TestUi.Click(fx.Main, "menuItemAAOptimiser_Click"));
             Assert.Empty(msgs);
             var ef = (FormEF)fx.Main.frmEFs[before];
-            msgs = TestUi.Messages(() => Modal.FileDialog(Book, () => TestUi.Click(ef, "btnImportTable_Click")));
+            msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(ef, "btnImportTable_Click"), Book));
             Assert.Empty(msgs);
             if (withTrs)
             {
-                msgs = TestUi.Messages(() => Modal.FileDialog(Book, () => TestUi.Click(ef, "btnImportTRS_Click")));
+                msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(ef, "btnImportTRS_Click"), Book));
                 Assert.Empty(msgs);
             }
             return ef;
@@ -348,14 +335,14 @@ namespace CyraRia.Tests
                 MiniExcel.SaveAs(bad, new Dictionary<string, object> { { "CustomObj", new[] {
                     new Dictionary<string, object> { { "Mine", "Spread SCR" }, { "Spread SCR", 1.0 }, { "Equity SCR", 1.5 } },
                     new Dictionary<string, object> { { "Mine", "Equity SCR" }, { "Spread SCR", 1.5 }, { "Equity SCR", 1.0 } } } } }, overwriteFile: true);
-                msgs = TestUi.Messages(() => Modal.FileDialog(bad, () => TestUi.Click(ef, "btnUploadCustomObj_Click")));
+                msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(ef, "btnUploadCustomObj_Click"), bad));
                 Assert.Equal(new[] { "Error Inputs: Not positive definite!" + Environment.NewLine }, msgs);
                 // a good one is taken and runs a frontier
                 string good = Path.Combine(Path.GetTempPath(), "h-ef-tests", "custom-good.xlsx");
                 MiniExcel.SaveAs(good, new Dictionary<string, object> { { "CustomObj", new[] {
                     new Dictionary<string, object> { { "Mine", "Spread SCR" }, { "Spread SCR", 1.0 }, { "Equity SCR", 0.2 } },
                     new Dictionary<string, object> { { "Mine", "Equity SCR" }, { "Spread SCR", 0.2 }, { "Equity SCR", 1.0 } } } } }, overwriteFile: true);
-                msgs = TestUi.Messages(() => Modal.FileDialog(good, () => TestUi.Click(ef, "btnUploadCustomObj_Click")));
+                msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(ef, "btnUploadCustomObj_Click"), good));
                 Assert.Empty(msgs);
                 Assert.Equal("Mine", F<string>(ef, "CustomObjName"));
                 Assert.Equal(3, F<ListBox>(ef, "lbxEFs").Items.Count);
@@ -424,7 +411,7 @@ namespace CyraRia.Tests
                     string png = Path.Combine(Path.GetTempPath(), "h-ef-tests", handler + ".png");
                     File.Delete(png);
                     InputPrompt.ListHandler = (p, items, t) => new[] { "Picture" };
-                    try { msgs = TestUi.Messages(() => Modal.FileDialog(png, () => TestUi.Click(ef, handler))); }
+                    try { msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(ef, handler), png)); }
                     finally { InputPrompt.ListHandler = null; }
                     Assert.Empty(msgs);
                     Assert.True(new FileInfo(png).Length > 0, handler);
