@@ -197,7 +197,7 @@ namespace CyraRia
             // it, and a machine without one just keeps the file.
             try
             {
-                Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+                VisitLink(path);
             }
             catch
             {

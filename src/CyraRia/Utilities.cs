@@ -66,11 +66,15 @@ namespace CyraRia
         }
 
         /// <summary>
-        /// Hands the address (a web page or a mailto: link) to the desktop's default program.
+        /// Hands the address (a web page or a mailto: link) to the desktop's default program:
+        /// the shell on Windows, xdg-open elsewhere (Mono's shell execute takes a URL for a file).
         /// </summary>
         public static void VisitLink(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            else
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
         }
 
         public static bool IsValidEmail(string email)
