@@ -192,6 +192,228 @@ namespace CyraRia.Tests
             finally { Close(ef); }
         }
 
+        /// <summary>A Basic workbook of eleven EUR holdings imported into the portfolio window.</summary>
+        private FormPort PortfolioOfEleven()
+        {
+            string[] c = FormPort.BASIC_INPUTSHEET_COLUMNS;
+            var rows = new List<Dictionary<string, object>>();
+            object[][] v = {
+                new object[] { "Gov1", "Germany", "PortA", "gov", null, null, "DE", 100, "EUR", 100, null, 2.0, "AAA", "28/02/2034", 2.2, 2 },
+                new object[] { "Corp1", "Company1", "PortA", "corp", null, null, "FR", 100, "EUR", 100, null, 3.0, "A", "28/02/2035", 3.5, 1 },
+                new object[] { "Corp2", "Company2", "PortB", "corp", null, null, "FR", 100, "EUR", 300, null, 4.0, "BBB", "28/02/2033", 4.0, 1 },
+                new object[] { "Eq1", "Company3", "PortB", "eq", "Listed Common Stock", null, "FR", null, "EUR", 200, null, 6.0 },
+            };
+            foreach (var r in v) rows.Add(c.Select((k, i) => (k, i)).ToDictionary(x => x.k, x => x.i < r.Length ? r[x.i] : null));
+            for (int i = 0; i < 7; i++)
+                rows.Add(c.Select((k, j) => (k, j)).ToDictionary(x => x.k, x => x.j < 13 ? new object[] { "Cash" + i, "European Union", "PortA", "cash", null, null, "EU", null, "EUR", 20, null, 1.0, "AAA" }[x.j] : null));
+            string path = Path.Combine(Path.GetTempPath(), "h-ef-tests", "port-eleven.xlsx");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            MiniExcel.SaveAs(path, new Dictionary<string, object> { { "Port1", rows } }, overwriteFile: true);
+            Assert.Empty(TestUi.Messages(() => TestUi.Click(fx.Main, "menuItemPortfolioSCRForm_Click")));
+            var msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(fx.Main.frmPort, "btnPortImport_Click"), path));
+            Assert.True(msgs.Count == 0, string.Join("\n", msgs));
+            return fx.Main.frmPort;
+        }
+
+        // Job 1: allocations pulled from the portfolio window, row by row and aggregated by Cat
+        // code (more than 10 holdings), and a column pulled into each
+        [Fact]
+        public void PullsAllocationsAndColumnsFromThePortfolioWindow()
+        {
+            var port = PortfolioOfEleven();
+            var efs = new List<FormEF>();
+            FormEF Pull(string choice, string column)
+            {
+                int before = fx.Main.frmEFs?.Count ?? 0;
+                TestUi.Messages(() => TestUi.Click(fx.Main, "menuItemAAOptimiser_Click"));
+                var ef = (FormEF)fx.Main.frmEFs[before];
+                efs.Add(ef);
+                InputPrompt.ListHandler = (p, items, t) => new[] { items.Contains(choice) ? choice : items.Contains(column) ? column : "Weighted Average" };
+                try
+                {
+                    Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnPullPortfolio_Click")));
+                    Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnPullColumn_Click")));
+                }
+                finally { InputPrompt.ListHandler = null; }
+                return ef;
+            }
+            try
+            {
+                var dt = Allocs(Pull("No", "Country"));
+                Assert.Equal(12, dt.Rows.Count);
+                Assert.Equal(port.dtMain.Rows.Cast<DataRow>().Select(r => r["ID"]), dt.Rows.Cast<DataRow>().Take(11).Select(r => r["Asset Class"]));
+                Assert.Equal(300.0 / 840, D(dt.Rows[2]["Current Allocation"]), 6);
+                Assert.Equal(4.0, D(dt.Rows[2]["Expected Return"]));
+                Assert.Equal("BBB", dt.Rows[2]["Rating"]);
+                Assert.Equal(new[] { "DE", "FR", "FR", "FR", "EU" }, dt.Rows.Cast<DataRow>().Take(5).Select(r => r["Country"].ToString()));
+                Assert.Equal(1.0, D(dt.Rows[11]["Current Allocation"]), 6);
+
+                dt = Allocs(Pull("Yes, by Cat Code", "MV_PC"));
+                Assert.Equal(new[] { "EUR GOV", "EUR CORP", "EUR EQ", "EUR CASH", "Total" }, dt.Rows.Cast<DataRow>().Select(r => r["Asset Class"]));
+                Assert.Equal(400.0 / 840, D(dt.Rows[1]["Current Allocation"]), 6);
+                Assert.Equal((100 * 3.0 + 300 * 4.0) / 400, D(dt.Rows[1]["Expected Return"]), 6);
+                Assert.Equal(140.0 / 840, D(dt.Rows[3]["Current Allocation"]), 6);
+                // MV_PC is weight-averaged within each group, and the Total is its weighted average
+                Assert.Equal(new[] { 100.0, 250.0, 200.0, 20.0 }, Enumerable.Range(0, 4).Select(i => D(dt.Rows[i]["MV_PC"])));
+                Assert.Equal((100 * 100 + 400 * 250 + 200 * 200 + 140 * 20) / 840.0, D(dt.Rows[4]["MV_PC"]), 3);
+            }
+            finally { efs.ForEach(Close); TestUi.Messages(() => port.btnClear_Click(null, null)); }
+        }
+
+        /// <summary>Clicks the item of the context menu that a handler has just opened.</summary>
+        private static void ClickMenu(string text)
+        {
+            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            strips.Select(w => w.Target).OfType<ContextMenuStrip>().Where(m => m.Visible)
+                .SelectMany(m => m.Items.Cast<ToolStripItem>()).First(i => i.Text == text).PerformClick();
+        }
+
+        private static void Mouse(FormEF ef, string handler, Control sender, MouseButtons b, System.Drawing.Point p) =>
+            ef.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ef, new object[] { sender, new MouseEventArgs(b, 1, p.X, p.Y, 0) });
+
+        // Job 3: a frontier point clicked pops its allocation as a pie; right click deletes the series
+        [Fact]
+        public void FrontierPointShowsItsPieAndRightClickDeletesTheSeries()
+        {
+            var ef = OpenLoaded();
+            try
+            {
+                var chart = F<System.Windows.Forms.DataVisualization.Charting.Chart>(ef, "ChartEF");
+                var at = Enumerable.Range(0, chart.ClientSize.Width).SelectMany(x => Enumerable.Range(0, chart.ClientSize.Height).Select(y => new System.Drawing.Point(x, y)))
+                    .First(p => chart.HitTest(p.X, p.Y) is var h && h.ChartElementType == System.Windows.Forms.DataVisualization.Charting.ChartElementType.DataPoint
+                        && h.Series.Name == "Efficient Frontier #1" && h.PointIndex == 2);
+                var tabs = F<TabControl>(ef, "tabControlAAChartData");
+                tabs.SelectedTab = F<TabPage>(ef, "tabEFdata");
+                var msgs = FileDialogs.Answer(() => Assert.Empty(TestUi.Messages(() => Mouse(ef, "ChartEF_MouseDown", chart, MouseButtons.Left, at))));
+                Assert.Empty(msgs);
+                var grid = F<DataGridView>(ef, "dgvEFdata");
+                Assert.Equal(new[] { 3 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));   // row 0 is the current allocation
+                var pop = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Point #4 on Efficient Frontier #1");
+                try
+                {
+                    var pie = pop.Controls.OfType<System.Windows.Forms.DataVisualization.Charting.Chart>().Single().Series[0];
+                    Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie, pie.ChartType);
+                    Assert.Equal(EfInputs.Classes.Select(c => D(grid.Rows[3].Cells[c].Value)), pie.Points.Select(q => q.YValues[0]));
+                }
+                finally { pop.Close(); }
+
+                msgs = FileDialogs.Answer(() => Assert.Empty(TestUi.Messages(() =>
+                {
+                    Mouse(ef, "ChartEF_MouseDown", chart, MouseButtons.Right, at);
+                    ClickMenu("Delete Series");
+                })));
+                Assert.Empty(msgs);
+                Assert.Equal(new[] { "Current Allocation" }, chart.Series.Select(x => x.Name));
+                Assert.Empty(F<ListBox>(ef, "lbxEFs").Items);
+                Assert.Empty(F<List<EF>>(ef, "EF_Records"));
+            }
+            finally { Close(ef); }
+        }
+
+        // Job 3: the range and constraints of an exported frontier come back through Import Constraints
+        [Fact]
+        public void ImportsConstraintsFromTheExportedWorkbook()
+        {
+            var ef = OpenLoaded();
+            try
+            {
+                F<ComboBox>(ef, "cboEFAddCon1").Text = "Duration";
+                F<ComboBox>(ef, "cboEFCon1Metric").Text = "Weighted Average";
+                F<ComboBox>(ef, "cboEFCon1Type").Text = "<";
+                F<TextBox>(ef, "txtEFCon1Val").Text = "5.5";
+                F<RichTextBox>(ef, "rbxVConAll").Text = "Currency: USD + GBP < 0.45\n";
+                Calibrate(ef, "3", "4", "0.5");
+                Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnCalibrateEF_Click")));
+                Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnExportEF_Click")));
+                string book = Utilities.LastExportPath;
+
+                foreach (var c in new[] { "cboEFAddCon1", "cboEFCon1Metric", "cboEFCon1Type" }) F<ComboBox>(ef, c).Text = "";
+                F<TextBox>(ef, "txtEFCon1Val").Text = "";
+                F<RichTextBox>(ef, "rbxVConAll").Text = "";
+                Calibrate(ef, "1", "2", "1");
+                Assert.Empty(TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(ef, "btnImportConstraints_Click"), book)));
+
+                Assert.Equal(new[] { "3.00", "4.00", "0.50" }, new[] { "txtEFLowRet", "txtEFHighRet", "txtEFResolution" }.Select(t => F<TextBox>(ef, t).Text));
+                Assert.Equal(new[] { "Duration", "Weighted Average", "<" }, new[] { "cboEFAddCon1", "cboEFCon1Metric", "cboEFCon1Type" }.Select(c => F<ComboBox>(ef, c).Text));
+                Assert.Equal("5.5", F<TextBox>(ef, "txtEFCon1Val").Text);
+                Assert.Equal("Currency: USD + GBP < 0.45", F<RichTextBox>(ef, "rbxVConAll").Text.Trim());
+            }
+            finally { Close(ef); }
+        }
+
+        /// <summary>Types a value into a cell of the allocations grid as a user does.</summary>
+        private static List<string> Edit(DataGridView dgv, string column, int row, string text) =>
+            TestUi.Messages(() =>
+            {
+                dgv.CurrentCell = dgv[column, row];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = text;
+                dgv.EndEdit();
+            });
+
+        private static System.Drawing.Point Centre(System.Drawing.Rectangle r) => new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+
+        // Job 7: cell edits with validation and autofill; columns renamed and deleted, rows added,
+        // deleted and dragged through the grid's own menus and mouse handlers
+        [Fact]
+        public void EditsAndReshapesTheAllocationsGrid()
+        {
+            var ef = OpenLoaded(withTrs: false);
+            try
+            {
+                var dgv = F<DataGridView>(ef, "dgvAllocs");
+                var dt = Allocs(ef);
+                Assert.Equal(new[] { ": New entry in Column 'Currency' must be non-empty and comply with ISO 3-letter codes!" }, Edit(dgv, "Currency", 1, "XXX"));
+                Assert.Equal("EUR", dt.Rows[1]["Currency"]);
+                Assert.Empty(Edit(dgv, "Asset Class", 1, "Japan"));          // a country: its currency and sovereign rating
+                Assert.Equal("JPY", dt.Rows[1]["Currency"]);
+                Assert.Equal(Ratings.Idx2Rat(Countries.GetBig3RatingIdx("JP")), dt.Rows[1]["Rating"]);
+                Assert.Empty(Edit(dgv, "Rating", 2, "AAA"));
+                Assert.Equal(1.0, D(dt.Rows[2]["Rating Index"]));
+
+                // row header menus: add a copy below row 0, then delete it (confirmed)
+                Func<int, System.Drawing.Point> rowHeader = i => Centre(dgv.GetCellDisplayRectangle(-1, i, false));
+                Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, rowHeader(0)); ClickMenu("Add Row Below"); }));
+                Assert.Equal(8, dt.Rows.Count);
+                Assert.Equal(dt.Rows[0]["Asset Class"], dt.Rows[1]["Asset Class"]);
+                Assert.Equal(7.0, D(dt.Rows[1]["Index"]));
+                List<string> boxes = null;
+                Assert.Empty(TestUi.Messages(() => boxes = FileDialogs.Answer(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, rowHeader(1)); ClickMenu("Delete Row"); })));
+                Assert.Equal(new[] { "Are you sure?" }, boxes);
+                Assert.Equal(7, dt.Rows.Count);
+                Assert.Equal("Japan", dt.Rows[1]["Asset Class"]);
+
+                // drag the first row by its header onto the fourth; the Total row cannot be dragged
+                Func<System.Drawing.Point, DragEventArgs> drop = p => { var s = dgv.PointToScreen(p); return new DragEventArgs(null, 0, s.X, s.Y, DragDropEffects.Move, DragDropEffects.None); };
+                var target = rowHeader(3);
+                Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Left, rowHeader(0));
+                var args = drop(target);
+                Assert.Empty(TestUi.Messages(() =>
+                {
+                    ef.GetType().GetMethod("dgvAllocs_DragOver", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ef, new object[] { dgv, args });
+                    ef.GetType().GetMethod("dgvAllocs_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ef, new object[] { dgv, args });
+                }));
+                Assert.Equal(new[] { "Japan", "High Yield", "Equity", "UK Gilts", "Property", "Cash", "Total" }, dt.Rows.Cast<DataRow>().Select(r => r["Asset Class"]));
+                Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Left, rowHeader(6));
+                args = drop(target);
+                ef.GetType().GetMethod("dgvAllocs_DragOver", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ef, new object[] { dgv, args });
+                Assert.Equal(DragDropEffects.None, args.Effect);
+
+                // column header menus (the row work rebound the grid, so its columns stand in the
+                // table's order): rename, then delete
+                int durn = dgv.Columns["Duration"].Index;
+                dgv.FirstDisplayedScrollingColumnIndex = durn;
+                var header = Centre(dgv.GetCellDisplayRectangle(durn, -1, false));
+                InputPrompt.Handler = (p, t, d) => "Durn";
+                try { Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, header); ClickMenu("Rename Column"); })); }
+                finally { InputPrompt.Handler = null; }
+                Assert.True(dt.Columns.Contains("Durn") && !dt.Columns.Contains("Duration"));
+                Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, header); ClickMenu("Delete Column"); }));
+                Assert.False(dt.Columns.Contains("Durn"));
+            }
+            finally { Close(ef); }
+        }
+
         [Fact]
         public void ImportsReturnSeriesAndCalibratesVolatilitiesAndCorrelations()
         {
@@ -322,7 +544,12 @@ namespace CyraRia.Tests
                 Assert.Equal(new[] { "CustomObj1", "Spread SCR", "Equity SCR" }, F<DataTable>(ef, "dtCustomObjCorrMat").ColumnNames());
                 Assert.Equal(2, F<ListBox>(ef, "lbxEFs").Items.Count);
                 Assert.Equal(new[] { "Annualised Volatility", "CustomObj1" }, F<ListBox>(ef, "lbxEFXAxisChoices").Items.Cast<string>());
-                F<ListBox>(ef, "lbxEFXAxisChoices").SelectedIndex = 1;   // the frontier against the custom objective
+                // the frontiers against the custom objective
+                Assert.Empty(TestUi.Messages(() => F<ListBox>(ef, "lbxEFXAxisChoices").SelectedIndex = 1));
+                var efChart = F<System.Windows.Forms.DataVisualization.Charting.Chart>(ef, "ChartEF");
+                Assert.Equal("Asset CustomObj1", efChart.ChartAreas[0].AxisX.Title);
+                var custom = F<List<EF>>(ef, "EF_Records")[1];
+                Assert.Equal(custom.dtEFresultsCopy.Column2DblArray("CustomObj1", custom.EFrets.Length).Skip(1), efChart.Series[custom.Name].Points.Select(q => q.XValue));
 
                 // download writes the matrix to sheet CustomObj
                 TestUi.Click(ef, "btnDownloadCustomObj_Click");
