@@ -19,20 +19,8 @@ namespace CyraRia
         public void menuItemSetRFRs_Click(object sender, EventArgs e)
         {
             // Sheet order as written by menuItemGetRFRs_Click.
-            var theSheetNames = new[] { "DownCurve", "UpCurve", "BaseCurve" };
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "DownCurve", "UpCurve", "BaseCurve" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.SIICurveSets, "Base");
                 var theSets = new Dictionary<string, CurveSet>();
@@ -44,33 +32,14 @@ namespace CyraRia
                 SIICurveSets = theDayData.SIICurveSets.Copy();
                 ApplyDataChoiceToSIICurves();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Solvency II curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Solvency II curves uploaded";
+            });
         }
 
         public void menuItemSIIRFRSetBase_Click(object sender, EventArgs e)
         {
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "BaseCurve" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, new[] { "BaseCurve" });
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.SIICurveSets, "Base");
                 var theBase = CurveSetFromSheet(theValDate, theDTs[0], "RFR_spot_no_VA", theValidNames);
@@ -85,35 +54,15 @@ namespace CyraRia
                 SIICurveSets = theDayData.SIICurveSets.Copy();
                 ApplyDataChoiceToSIICurves();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Solvency II base curves uploaded; up and down curves regenerated", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Solvency II base curves uploaded; up and down curves regenerated";
+            });
         }
 
         public void menuItemBMACurvesSet_Click(object sender, EventArgs e)
         {
             // Sheet order as written by menuItemBMACurvesGet_Click.
-            var theSheetNames = new[] { "DownCORP", "UpCORP", "BaseCORP", "DownRFR", "UpRFR", "BaseRFR" };
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "DownCORP", "UpCORP", "BaseCORP", "DownRFR", "UpRFR", "BaseRFR" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 // The Bermuda curves are keyed by currency.
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Currencies.ThreeLetterCodes, theDayData.BMACurveSets, "RFR");
@@ -128,33 +77,14 @@ namespace CyraRia
                 theDayData.BMACurveSets = theSets;
                 BMACurveSets = theDayData.BMACurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Bermuda curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Bermuda curves uploaded";
+            });
         }
 
         public void menuItemBMACurvesSetBase_Click(object sender, EventArgs e)
         {
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "BaseCORP", "BaseRFR" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, new[] { "BaseCORP", "BaseRFR" });
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Currencies.ThreeLetterCodes, theDayData.BMACurveSets, "RFR");
                 var theCORP = CurveSetFromSheet(theValDate, theDTs[0], "CORP", theValidNames);
@@ -164,35 +94,15 @@ namespace CyraRia
                 theDayData.BMACurveSets = BSCRIntRateRisk.GenAllCurveSets(theValDate, theRFR.DownloadedCurveStr, theCORP.DownloadedCurveStr);
                 BMACurveSets = theDayData.BMACurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Bermuda base curves uploaded; up and down curves regenerated", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Bermuda base curves uploaded; up and down curves regenerated";
+            });
         }
 
         public void menuItemLAGICSet_Click(object sender, EventArgs e)
         {
             // Sheet order as written by menuItemLAGICGet_Click.
-            var theSheetNames = new[] { "ExpInfDown", "ExpInfUp", "RealIntDown", "RealIntUp", "Base" };
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "ExpInfDown", "ExpInfUp", "RealIntDown", "RealIntUp", "Base" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.LAGICCurveSets, "Base");
                 var theSets = new Dictionary<string, CurveSet>();
@@ -205,33 +115,14 @@ namespace CyraRia
                 theDayData.LAGICCurveSets = theSets;
                 LagicCurveSets = theDayData.LAGICCurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("LAGIC curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "LAGIC curves uploaded";
+            });
         }
 
         public void menuItemLAGICSetBase_Click(object sender, EventArgs e)
         {
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "Base" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, new[] { "Base" });
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.LAGICCurveSets, "Base");
                 var theBase = CurveSetFromSheet(theValDate, theDTs[0], "Base", theValidNames);
@@ -239,35 +130,16 @@ namespace CyraRia
                 theDayData.LAGICCurveSets = LAGIC.GenerateAllCurveSets(theBase);
                 LagicCurveSets = theDayData.LAGICCurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("LAGIC base curves uploaded; real interest and inflation stressed curves regenerated", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "LAGIC base curves uploaded; real interest and inflation stressed curves regenerated";
+            });
         }
 
         public void menuItemSetICSRFR_Click(object sender, EventArgs e)
         {
             // menuItemGetICSRFR_Click writes the sets of ICS.CurveSetNames in reverse order.
             var theSheetNames = Enumerable.Reverse(ICS.CurveSetNames).ToArray();
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(theSheetNames, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 // The ICS curves are keyed by currency. Only the uploaded sets are replaced; the
                 // other sets the ICS generator keeps (raw and RFR curves) stay as they are.
                 var theValDate = dtpValDate.Value.Date;
@@ -281,35 +153,15 @@ namespace CyraRia
                 theDayData.ICSCurveSets = theSets;
                 ICSCurveSets = theDayData.ICSCurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("ICS curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "ICS curves uploaded";
+            });
         }
 
         public void menuItemSingRBCRFRSet_Click(object sender, EventArgs e)
         {
             // Sheet order as written by menuItemSingRBCRFRGet_Click.
-            var theSheetNames = new[] { "Down", "Up", "Base" };
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "Down", "Up", "Base" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.SingaporeCurveSets, "Base");
                 var theSets = new Dictionary<string, CurveSet>();
@@ -320,33 +172,14 @@ namespace CyraRia
                 theDayData.SingaporeCurveSets = theSets;
                 SingaporeCurveSets = theDayData.SingaporeCurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Singapore RBC curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Singapore RBC curves uploaded";
+            });
         }
 
         public void menuItemSingRBCSetBase_Click(object sender, EventArgs e)
         {
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "Base" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, new[] { "Base" });
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.SingaporeCurveSets, "Base");
                 var theBase = CurveSetFromSheet(theValDate, theDTs[0], "Base", theValidNames);
@@ -361,35 +194,15 @@ namespace CyraRia
                 theDayData.SingaporeCurveSets = theSets;
                 SingaporeCurveSets = theDayData.SingaporeCurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Singapore RBC base curves uploaded; up and down curves regenerated", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Singapore RBC base curves uploaded; up and down curves regenerated";
+            });
         }
 
         public void menuItemHKRBCRFRSet_Click(object sender, EventArgs e)
         {
             // Sheet order as written by menuItemHKRBCRFRGet_Click.
-            var theSheetNames = new[] { "Down", "Up", "Base" };
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "Down", "Up", "Base" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = ValidCurveNames(Countries.FullNames, theDayData.HKRBCCurveSets, "Base");
                 var theSets = new Dictionary<string, CurveSet>();
@@ -400,35 +213,15 @@ namespace CyraRia
                 theDayData.HKRBCCurveSets = theSets;
                 HKRBCCurveSets = theDayData.HKRBCCurveSets.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("Hong Kong RBC curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "Hong Kong RBC curves uploaded";
+            });
         }
 
         public void menuItemLICATSet_Click(object sender, EventArgs e)
         {
             // Sheet order as written by menuItemLICATGet_Click.
-            var theSheetNames = new[] { "CountrySpreadsFlat", "DUU", "UUU", "UND", "DDD", "Base" };
-            string file = AskForCurveWorkbook();
-            if (file == null)
-                return;
-            try
+            UploadCurves(new[] { "CountrySpreadsFlat", "DUU", "UUU", "UND", "DDD", "Base" }, (theDayData, theDTs) =>
             {
-                Cursor = Cursors.WaitCursor;
-                var theDayData = DownloadedDataOfValDate();
-                if (theDayData == null)
-                    return;
-                var theDTs = ReadCurveSheets(file, theSheetNames);
-                if (theDTs == null)
-                    return;
-
                 var theValDate = dtpValDate.Value.Date;
                 var theValidNames = LICAT.ValidLICATCurveNames;
                 var theSpds = LICATSpdsFromSheet(theDTs[0]);
@@ -444,19 +237,33 @@ namespace CyraRia
                 licatCurveSets = theDayData.LICATCurveSets.Copy();
                 LICATSpds = theDayData.LICATSpds.Copy();
                 RefreshCurveSetsForCheck();
-                MessageBox2.Show("LICAT curves uploaded", "Success");
-            }
-            catch (Exception ex)
-            {
-                MessageBox2.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return "LICAT curves uploaded";
+            });
         }
 
         public void menuItemLICATSetBase_Click(object sender, EventArgs e)
+        {
+            UploadCurves(new[] { "CountrySpreadsFlat", "Base" }, (theDayData, theDTs) =>
+            {
+                var theValDate = dtpValDate.Value.Date;
+                var theSpds = LICATSpdsFromSheet(theDTs[0]);
+                var theBase = CurveSetFromSheet(theValDate, theDTs[1], "LICAT", LICAT.ValidLICATCurveNames);
+
+                theDayData.LICATCurveSets = LICAT.GenAllCurveSets(theBase, theSpds);
+                theDayData.LICATSpds = theSpds;
+                licatCurveSets = theDayData.LICATCurveSets.Copy();
+                LICATSpds = theDayData.LICATSpds.Copy();
+                RefreshCurveSetsForCheck();
+                return "LICAT base curves and spreads uploaded; stressed curves regenerated";
+            });
+        }
+
+        /// <summary>
+        /// Runs one upload: asks for the workbook, reads its sheets (in the order given) for the
+        /// valuation date's stored data, lets apply store the curves, and shows apply's message;
+        /// any error is shown and leaves the stored curves as they were.
+        /// </summary>
+        private void UploadCurves(string[] sheetNames, Func<DownloadedDailyData, DataTable[], string> apply)
         {
             string file = AskForCurveWorkbook();
             if (file == null)
@@ -467,20 +274,10 @@ namespace CyraRia
                 var theDayData = DownloadedDataOfValDate();
                 if (theDayData == null)
                     return;
-                var theDTs = ReadCurveSheets(file, new[] { "CountrySpreadsFlat", "Base" });
+                var theDTs = ReadCurveSheets(file, sheetNames);
                 if (theDTs == null)
                     return;
-
-                var theValDate = dtpValDate.Value.Date;
-                var theSpds = LICATSpdsFromSheet(theDTs[0]);
-                var theBase = CurveSetFromSheet(theValDate, theDTs[1], "LICAT", LICAT.ValidLICATCurveNames);
-
-                theDayData.LICATCurveSets = LICAT.GenAllCurveSets(theBase, theSpds);
-                theDayData.LICATSpds = theSpds;
-                licatCurveSets = theDayData.LICATCurveSets.Copy();
-                LICATSpds = theDayData.LICATSpds.Copy();
-                RefreshCurveSetsForCheck();
-                MessageBox2.Show("LICAT base curves and spreads uploaded; stressed curves regenerated", "Success");
+                MessageBox2.Show(apply(theDayData, theDTs), "Success");
             }
             catch (Exception ex)
             {
