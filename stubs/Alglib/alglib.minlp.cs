@@ -15,7 +15,6 @@ public partial class alglib
     {
         internal int m, n;
         internal Dictionary<long, double> cells = new Dictionary<long, double>();
-        public sparsematrix() { }
     }
 
     /// <summary>Creates an empty (all-zero) m x n sparse matrix.</summary>

@@ -13,7 +13,7 @@ public partial class alglib
     {
         internal int n;
         internal double[,] a;
-        internal double[] b, bndl, bndu, s;
+        internal double[] b, bndl, bndu;
         internal double[,] c = new double[0, 0];
         internal int[] ct = new int[0];
         internal int maxits;
@@ -35,12 +35,11 @@ public partial class alglib
     public static void minqpcreate(int n, out minqpstate state)
     {
         if (n < 1) throw new ArgumentException("minqpcreate: n must be positive.");
-        state = new minqpstate { n = n, a = new double[n, n], b = new double[n], bndl = new double[n], bndu = new double[n], s = new double[n] };
+        state = new minqpstate { n = n, a = new double[n, n], b = new double[n], bndl = new double[n], bndu = new double[n] };
         for (int j = 0; j < n; j++)
         {
             state.bndl[j] = double.NegativeInfinity;
             state.bndu[j] = double.PositiveInfinity;
-            state.s[j] = 1.0;
         }
     }
 
@@ -108,14 +107,13 @@ public partial class alglib
     }
 
     /// <summary>Sets the variable scales (positive). The active-set method solves the KKT system
-    /// directly, so the scales are checked and kept but do not change the result.</summary>
+    /// directly, so the scales are only checked: they do not change the result.</summary>
     public static void minqpsetscale(minqpstate state, double[] s)
     {
         if (s == null || s.Length < state.n) throw new ArgumentException("minqpsetscale: s is shorter than n.");
         for (int j = 0; j < state.n; j++)
         {
             if (!(s[j] > 0) || double.IsInfinity(s[j])) throw new ArgumentException("minqpsetscale: scales must be positive and finite.");
-            state.s[j] = s[j];
         }
     }
 
