@@ -26,10 +26,6 @@ namespace CyraRia.Servers
         {
             switch (page)
             {
-                case "":
-                case "index.php":
-                    return SiteAnswer.Text("<html><head><title>Demo downloads (stand-in)</title></head><body>" +
-                        "<p>Stand-in on this machine for the demo download site.</p><ul><li><a href='NSSfit.xlsx'>NSSfit.xlsx</a></li></ul></body></html>");
                 case "NSSfit.xlsx":
                     return new SiteAnswer { ContentType = XlsxContentType, Body = NssTemplate() };
                 default:

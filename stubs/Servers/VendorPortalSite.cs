@@ -2,15 +2,13 @@
 // which cannot be reached here. Served under http://127.0.0.1:PORT/portal/.
 //   index.php           front page with <span id='version_no'>1.0.0.0</span> and a link
 //                       releasenotes.php?note=N (read by FormLogin.SourceLatestVersionAndReleaseNote)
-//   releasenotes.php    a short release note
 //   login2.php, login3a.php
 //                       the sign-in: ALWAYS refused. The answer is "Access Denied||||<text>",
 //                       encrypted the way FormLogin decrypts it (see RefusalFor).
-//   register.php, EULA.php, privacy_policy.php, usermanual.php, legal/EULA.txt
-//                       plain pages saying what they stand in for
+// The portal's other pages (release notes, registration, EULA, privacy policy, user manual) are
+// only opened in a browser at their fixed addresses (Utilities.VisitLink), never requested here.
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json;
@@ -42,30 +40,14 @@ namespace CyraRia.Servers
                 case "":
                 case "index.php":
                     return SiteAnswer.Text(FrontPage());
-                case "releasenotes.php":
-                    return SiteAnswer.Text(ReleaseNotePage(args));
                 case "login2.php":
                     return SiteAnswer.Text(SignIn(args, true));
                 case "login3a.php":
                     return SiteAnswer.Text(SignIn(args, false));
-                case "register.php":
-                    return SiteAnswer.Text(Page("Registration", "Registration is not available from this stand-in of the vendor portal."));
-                case "EULA.php":
-                    return SiteAnswer.Text(Page("User Agreement", "The user agreement is not available from this stand-in of the vendor portal."));
-                case "legal/EULA.txt":
-                    return SiteAnswer.Text("The user agreement is not available from this stand-in of the vendor portal.", "text/plain; charset=UTF-8");
-                case "privacy_policy.php":
-                    return SiteAnswer.Text(Page("Privacy Policy", "The privacy policy is not available from this stand-in of the vendor portal."));
-                case "usermanual.php":
-                    return SiteAnswer.Text(Page("User Manual", "The user manual is not available from this stand-in of the vendor portal."));
                 default:
                     return SiteAnswer.NotFound(path);
             }
         }
-
-        private static string Page(string title, string text)
-            => "<html><head><title>" + WebUtility.HtmlEncode(title) + "</title></head><body><h1>" + WebUtility.HtmlEncode(title) +
-               "</h1><p>" + WebUtility.HtmlEncode(text) + "</p></body></html>";
 
         private static string FrontPage()
         {
@@ -74,13 +56,6 @@ namespace CyraRia.Servers
                    "<p>Latest version: <span id='version_no'>" + LatestVersion + "</span></p>" +
                    "<p><a href='releasenotes.php?note=" + ReleaseNoteNumber + "'>Release notes</a></p>" +
                    "</body></html>";
-        }
-
-        private static string ReleaseNotePage(Dictionary<string, string> args)
-        {
-            string n;
-            args.TryGetValue("note", out n);
-            return Page("Release note " + (n ?? ""), "Version " + LatestVersion + ": first release. (Stand-in of the vendor portal.)");
         }
 
         /// <summary>
