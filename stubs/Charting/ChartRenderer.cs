@@ -3,13 +3,12 @@
 // A plain own stand-in: it keeps what the program gives it and draws it plainly with GDI+.
 // This file: namespace ...Charting.ChartTypes (one file of the program imports it), which here holds
 // the stand-in's drawing: titles, legend, axes, columns/bars (plain and stacked), lines, splines,
-// points, areas (plain and stacked), pies and doughnuts, and the layout that HitTest reads.
+// points, stacked areas, pies, and the layout that HitTest reads.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms.DataVisualization.Charting.Data;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;
 
@@ -77,7 +76,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
 
                 RectangleF rest = new RectangleF(bounds.X + 4, bounds.Y + 4, bounds.Width - 8, bounds.Height - 8);
                 rest = DrawTitles(chart, g, rest);
-                rest = DrawLegend(chart, g, rest, layout);
+                rest = DrawLegend(chart, g, rest);
 
                 var areas = chart.ChartAreas.ToList();
                 float h = rest.Height / areas.Count;
@@ -105,17 +104,17 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             return chart.ChartAreas.FindByName(s.ChartArea) ?? (chart.ChartAreas.Count > 0 ? chart.ChartAreas[0] : null);
         }
 
-        internal static bool IsPie(SeriesChartType t) => t == SeriesChartType.Pie || t == SeriesChartType.Doughnut;
+        internal static bool IsPie(SeriesChartType t) => t == SeriesChartType.Pie;
 
-        internal static bool IsBar(SeriesChartType t) => t == SeriesChartType.Bar || t == SeriesChartType.StackedBar;
+        internal static bool IsBar(SeriesChartType t) => t == SeriesChartType.Bar;
 
         internal static bool IsColumnLike(SeriesChartType t) =>
             t == SeriesChartType.Column || t == SeriesChartType.StackedColumn || IsBar(t);
 
         internal static bool IsStacked(SeriesChartType t) =>
-            t == SeriesChartType.StackedColumn || t == SeriesChartType.StackedBar || t == SeriesChartType.StackedArea;
+            t == SeriesChartType.StackedColumn || t == SeriesChartType.StackedArea;
 
-        internal static bool IsArea(SeriesChartType t) => t == SeriesChartType.Area || t == SeriesChartType.StackedArea;
+        internal static bool IsArea(SeriesChartType t) => t == SeriesChartType.StackedArea;
 
         internal static Color SeriesColor(Chart chart, Series s)
         {
@@ -153,8 +152,6 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
         {
             internal string Text;
             internal Color Color;
-            internal Series Series;
-            internal int PointIndex = -1;
             internal bool AsLine;
         }
 
@@ -174,11 +171,10 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                         for (int i = 0; i < s.Points.Count; i++)
                         {
                             var p = s.Points[i];
-                            string text = !string.IsNullOrEmpty(p.LegendText) ? ExpandKeywords(p.LegendText, s, i)
-                                : !string.IsNullOrEmpty(p.AxisLabel) ? p.AxisLabel
+                            string text = !string.IsNullOrEmpty(p.AxisLabel) ? p.AxisLabel
                                 : p.XValue != 0 ? p.XValue.ToString(CultureInfo.CurrentCulture)
                                 : (i + 1).ToString(CultureInfo.CurrentCulture);
-                            entries.Add(new LegendEntry { Text = text, Color = PointColor(chart, s, p, i), Series = s, PointIndex = i });
+                            entries.Add(new LegendEntry { Text = text, Color = PointColor(chart, s, p, i) });
                         }
                     }
                     else
@@ -186,10 +182,9 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                         var t = s.ChartType;
                         entries.Add(new LegendEntry
                         {
-                            Text = string.IsNullOrEmpty(s.LegendText) ? s.Name : s.LegendText,
+                            Text = s.Name,
                             Color = SeriesColor(chart, s),
-                            Series = s,
-                            AsLine = t == SeriesChartType.Line || t == SeriesChartType.Spline || t == SeriesChartType.FastLine,
+                            AsLine = t == SeriesChartType.Line || t == SeriesChartType.Spline,
                         });
                     }
                 }
@@ -197,7 +192,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             return entries;
         }
 
-        private static RectangleF DrawLegend(Chart chart, Graphics g, RectangleF rest, ChartLayout layout)
+        private static RectangleF DrawLegend(Chart chart, Graphics g, RectangleF rest)
         {
             var entries = LegendEntries(chart);
             if (entries.Count == 0) return rest;
@@ -228,13 +223,6 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                             g.DrawRectangle(pen, swatch.X, swatch.Y, swatch.Width, swatch.Height);
                     var textRect = new RectangleF(box.X + 23, y + 1, box.Width - 26, row);
                     g.DrawString(e.Text, LegendFont, Brushes.Black, textRect, sf);
-                    layout.Regions.Add(new HitRegion
-                    {
-                        Rect = new RectangleF(box.X, y, box.Width, row),
-                        Type = ChartElementType.LegendItem,
-                        Series = e.Series,
-                        PointIndex = e.PointIndex,
-                    });
                 }
             }
             rest.Width -= width + 4;
@@ -243,55 +231,12 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
 
         // ---------------------------------------------------------------- labels
 
-        private static readonly Regex Keyword = new Regex(
-            @"#(VALX|VALY[1-9]?|VAL|AXISLABEL|SERIESNAME|SER|PERCENT|LEGENDTEXT|INDEX|LABEL)(\{([^}]*)\})?",
-            RegexOptions.Compiled);
-
-        /// <summary>Replaces the label keywords (#VALY, #VALX, #VAL, #AXISLABEL, #SERIESNAME, #PERCENT, ...).</summary>
-        internal static string ExpandKeywords(string text, Series s, int index)
-        {
-            if (string.IsNullOrEmpty(text) || text.IndexOf('#') < 0) return text ?? "";
-            var p = s.Points[index];
-            return Keyword.Replace(text, m =>
-            {
-                string fmt = m.Groups[3].Success ? m.Groups[3].Value : null;
-                string key = m.Groups[1].Value;
-                switch (key)
-                {
-                    case "VALX": return Format(p.XValue, fmt);
-                    case "VAL":
-                    case "VALY": return Format(PointValues.Y(p, 0), fmt);
-                    case "AXISLABEL": return p.AxisLabel;
-                    case "SERIESNAME":
-                    case "SER": return s.Name;
-                    case "LEGENDTEXT": return string.IsNullOrEmpty(p.LegendText) ? s.Name : p.LegendText;
-                    case "INDEX": return index.ToString(CultureInfo.CurrentCulture);
-                    case "LABEL": return p.Label;
-                    case "PERCENT":
-                        double total = s.Points.Where(q => !q.IsEmpty).Sum(q => Math.Abs(PointValues.Y(q, 0)));
-                        double share = total == 0 ? 0 : Math.Abs(PointValues.Y(p, 0)) / total;
-                        return share.ToString(fmt ?? "P2", CultureInfo.CurrentCulture);
-                    default:
-                        if (key.StartsWith("VALY", StringComparison.Ordinal))
-                            return Format(PointValues.Y(p, key[4] - '1'), fmt);
-                        return m.Value;
-                }
-            });
-        }
-
-        private static string Format(double v, string fmt)
-        {
-            if (string.IsNullOrEmpty(fmt)) return v.ToString(CultureInfo.CurrentCulture);
-            try { return v.ToString(fmt, CultureInfo.CurrentCulture); }
-            catch (FormatException) { return v.ToString(CultureInfo.CurrentCulture); }
-        }
-
         /// <summary>The text drawn at a point: its Label, else its value when values are shown.</summary>
         internal static string PointLabel(Series s, int index)
         {
             var p = s.Points[index];
-            if (!string.IsNullOrEmpty(p.Label)) return ExpandKeywords(p.Label, s, index);
-            if (p.IsValueShownAsLabel) return PointValues.Y(p, 0).ToString(CultureInfo.CurrentCulture);
+            if (!string.IsNullOrEmpty(p.Label)) return p.Label;
+            if (s.IsValueShownAsLabel) return PointValues.Y(p, 0).ToString(CultureInfo.CurrentCulture);
             return "";
         }
 
@@ -317,7 +262,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             return pen;
         }
 
-        // ---------------------------------------------------------------- pie / doughnut
+        // ---------------------------------------------------------------- pie
 
         private static void DrawPie(Chart chart, Graphics g, RectangleF rect, Series s, ChartLayout layout)
         {
@@ -325,16 +270,12 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             float d = Math.Min(rect.Width, rect.Height) - 16;
             if (d < 10) return;
             var pie = new RectangleF(rect.X + (rect.Width - d) / 2, rect.Y + (rect.Height - d) / 2, d, d);
-            layout.Regions.Add(new HitRegion { Rect = rect, Type = ChartElementType.PlottingArea });
 
             double total = 0;
             foreach (var p in s.Points)
                 if (!p.IsEmpty) total += Math.Abs(PointValues.Y(p, 0));
             if (total <= 0) return;
 
-            bool doughnut = s.ChartType == SeriesChartType.Doughnut;
-            float hole = doughnut ? d * 0.5f : 0f;
-            var inner = new RectangleF(pie.X + (d - hole) / 2, pie.Y + (d - hole) / 2, hole, hole);
             float start = -90f;
             var labels = new List<Tuple<string, DataPoint, PointF>>();
             for (int i = 0; i < s.Points.Count; i++)
@@ -346,7 +287,6 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                 var path = new GraphicsPath();
                 if (sweep >= 359.99f) path.AddEllipse(pie);
                 else path.AddPie(pie.X, pie.Y, pie.Width, pie.Height, start, sweep);
-                if (doughnut) path.AddEllipse(inner);
                 using (var b = new SolidBrush(PointColor(chart, s, p, i)))
                     g.FillPath(b, path);
                 using (var pen = new Pen(Color.White, 1.5f))
@@ -358,7 +298,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                 if (text.Length > 0)
                 {
                     double mid = (start + sweep / 2) * Math.PI / 180.0;
-                    float r = doughnut ? d * 0.375f : d * 0.32f;
+                    float r = d * 0.32f;
                     var at = new PointF(pie.X + d / 2 + (float)(Math.Cos(mid) * r), pie.Y + d / 2 + (float)(Math.Sin(mid) * r));
                     labels.Add(Tuple.Create(text, p, at));
                 }
@@ -488,7 +428,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                     double top = y, bottom = y;
                     if (ChartRenderer.IsStacked(s.ChartType))
                     {
-                        var key = Tuple.Create(StackGroup(s.ChartType), s.YAxisType, X(s, i));
+                        var key = Tuple.Create(s.ChartType, s.YAxisType, X(s, i));
                         var d = y >= 0 ? pos : neg;
                         double before;
                         d.TryGetValue(key, out before);
@@ -503,9 +443,6 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             _y = AxisScale.From(lo1, hi1, _area.AxisY.Minimum, _area.AxisY.Maximum, _area.AxisY.Interval, ticks);
             _y2 = AxisScale.From(lo2, hi2, _area.AxisY2.Minimum, _area.AxisY2.Maximum, _area.AxisY2.Interval, ticks);
         }
-
-        private static SeriesChartType StackGroup(SeriesChartType t) =>
-            t == SeriesChartType.StackedBar ? SeriesChartType.StackedColumn : t;
 
         private void CollectCategoryLabels()
         {
@@ -552,7 +489,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                     _xLabels.Add(new KeyValuePair<double, string>(t, Tick(t, _x.Interval)));
             }
 
-            bool showX = Shows(_area.AxisX, true), showY = Shows(_area.AxisY, true), showY2 = _useY2 && _area.AxisY2.Enabled != AxisEnabled.False;
+            bool showX = Shows(_area.AxisX, true), showY = Shows(_area.AxisY, true), showY2 = _useY2;
             float titleH = ChartRenderer.AxisTitleFont.GetHeight(_g) + 4;
             float xTitleH = showX && _area.AxisX.Title.Length > 0 ? _g.MeasureString(_area.AxisX.Title, ChartRenderer.AxisTitleFont).Height + 4 : 0;
             float yTitleH = showY && _area.AxisY.Title.Length > 0 ? titleH : 0;
@@ -600,7 +537,6 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                 _plot = new RectangleF(_rect.X + left, _rect.Y + 8, Math.Max(10, _rect.Width - left - 16), plotH);
                 ComputeYRanges(_plot.Width);
             }
-            _layout.Regions.Add(new HitRegion { Rect = _plot, Type = ChartElementType.PlottingArea });
         }
 
         private float MaxWidth(IEnumerable<string> texts)
@@ -649,7 +585,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
         private void DrawGridAndAxes()
         {
             bool showX = Shows(_area.AxisX, true), showY = Shows(_area.AxisY, true);
-            bool showY2 = _useY2 && _area.AxisY2.Enabled != AxisEnabled.False;
+            bool showY2 = _useY2;
 
             // Grid lines.
             if (_area.AxisY.MajorGrid.Enabled && showY)
@@ -755,7 +691,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
 
         private void DrawAxisTitles()
         {
-            bool showY2 = _useY2 && _area.AxisY2.Enabled != AxisEnabled.False;
+            bool showY2 = _useY2;
             using (var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Far })
             using (var sfNear = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Near })
             {
@@ -936,7 +872,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             foreach (var s in _series)
             {
                 var t = s.ChartType;
-                bool line = t == SeriesChartType.Line || t == SeriesChartType.FastLine || t == SeriesChartType.Spline;
+                bool line = t == SeriesChartType.Line || t == SeriesChartType.Spline;
                 if (!line && t != SeriesChartType.Point) continue;
                 bool secondary = s.YAxisType == AxisType.Secondary;
                 var color = ChartRenderer.SeriesColor(_chart, s);
@@ -970,7 +906,7 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
                     if (pix[i] == null) continue;
                     var p = s.Points[i];
                     var at = pix[i].Value;
-                    var style = p.MarkerStyle;
+                    var style = s.MarkerStyle;
                     if (style == MarkerStyle.None && t == SeriesChartType.Point) style = MarkerStyle.Circle;
                     float size = t == SeriesChartType.Point ? 7 : 6;
                     var pc = ChartRenderer.PointColor(_chart, s, p, i);
@@ -993,9 +929,6 @@ namespace System.Windows.Forms.DataVisualization.Charting.ChartTypes
             {
                 switch (style)
                 {
-                    case MarkerStyle.Square:
-                        _g.FillRectangle(b, c.X - h, c.Y - h, size, size);
-                        break;
                     case MarkerStyle.Diamond:
                         _g.FillPolygon(b, new[] { new PointF(c.X, c.Y - h - 1), new PointF(c.X + h, c.Y), new PointF(c.X, c.Y + h + 1), new PointF(c.X - h, c.Y) });
                         break;

@@ -69,8 +69,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public bool IsValueShownAsLabel { get; set; }
 
-        public string LegendText { get; set; } = "";
-
         public Font Font { get; set; } = DefaultFont;
 
         public GradientStyle BackGradientStyle { get; set; }
@@ -121,10 +119,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var indexed = new List<KeyValuePair<int, DataPoint>>();
             for (int i = 0; i < ordered.Count; i++)
                 indexed.Add(new KeyValuePair<int, DataPoint>(i, ordered[i]));
-            int sign = pointSortOrder == PointSortOrder.Descending ? -1 : 1;
             indexed.Sort((a, b) =>
             {
-                int c = sign * cmp(a.Value, b.Value);
+                int c = cmp(a.Value, b.Value);
                 return c != 0 ? c : a.Key.CompareTo(b.Key);
             });
             ordered.Clear();
@@ -143,8 +140,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     /// <summary>One point of a series: an X value, its Y values and how it is labelled.</summary>
     public class DataPoint
     {
-        private bool? _isValueShownAsLabel;
-        private MarkerStyle? _markerStyle;
         private Font _font;
         private double[] _yValues;
 
@@ -172,30 +167,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// <summary>Text shown on the category axis at this point.</summary>
         public string AxisLabel { get; set; } = "";
 
-        /// <summary>Text drawn at the point (keywords #VALY, #VALX, #VAL, #AXISLABEL, #SERIESNAME, #PERCENT).</summary>
+        /// <summary>Text drawn at the point.</summary>
         public string Label { get; set; } = "";
-
-        public string LegendText { get; set; } = "";
-
-        public string ToolTip { get; set; } = "";
 
         /// <summary>Colour of the point; Color.Empty takes the series' colour.</summary>
         public Color Color { get; set; } = Color.Empty;
 
         /// <summary>An empty point is not drawn (a gap in lines).</summary>
         public bool IsEmpty { get; set; }
-
-        public bool IsValueShownAsLabel
-        {
-            get { return _isValueShownAsLabel ?? (Series != null && Series.IsValueShownAsLabel); }
-            set { _isValueShownAsLabel = value; }
-        }
-
-        public MarkerStyle MarkerStyle
-        {
-            get { return _markerStyle ?? (Series != null ? Series.MarkerStyle : MarkerStyle.None); }
-            set { _markerStyle = value; }
-        }
 
         public Font Font
         {
@@ -372,17 +351,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
     /// <summary>Arguments of Chart.GetToolTipText: set Text to the tooltip to show.</summary>
     public class ToolTipEventArgs : EventArgs
     {
-        public ToolTipEventArgs(int x, int y, string text, HitTestResult result)
+        internal ToolTipEventArgs(HitTestResult result)
         {
-            X = x;
-            Y = y;
-            Text = text ?? "";
+            Text = "";
             HitTestResult = result;
         }
-
-        public int X { get; }
-
-        public int Y { get; }
 
         public string Text { get; set; }
 

@@ -10,31 +10,24 @@ namespace System.Windows.Forms.DataVisualization.Charting
         Point = 0,
         Line = 3,
         Spline = 4,
-        FastLine = 6,
         Bar = 7,
-        StackedBar = 8,
         Column = 10,
         StackedColumn = 11,
-        Area = 13,
         StackedArea = 15,
         Pie = 17,
-        Doughnut = 18,
     }
 
     /// <summary>What a hit test found under a position.</summary>
     public enum ChartElementType
     {
         Nothing = 0,
-        PlottingArea = 2,
         DataPoint = 16,
-        LegendItem = 20,
     }
 
     /// <summary>The marker drawn on each point of a line, spline or point series.</summary>
     public enum MarkerStyle
     {
         None = 0,
-        Square = 1,
         Circle = 2,
         Diamond = 3,
     }
@@ -51,7 +44,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum ChartValueType
     {
         Auto = 0,
-        Double = 1,
         Int64 = 4,
         String = 9,
     }
@@ -68,7 +60,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         Auto = 0,
         True = 1,
-        False = 2,
     }
 
     /// <summary>Primary (left/bottom) or secondary (right/top) axis of a series.</summary>
@@ -82,7 +73,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum PointSortOrder
     {
         Ascending = 0,
-        Descending = 1,
     }
 
     /// <summary>Gradient of a series' fill; kept, the plain drawing fills solid.</summary>
@@ -101,9 +91,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     /// <summary>File formats of Chart.SaveImage.</summary>
     public enum ChartImageFormat
     {
-        Jpeg = 0,
         Png = 1,
-        Bmp = 2,
-        Gif = 4,
     }
 }
