@@ -196,7 +196,7 @@ namespace CyraRia.Tests
                 try
                 {
                     Assert.Equal("Current Portfolio Cashflows", cfForm.Text);
-                    Button export = AllControls(cfForm).OfType<Button>().Single();
+                    Button export = cfForm.GetAllSubControls<Button>().Single();
                     var chart = (Chart)export.Tag;
                     Assert.Equal(20, chart.Series[0].Points.Count);
                     string ppt = ExportVia(export.PerformClick, "PowerPoint");
@@ -214,8 +214,6 @@ namespace CyraRia.Tests
             }
             finally { Close(llo); }
         }
-
-        private static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 
         /// <summary>Clicks an export, answering the format prompt; returns what reached the
         /// PowerPoint stand-in (or null).</summary>
