@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace CyraRia
@@ -34,7 +33,7 @@ namespace CyraRia
         public static string ShowDialog(string prompt, string caption, string defaultValue = null, bool password = false)
         {
             if (Handler != null) return Handler(prompt, caption, defaultValue);
-            return OnSTAThread(() => TextForm(prompt, caption, defaultValue, password));
+            return MessageBox2.OnSTAThread(() => TextForm(prompt, caption, defaultValue, password));
         }
 
         /// <summary>
@@ -51,32 +50,7 @@ namespace CyraRia
         public static string[] ShowListBox(string prompt, string[] items, string caption, bool multiSelect = false, int height = 350, string[] selected = null)
         {
             if (ListHandler != null) return ListHandler(prompt, items, caption);
-            return OnSTAThread(() => ListForm(prompt, items ?? new string[0], caption, multiSelect, height, selected));
-        }
-
-        // Worker threads get their own STA thread for the dialog, as in MessageBox2.
-        private static T OnSTAThread<T>(Func<T> show)
-        {
-            if (Thread.CurrentThread.GetApartmentState() == ApartmentState.STA) return show();
-            T res = default(T);
-            Thread t = new Thread(() => res = show());
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            return res;
-        }
-
-        private static Form NewForm(string caption, int width)
-        {
-            Form frm = new Form();
-            frm.Text = caption ?? "";
-            frm.FormBorderStyle = FormBorderStyle.FixedDialog;
-            frm.StartPosition = FormStartPosition.CenterScreen;
-            frm.MinimizeBox = false;
-            frm.MaximizeBox = false;
-            frm.ShowInTaskbar = false;
-            frm.ClientSize = new Size(width, 100);
-            return frm;
+            return MessageBox2.OnSTAThread(() => ListForm(prompt, items ?? new string[0], caption, multiSelect, height, selected));
         }
 
         private static Label NewPrompt(Form frm, string prompt)
@@ -90,23 +64,9 @@ namespace CyraRia
             return lbl;
         }
 
-        // Adds OK and Cancel at the given height and sizes the form to end below them.
-        private static void AddButtons(Form frm, int top)
-        {
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Size = new Size(80, 26) };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Size = new Size(80, 26) };
-            cancel.Location = new Point(frm.ClientSize.Width - 12 - 80, top);
-            ok.Location = new Point(cancel.Left - 8 - 80, top);
-            frm.Controls.Add(ok);
-            frm.Controls.Add(cancel);
-            frm.AcceptButton = ok;
-            frm.CancelButton = cancel;
-            frm.ClientSize = new Size(frm.ClientSize.Width, top + 26 + 12);
-        }
-
         private static string TextForm(string prompt, string caption, string defaultValue, bool password)
         {
-            using (Form frm = NewForm(caption, 400))
+            using (Form frm = MessageBox2.NewForm(caption, 400))
             {
                 Label lbl = NewPrompt(frm, prompt);
                 TextBox txt = new TextBox();
@@ -115,7 +75,7 @@ namespace CyraRia
                 txt.Text = defaultValue ?? "";
                 txt.UseSystemPasswordChar = password;
                 frm.Controls.Add(txt);
-                AddButtons(frm, txt.Bottom + 12);
+                MessageBox2.AddButtons(frm, txt.Bottom + 12, MessageBoxButtons.OKCancel);
                 frm.Shown += (s, e) => { txt.Focus(); txt.SelectAll(); };
 
                 return frm.ShowDialog() == DialogResult.OK ? txt.Text : "";
@@ -124,7 +84,7 @@ namespace CyraRia
 
         private static string[] ListForm(string prompt, string[] items, string caption, bool multiSelect, int height, string[] selected)
         {
-            using (Form frm = NewForm(caption, 350))
+            using (Form frm = MessageBox2.NewForm(caption, 350))
             {
                 Label lbl = NewPrompt(frm, prompt);
                 ListBox lst = new ListBox();
@@ -146,7 +106,7 @@ namespace CyraRia
                 }
                 lst.DoubleClick += (s, e) => { if (lst.SelectedIndex >= 0) frm.DialogResult = DialogResult.OK; };
                 frm.Controls.Add(lst);
-                AddButtons(frm, lst.Bottom + 12);
+                MessageBox2.AddButtons(frm, lst.Bottom + 12, MessageBoxButtons.OKCancel);
 
                 bool ok = frm.ShowDialog() == DialogResult.OK;
                 string[] chosen = ok ? lst.SelectedItems.Cast<object>().Select(o => o.ToString()).ToArray() : new string[0];
