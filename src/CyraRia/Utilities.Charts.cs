@@ -251,9 +251,7 @@ namespace CyraRia
 
             if (format == "PowerPoint")
             {
-                bool asAmount = mainForm != null
-                    ? mainForm.rdbSCRasAmount.Checked
-                    : !chart.Series.Cast<Series>().Any(s => s.Points.Cast<DataPoint>().Any(p => p.Label.EndsWith("%")));
+                bool asAmount = mainForm.rdbSCRasAmount.Checked;
                 DataTable dt = chart.ToDT2();
                 int nPoints = dt.Rows.Count, nSeries = chart.Series.Count;
                 var labels = new string[nPoints, nSeries];
