@@ -94,21 +94,14 @@ namespace CyraRia
             {
                 do
                 {
+                    // the sheet is read once; a second name for it gets its own copy
+                    DataTable sheet = null;
                     for (int i = 0; i < sheetNames.Length; i++)
                     {
-                        if (found[i] == null && (isCsv || string.Equals(reader.Name?.Trim(), sheetNames[i]?.Trim(), StringComparison.OrdinalIgnoreCase)))
-                        {
-                            found[i] = ReadSheet(reader, ignoreFirstRow, firstRowAsColNames);
-                            found[i].TableName = sheetNames[i];
-                            // a second name for the same sheet gets its own copy
-                            for (int j = i + 1; j < sheetNames.Length; j++)
-                                if (found[j] == null && (isCsv || string.Equals(reader.Name?.Trim(), sheetNames[j]?.Trim(), StringComparison.OrdinalIgnoreCase)))
-                                {
-                                    found[j] = found[i].Copy();
-                                    found[j].TableName = sheetNames[j];
-                                }
-                            break;
-                        }
+                        if (found[i] != null || !(isCsv || string.Equals(reader.Name?.Trim(), sheetNames[i]?.Trim(), StringComparison.OrdinalIgnoreCase)))
+                            continue;
+                        found[i] = sheet == null ? (sheet = ReadSheet(reader, ignoreFirstRow, firstRowAsColNames)) : sheet.Copy();
+                        found[i].TableName = sheetNames[i];
                     }
                 } while (!isCsv && reader.NextResult());
             }
