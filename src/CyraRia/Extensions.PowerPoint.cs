@@ -52,8 +52,8 @@ namespace CyraRia
             yAxis.AxisTitle.Text = yTitle;
             yAxis.TickLabels.NumberFormat = yFmt;
 
-            int nSeries = plotBy == Excel.XlRowCol.xlColumns ? dt.Columns.Count - 1 : dt.Rows.Count;
-            int nPoints = plotBy == Excel.XlRowCol.xlColumns ? dt.Rows.Count : dt.Columns.Count - 1;
+            int nSeries = dt.Columns.Count - 1;
+            int nPoints = dt.Rows.Count;
             var colours = useCustomColours ? customColours as IList<Color> : null;
             for (int j = 0; j < nSeries; j++)
             {
@@ -70,7 +70,7 @@ namespace CyraRia
                 {
                     var p = (PowerPoint.Point)s.Points(i + 1);
                     p.HasDataLabel = true;
-                    object v = plotBy == Excel.XlRowCol.xlColumns ? dt.Rows[i][j + 1] : dt.Rows[j][i + 1];
+                    object v = dt.Rows[i][j + 1];
                     p.DataLabel.Text = labels != null && i < labels.GetLength(0) && j < labels.GetLength(1) ? labels[i, j]
                         : v is double d ? d.ToString(labelFmt) : Convert.ToString(v);
                 }

@@ -13,7 +13,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlRowCol
     {
-        xlRows = 1,
         xlColumns = 2
     }
 
@@ -21,7 +20,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         public bool Visible { get; set; }
         public XlWindowState WindowState { get; set; }
-        public object Selection { get; set; }
+        public object Selection { get; }
     }
 
     public class Workbook
@@ -35,8 +34,6 @@ namespace Microsoft.Office.Interop.Excel
     public class Sheets
     {
         private readonly List<Worksheet> sheets = new List<Worksheet>();
-
-        public int Count => sheets.Count;
 
         public Worksheet this[object index]
         {
@@ -69,43 +66,26 @@ namespace Microsoft.Office.Interop.Excel
         private readonly Worksheet sheet;
         internal Cells(Worksheet sheet) { this.sheet = sheet; }
 
-        public Range this[int row, int column] => new Range(sheet, row, column, row, column);
+        public Range this[int row, int column] => new Range(sheet, row, column);
     }
 
     /// <summary>
-    /// A block of cells; Value is the cell's value for one cell, else a 1-based object[,].
+    /// One cell; Value is its value.
     /// </summary>
     public class Range
     {
         private readonly Worksheet sheet;
-        public int Row { get; }
-        public int Column { get; }
-        public int LastRow { get; }
-        public int LastColumn { get; }
+        private readonly int row, column;
 
-        public Range(Worksheet sheet, int row, int column, int lastRow, int lastColumn)
+        internal Range(Worksheet sheet, int row, int column)
         {
-            this.sheet = sheet; Row = row; Column = column; LastRow = lastRow; LastColumn = lastColumn;
+            this.sheet = sheet; this.row = row; this.column = column;
         }
 
         public object Value
         {
-            get
-            {
-                if (Row == LastRow && Column == LastColumn)
-                    return sheet.values.TryGetValue((Row, Column), out object v) ? v : null;
-                object[,] block = (object[,])System.Array.CreateInstance(typeof(object), new[] { LastRow - Row + 1, LastColumn - Column + 1 }, new[] { 1, 1 });
-                for (int r = Row; r <= LastRow; r++)
-                    for (int c = Column; c <= LastColumn; c++)
-                        block[r - Row + 1, c - Column + 1] = sheet.values.TryGetValue((r, c), out object v) ? v : null;
-                return block;
-            }
-            set
-            {
-                for (int r = Row; r <= LastRow; r++)
-                    for (int c = Column; c <= LastColumn; c++)
-                        sheet.values[(r, c)] = value;
-            }
+            get => sheet.values.TryGetValue((row, column), out object v) ? v : null;
+            set => sheet.values[(row, column)] = value;
         }
     }
 }

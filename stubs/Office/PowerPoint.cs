@@ -83,8 +83,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         private readonly List<Slide> slides = new List<Slide>();
 
-        public int Count => slides.Count;
-
         public Slide Add(int Index, PpSlideLayout Layout)
         {
             var slide = new Slide(Layout);
@@ -217,13 +215,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         public List<PointObject> PointList = new List<PointObject>();
 
         /// <summary>
-        /// Points(i) is point i (from 1); Points() is the list.
+        /// Points(i) is point i (from 1).
         /// </summary>
-        public object Points(object Index)
-        {
-            if (Index == null || Index is System.Reflection.Missing) return PointList;
-            return PointList[Convert.ToInt32(Index) - 1];
-        }
+        public object Points(object Index) => PointList[Convert.ToInt32(Index) - 1];
     }
 
     class ChartObject : Chart
@@ -249,16 +243,12 @@ namespace Microsoft.Office.Interop.PowerPoint
             return axis;
         }
 
-        public object SeriesCollection(object Index)
-        {
-            if (Index == null || Index is System.Reflection.Missing) return series;
-            return series[Convert.ToInt32(Index) - 1];
-        }
+        public object SeriesCollection(object Index) => series[Convert.ToInt32(Index) - 1];
 
         /// <summary>
-        /// Reads the series from the data sheet: a range such as "Sheet1!$A$1:$D$12"; with
-        /// xlColumns the first row holds the series names and the first column the categories
-        /// (with xlRows the other way round).
+        /// Reads the series from the data sheet: a range such as "Sheet1!$A$1:$D$12", plotted by
+        /// columns (xlColumns): the first row holds the series names and the first column the
+        /// categories.
         /// </summary>
         public void SetSourceData(string Source, object PlotBy)
         {
@@ -268,9 +258,8 @@ namespace Microsoft.Office.Interop.PowerPoint
             Excel.Worksheet ws = m.Groups[1].Success ? wb.Worksheets[m.Groups[1].Value] : wb.Worksheets[1];
             int r1 = int.Parse(m.Groups[3].Value), c1 = ColumnNumber(m.Groups[2].Value);
             int r2 = int.Parse(m.Groups[5].Value), c2 = ColumnNumber(m.Groups[4].Value);
-            bool byRows = PlotBy != null && Convert.ToInt32(PlotBy) == (int)Excel.XlRowCol.xlRows;
-            object Cell(int i, int j) => byRows ? ws.Cells[r1 + j, c1 + i].Value : ws.Cells[r1 + i, c1 + j].Value;
-            int nAlong = byRows ? c2 - c1 : r2 - r1, nAcross = byRows ? r2 - r1 : c2 - c1;
+            object Cell(int i, int j) => ws.Cells[r1 + i, c1 + j].Value;
+            int nAlong = r2 - r1, nAcross = c2 - c1;
 
             categories = Enumerable.Range(1, nAlong).Select(i => Cell(i, 0)).ToList();
             series.Clear();
