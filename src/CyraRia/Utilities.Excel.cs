@@ -180,8 +180,6 @@ namespace CyraRia
             string path = sFileName;
             if (string.IsNullOrEmpty(path))
                 path = Path.Combine(Path.GetTempPath(), "CyraRia " + DateTime.Now.ToString("yyyy-MM-dd HHmmss fff", CultureInfo.InvariantCulture) + ".xlsx");
-            else if (string.IsNullOrEmpty(Path.GetExtension(path)))
-                path += ".xlsx";
 
             MiniExcel.SaveAs(path, sheets, printHeader: false, overwriteFile: true);
             LastExportPath = path;
