@@ -299,8 +299,7 @@ namespace CyraRia
             {
                 throw new ArgumentException("Market risk components # = " + PCRs.Length.ToString() + " which is wrong");
             }
-            double[,] tmp = Matrix.Mult(Matrix.Mult(PCRs, down ? MktCMdn : MktCMup), PCRs, true);
-            return Math.Sqrt(Matrix.ToDouble(tmp));
+            return Matrix.Quad(PCRs, down ? MktCMdn : MktCMup);
         }
 
         #endregion RiskAgg

@@ -346,21 +346,11 @@ namespace CyraRia
 
         /// <summary>
         /// Standard deviation of an exposure vector under a covariance (or correlation) matrix:
-        /// sqrt(rfe'·m·rfe). Rounding below zero is taken as zero.
+        /// sqrt(rfe'·m·rfe), the quadratic form of Matrix.Quad.
         /// </summary>
         public static double GetSD(double[] rfe, double[,] m)
         {
-            int n = rfe.Length;
-            double q = 0;
-            for (int i = 0; i < n; i++)
-            {
-                if (rfe[i] == 0) continue;
-                double row = 0;
-                for (int j = 0; j < n; j++)
-                    row += m[i, j] * rfe[j];
-                q += rfe[i] * row;
-            }
-            return Math.Sqrt(Math.Max(0, q));
+            return Matrix.Quad(rfe, m);
         }
 
         /// <summary>
@@ -609,45 +599,41 @@ namespace CyraRia
         }
 
         /// <summary>
-        /// One historical stress scenario: RF name patterns ('*' matches one name part, e.g.
-        /// "SPD_*_BB") with their moves, in percent for prices and percentage points for rates
+        /// The historical stress scenarios, each a list of RF name patterns ('*' matches one name
+        /// part, e.g. "SPD_*_BB") with their moves, in percent for prices and percentage points for rates
         /// and spreads. Later patterns override earlier ones.
         /// </summary>
-        private sealed class Scenario
-        {
-            public readonly string Name;
-            public readonly (string pattern, double shock)[] Shocks;
-
-            public Scenario(string name, params (string pattern, double shock)[] shocks)
-            {
-                Name = name;
-                Shocks = shocks;
-            }
-        }
-
-        private static readonly Scenario[] Scenarios =
+        private static readonly (string pattern, double shock)[][] Scenarios =
         {
             // Approximations of the FINMA SST historical market scenarios.
-            new Scenario("Equity crash 1987",
+            // Equity crash 1987
+            new[] {
                 ("IR_*_*", -0.5), ("SPD_*_*", 0.3), ("SPD_*_BB", 1.0), ("SPD_*_B", 1.5), ("FX_*", -5.0),
-                ("EQ_*", -30.0), ("RE_*", -5.0), ("REIT_*", -15.0), ("HF", -10.0), ("PE", -30.0)),
-            new Scenario("Nikkei crash 1990",
-                ("IR_JPY_*", 1.0), ("FX_JPY", -10.0), ("EQ_*", -10.0), ("EQ_JP", -35.0), ("EQ_EM", -15.0)),
-            new Scenario("European currency crisis 1992",
-                ("IR_EUR_*", 1.0), ("IR_GBP_*", 1.5), ("FX_EUR", -10.0), ("FX_GBP", -20.0), ("EQ_EU", -10.0), ("EQ_GB", -10.0)),
-            new Scenario("US interest-rate crisis 1994",
-                ("IR_*_*", 1.2), ("IR_USD_*", 1.8), ("SPD_*_*", 0.2), ("EQ_*", -8.0), ("REIT_*", -10.0)),
-            new Scenario("Russia and LTCM crisis 1998",
+                ("EQ_*", -30.0), ("RE_*", -5.0), ("REIT_*", -15.0), ("HF", -10.0), ("PE", -30.0) },
+            // Nikkei crash 1990
+            new[] {
+                ("IR_JPY_*", 1.0), ("FX_JPY", -10.0), ("EQ_*", -10.0), ("EQ_JP", -35.0), ("EQ_EM", -15.0) },
+            // European currency crisis 1992
+            new[] {
+                ("IR_EUR_*", 1.0), ("IR_GBP_*", 1.5), ("FX_EUR", -10.0), ("FX_GBP", -20.0), ("EQ_EU", -10.0), ("EQ_GB", -10.0) },
+            // US interest-rate crisis 1994
+            new[] {
+                ("IR_*_*", 1.2), ("IR_USD_*", 1.8), ("SPD_*_*", 0.2), ("EQ_*", -8.0), ("REIT_*", -10.0) },
+            // Russia and LTCM crisis 1998
+            new[] {
                 ("IR_*_*", -0.6), ("SPD_*_*", 0.6), ("SPD_*_BB", 3.0), ("SPD_*_B", 4.0), ("FX_*", -8.0),
-                ("EQ_*", -20.0), ("EQ_EM", -35.0), ("HF", -15.0), ("PE", -20.0)),
-            new Scenario("Stock market crash 2000-2001",
+                ("EQ_*", -20.0), ("EQ_EM", -35.0), ("HF", -15.0), ("PE", -20.0) },
+            // Stock market crash 2000-2001
+            new[] {
                 ("IR_*_*", -1.0), ("SPD_*_*", 0.8), ("SPD_*_BB", 3.0), ("SPD_*_B", 4.5), ("EQ_*", -35.0),
-                ("HF", -5.0), ("PE", -40.0)),
-            new Scenario("Financial crisis 2008",
+                ("HF", -5.0), ("PE", -40.0) },
+            // Financial crisis 2008
+            new[] {
                 ("IR_*_*", -1.5), ("SPD_*_*", 2.0), ("SPD_*_BB", 8.0), ("SPD_*_B", 10.0), ("FX_*", -15.0),
-                ("EQ_*", -40.0), ("EQ_EM", -50.0), ("RE_*", -10.0), ("REIT_*", -35.0), ("HF", -20.0), ("PE", -45.0)),
-            new Scenario("Real estate crisis",
-                ("IR_CHF_*", 1.0), ("RE_CH", -20.0), ("REIT_CH", -30.0), ("RE_INTL", -15.0), ("REIT_INTL", -30.0)),
+                ("EQ_*", -40.0), ("EQ_EM", -50.0), ("RE_*", -10.0), ("REIT_*", -35.0), ("HF", -20.0), ("PE", -45.0) },
+            // Real estate crisis
+            new[] {
+                ("IR_CHF_*", 1.0), ("RE_CH", -20.0), ("REIT_CH", -30.0), ("RE_INTL", -15.0), ("REIT_INTL", -30.0) },
         };
 
         private static bool MatchesPattern(string rf, string pattern)
@@ -668,10 +654,10 @@ namespace CyraRia
         public static double[] getAggSceneShocks()
         {
             double[] agg = new double[RFs.Length];
-            foreach (Scenario scene in Scenarios)
+            foreach (var scene in Scenarios)
             {
                 double[] s = new double[RFs.Length];
-                foreach (var ps in scene.Shocks)
+                foreach (var ps in scene)
                     for (int i = 0; i < RFs.Length; i++)
                         if (MatchesPattern(RFs[i], ps.pattern))
                             s[i] = ps.shock;
