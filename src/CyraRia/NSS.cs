@@ -216,9 +216,10 @@ namespace CyraRia
                         A[p, q] += rows[i][p] * rows[i][q];
                 }
             }
-            betas = Solve(A, rhs);
-            if (betas == null)
+            alglib.rmatrixinverse(A, 4, out alglib.matinvreport rep);
+            if (rep.terminationtype != 1)
                 return double.PositiveInfinity;
+            betas = Matrix.ToVector(Matrix.Mult(A, rhs));
 
             double sse = 0;
             for (int i = 0; i < n; i++)
@@ -230,53 +231,6 @@ namespace CyraRia
             }
             double outside = Math.Abs(x[0] - xc[0]) + Math.Abs(x[1] - xc[1]);
             return sse * (1 + outside);
-        }
-
-        /// <summary>
-        /// Gaussian elimination with partial pivoting on a copy; null when the system is
-        /// (numerically) singular.
-        /// </summary>
-        private static double[] Solve(double[,] A0, double[] b0)
-        {
-            int n = b0.Length;
-            double[,] A = (double[,])A0.Clone();
-            double[] b = (double[])b0.Clone();
-            double scale = 0;
-            for (int i = 0; i < n; i++)
-                scale = Math.Max(scale, Math.Abs(A[i, i]));
-            if (scale == 0)
-                return null;
-
-            for (int k = 0; k < n; k++)
-            {
-                int piv = k;
-                for (int i = k + 1; i < n; i++)
-                    if (Math.Abs(A[i, k]) > Math.Abs(A[piv, k])) piv = i;
-                if (Math.Abs(A[piv, k]) < 1e-10 * scale)
-                    return null;
-                if (piv != k)
-                {
-                    for (int j = 0; j < n; j++)
-                        (A[k, j], A[piv, j]) = (A[piv, j], A[k, j]);
-                    (b[k], b[piv]) = (b[piv], b[k]);
-                }
-                for (int i = k + 1; i < n; i++)
-                {
-                    double m = A[i, k] / A[k, k];
-                    for (int j = k; j < n; j++)
-                        A[i, j] -= m * A[k, j];
-                    b[i] -= m * b[k];
-                }
-            }
-            double[] x = new double[n];
-            for (int i = n - 1; i >= 0; i--)
-            {
-                double s = b[i];
-                for (int j = i + 1; j < n; j++)
-                    s -= A[i, j] * x[j];
-                x[i] = s / A[i, i];
-            }
-            return x;
         }
 
         /// <summary>
