@@ -7,8 +7,6 @@ namespace CyraRia
     /// </summary>
     public class GoalSeekException : Exception
     {
-        public GoalSeekException() { }
-
         public GoalSeekException(string message) : base(message) { }
     }
 }
