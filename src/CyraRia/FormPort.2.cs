@@ -77,9 +77,6 @@ namespace CyraRia
 
             // With nothing selected, the handler is run once so ImportSheetMode is set before it
             // is read.
-            // Basic is selected first, so that the handler (whose Reset All closes and disposes
-            // the form) finds the mode unchanged and the new window is not disposed.
-            ImportSheetMode = "Basic"; lstPortMode.SelectedIndex = 0;
             if (lstPortMode.SelectedIndex == -1) cboPortMode_SelectedIndexChanged(null, null);
             ImportSheetMode = lstPortMode.Text;
 
@@ -118,6 +115,9 @@ namespace CyraRia
 
         private void cboPortMode_SelectedIndexChanged(object sender, EventArgs e)
         {
+
+            // With nothing selected (a new window), the Basic mode is selected.
+            if (lstPortMode.SelectedIndex == -1) lstPortMode.SelectedIndex = 0;
 
             // Changing the sheet mode clears a filled grid (which closes the form); the new mode is
             // kept only if the table is empty, otherwise the previous mode is restored.
