@@ -9,21 +9,18 @@ namespace CyraRia
     /// </summary>
     public partial class FormQuickWaterfall : FormBase
     {
-        private Form1 MainForm;
         private double[] Vals;
-        private string[] Names;
         private bool AsAmounts;
 
         /// <summary>
         /// vals and names come in the order interest rate, equity, property, spread, concentration,
         /// currency and diversification benefit; asAmounts is false when the values are percentages.
+        /// DrawSIIWaterfall labels the bars itself, so mainForm and names are not kept.
         /// </summary>
         public FormQuickWaterfall(Form1 mainForm, double[] vals, string[] names, bool asAmounts)
         {
             InitializeComponent();
-            MainForm = mainForm;
             Vals = vals;
-            Names = names;
             AsAmounts = asAmounts;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Icon = CyraRia.Properties.Resources.favicon;
@@ -33,8 +30,8 @@ namespace CyraRia
         {
             try
             {
-                // DrawSIIWaterfall labels the bars itself, in the same order as Names. It takes the
-                // figures as box texts, written the way FormSCRs and FormPort write them.
+                // DrawSIIWaterfall takes the figures as box texts, written the way FormSCRs and
+                // FormPort write them.
                 Utilities.DrawSIIWaterfall(ToBoxText(Vals[0]), ToBoxText(Vals[1]), ToBoxText(Vals[2]), ToBoxText(Vals[3]),
                     ToBoxText(Vals[4]), ToBoxText(Vals[5]), ToBoxText(Vals[6]), this.ChartWaterfall, AsAmounts);
             }
