@@ -69,7 +69,6 @@ namespace CyraRia
                 tlpAmortised.Visible = cat == "regional" || cat == "corp" || cat == "infra" || cat == "covered";
                 tlpSeniority.Visible = cat == "corp" || cat == "infra" || cat == "covered" || cat == "sec";
                 tlpLTV.Visible = tlpDSCR.Visible = tlpPSA.Visible = tlpPSA2.Visible = cat == "mort";
-                tlpPDLGD.Visible = false;
                 tlpComboID.Visible = true;
                 tlpRoR3.Visible = tlpRoR4.Visible = cat == "regional" || cat == "covered" || cat == "sec" || cat == "cds" || cat == "eq";
                 tlpRoR5.Visible = cat == "corp" || cat == "sec";
@@ -705,9 +704,6 @@ namespace CyraRia
             rdbRoR3b.Checked = !ror3;
             chkRoR5.Checked = cat == "sec" ? info.Contains("sts") : info.Contains("finbond");
             chkRoR6.Checked = info.Contains("legacy_type1");
-
-            if (fundamentals.ContainsKey("pd")) SetNud(nudPD, Num("pd"));
-            if (fundamentals.ContainsKey("lgd")) SetNud(nudLGD, Num("lgd"));
 
             if (fundamentals.ContainsKey("cpr0")) txtCPRinit.Text = Num("cpr0");
             if (fundamentals.ContainsKey("mths")) txtCPRMths.Text = Num("mths");
