@@ -9,8 +9,8 @@ using Xunit;
 namespace CyraRia.Tests
 {
     /// <summary>
-    /// Form1's month-end data download against the rates data stand-in, for a stored date other
-    /// than the default one and for a date before every stored one. The valuation date picker
+    /// Form1's month-end data download against the rates data stand-in (main window job 1), for a
+    /// stored date other than the default one and for a date before every stored one. The valuation date picker
     /// moves with the date (sourceSA reads the picker) and is put back afterwards, with the
     /// default date's data reloaded from the cache.
     /// </summary>
@@ -39,16 +39,26 @@ namespace CyraRia.Tests
             }
         }
 
+        // Main window job 1: the Download button for a stored month-end.
         [Fact]
-        public void StoredMonthEndReachesDownloadedData()
+        public void DownloadButtonBringsTheMonthEndsCurvesFxSpreadsAndSymmetricAdjustment()
         {
             var date = new DateTime(2026, 6, 30);
-            bool ok = false;
+            fx.Main.refData.SymmetricAdjustment = double.NaN;
+            fx.Main.FX_Dic = null;
             var shown = new System.Collections.Generic.List<string>();
-            AtValuationDate(date, () => shown = TestUi.Messages(() => ok = fx.Main.DownloadData(date, true)));
+            AtValuationDate(date, () =>
+            {
+                shown = TestUi.Messages(() => TestUi.Click(fx.Main, "btnGetValuationData_Click"));
+                Assert.Equal("DONE", TestUi.Field<Label>(fx.Main, "lblEIOPAdatadownloaded").Text);
+                Assert.Contains("EURUSD", fx.Main.FX_Dic.Keys);
+                Assert.NotEmpty(fx.Main.FS_Dic);
+                Assert.NotEmpty(fx.Main.LTAS_Dic);
+                Assert.True(fx.Main.SIICurveSets["Base"].Curves.ContainsKey("European Union"));
+                Assert.Equal(1.54, fx.Main.refData.SymmetricAdjustment.Value, 10);
+            });
 
             Assert.Empty(shown);
-            Assert.True(ok);
             DownloadedDailyData day = fx.Main.DownloadedData["2026-06-30"];
 
             Assert.Equal(new[] { "Base", "Down", "Up" }, day.SIICurveSets.Keys.OrderBy(k => k));

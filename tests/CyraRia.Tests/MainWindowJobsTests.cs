@@ -33,22 +33,6 @@ namespace CyraRia.Tests
             return TestUi.Messages(() => TestUi.Click(Main, "btnOneCalc_Click"), DialogResult.Yes);
         }
 
-        [Fact]
-        public void DownloadFetchesTheValuationDatesCurvesFxSpreadsAndSymmetricAdjustment()
-        {
-            Main.refData.SymmetricAdjustment = double.NaN;
-            Main.FX_Dic = null;
-
-            Assert.Empty(TestUi.Messages(() => TestUi.Click(Main, "btnGetValuationData_Click")));
-
-            Assert.Equal("DONE", F<Label>("lblEIOPAdatadownloaded").Text);
-            Assert.Contains("EURUSD", Main.FX_Dic.Keys);
-            Assert.NotEmpty(Main.FS_Dic);
-            Assert.NotEmpty(Main.LTAS_Dic);
-            Assert.True(Main.SIICurveSets["Base"].Curves.ContainsKey("European Union"));
-            Assert.False(double.IsNaN(Main.refData.SymmetricAdjustment.Value));
-        }
-
         [Theory]
         [InlineData(0, null, null, null, "Gov", true)]
         [InlineData(0, null, "Call", null, "BOND_OPTION", false)]
