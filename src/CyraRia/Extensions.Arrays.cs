@@ -65,7 +65,7 @@ namespace CyraRia
         /// </summary>
         public static T[] Add<T>(this T[] a, T[] b) => (a ?? new T[0]).Concat(b ?? new T[0]).ToArray();
 
-        public static string[] Add(this string[] a, string b) => (a ?? new string[0]).Concat(new[] { b }).ToArray();
+        public static string[] Add(this string[] a, string b) => a.Append(b);
 
         public static string[] Add(this string a, string b) => new[] { a, b };
 
@@ -282,12 +282,7 @@ namespace CyraRia
         /// <summary>
         /// The array as a 1 x n row matrix (asRow, the default) or an n x 1 column matrix.
         /// </summary>
-        public static double[,] ToMatrix(this double[] a, bool asRow = true)
-        {
-            var m = asRow ? new double[1, a.Length] : new double[a.Length, 1];
-            for (int i = 0; i < a.Length; i++) if (asRow) m[0, i] = a[i]; else m[i, 0] = a[i];
-            return m;
-        }
+        public static double[,] ToMatrix(this double[] a, bool asRow = true) => Matrix.ToMatrix(a, !asRow);
 
         public static double[,] Transpose(this double[,] m) => Matrix.Transpose(m);
 
