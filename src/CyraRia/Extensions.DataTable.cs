@@ -447,15 +447,7 @@ namespace CyraRia
                 foreach (string col in cols)
                 {
                     if (!dt.Columns.Contains(col)) return false;
-                    var vals = dt.Rows.Cast<DataRow>().Select(r => r.RowState == DataRowState.Deleted ? null : r[col]).ToList();
-                    MakeTextColumn(dt, col);
-                    for (int i = 0; i < dt.Rows.Count; i++)
-                    {
-                        object v = vals[i];
-                        if (IsBlank(v)) continue;
-                        DateTime d = v is DateTime dd ? dd : v is double x ? DateTime.FromOADate(x) : v.ToString().ToDateTime(ukFmt);
-                        dt.Rows[i][col] = d.ToString(fmt, CultureInfo.InvariantCulture);
-                    }
+                    dt.ParseColAsDateStr(col, ukFmt, fmt);
                 }
                 return true;
             }
@@ -490,7 +482,7 @@ namespace CyraRia
             {
                 object v = vals[i];
                 if (IsBlank(v)) continue;
-                DateTime d = v is DateTime dd ? dd : v.ToString().ToDateTime(ukFmt);
+                DateTime d = v is DateTime dd ? dd : Convert.ToString(v, CultureInfo.InvariantCulture).ToDateTime(ukFmt);
                 dt.Rows[i][col] = d.ToString(outFmt, CultureInfo.InvariantCulture);
             }
         }
