@@ -96,11 +96,8 @@ namespace CyraRia
         public static double PctStrToDblVal(this string s)
         {
             if (string.IsNullOrWhiteSpace(s)) return double.NaN;
-            s = s.Trim().Replace(",", "");
-            bool pct = s.EndsWith("%");
-            if (pct) s = s.TrimEnd('%').Trim();
-            double v = double.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture);
-            return pct ? v / 100.0 : v;
+            if (TryDbl(s, out double v)) return v;
+            throw new FormatException("'" + s + "' is not a number or a percentage.");
         }
 
         /// <summary>
