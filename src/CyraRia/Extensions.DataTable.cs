@@ -13,7 +13,7 @@ namespace CyraRia
     {
         #region Cells
 
-        private static bool IsBlank(object v) => v == null || v == DBNull.Value || string.IsNullOrWhiteSpace(v.ToString());
+        internal static bool IsBlank(object v) => v == null || v == DBNull.Value || string.IsNullOrWhiteSpace(v.ToString());
 
         private static bool TryDbl(object v, out double d)
         {

@@ -348,11 +348,11 @@ namespace CyraRia
             int theCols = 0;
             foreach (DataRow row in dt.Rows)
             {
-                if (row.RowState == DataRowState.Deleted || IsBlankCell(row[0]))
+                if (row.RowState == DataRowState.Deleted || Extensions.IsBlank(row[0]))
                     continue;
                 var theCells = row.ItemArray;
                 int n = theCells.Length;
-                while (n > 1 && IsBlankCell(theCells[n - 1]))
+                while (n > 1 && Extensions.IsBlank(theCells[n - 1]))
                     n--;
                 var theRow = theCells.Take(n).ToArray();
                 theRow[0] = theRow[0].ToString().Trim();
@@ -363,7 +363,7 @@ namespace CyraRia
             if (theRows.Count == 0)
                 throw new FormatException("Sheet '" + dt.TableName + "' holds no curves.");
 
-            bool isRectangular = theRows.All(r => r.Length == theCols && !r.Skip(1).Any(IsBlankCell));
+            bool isRectangular = theRows.All(r => r.Length == theCols && !r.Skip(1).Any(Extensions.IsBlank));
             if (isRectangular)
                 return new CurveSet(valDate, RowsToDT(theRows, theCols), curveName, renamedCountries, validNames);
 
@@ -373,7 +373,7 @@ namespace CyraRia
             {
                 if (theRow.Length < 2)
                     throw new FormatException("Curve '" + theRow[0] + "' in sheet '" + dt.TableName + "' has no rates.");
-                if (theRow.Skip(1).Any(IsBlankCell))
+                if (theRow.Skip(1).Any(Extensions.IsBlank))
                     throw new FormatException("Curve '" + theRow[0] + "' in sheet '" + dt.TableName + "' has a blank rate.");
                 var theOne = new CurveSet(valDate, RowsToDT(new List<object[]> { theRow }, theRow.Length), curveName, renamedCountries, validNames);
                 foreach (var kvp in theOne.Curves)
@@ -382,11 +382,6 @@ namespace CyraRia
             }
             theSet.SetDownloadedCurveStr(theStr.ToString());
             return theSet;
-        }
-
-        private static bool IsBlankCell(object cell)
-        {
-            return cell == null || cell == DBNull.Value || string.IsNullOrWhiteSpace(cell.ToString());
         }
 
         private static DataTable RowsToDT(List<object[]> rows, int nCols)
@@ -408,7 +403,7 @@ namespace CyraRia
             var theSpds = new Dictionary<string, double>();
             foreach (DataRow row in dt.Rows)
             {
-                if (row.RowState == DataRowState.Deleted || IsBlankCell(row[0]))
+                if (row.RowState == DataRowState.Deleted || Extensions.IsBlank(row[0]))
                     continue;
                 theSpds[row[0].ToString().Trim()] = Convert.ToDouble(row[1]);
             }
