@@ -2860,6 +2860,11 @@ namespace CyraRia
             licat_ir_uk = 0;
             licat_ir_eu = 0;
             licat_ir_othe_region = 0;
+            licat_ddd_ca = licat_ddd_us = licat_ddd_uk = licat_ddd_eu = licat_ddd_jp = licat_ddd_othe_region = 0;
+            licat_und_ca = licat_und_us = licat_und_uk = licat_und_eu = licat_und_jp = licat_und_othe_region = 0;
+            licat_uuu_ca = licat_uuu_us = licat_uuu_uk = licat_uuu_eu = licat_uuu_jp = licat_uuu_othe_region = 0;
+            licat_duu_ca = licat_duu_us = licat_duu_uk = licat_duu_eu = licat_duu_jp = licat_duu_othe_region = 0;
+            licatFXNetLong = licatFXNetShort = 0;
                         
             IntRateRiskLICAT = 0;
             EquityRiskLICAT = 0;

@@ -201,6 +201,20 @@ namespace CyraRia.Tests
             Assert.NotEqual(Box(port, "txtSingRBCSpd"), Box(port, "txtSingRBCProp"));
         }
 
+        // Job 2: Calculate again on the unchanged portfolio gives the same LICAT figures.
+        [Fact]
+        public void RecalculatingKeepsTheLICATFigures()
+        {
+            FormPort port = OpenAndImportBasic();
+            string[] boxes = { "txtLICATir", "txtLICATcurr", "txtLICATmkt" };
+            var before = boxes.Select(b => Box(port, b)).ToArray();
+            var shown = TestUi.Messages(() => TestUi.Click(port, "btnPortCalcStatsAndSCRs_Click"));
+
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.All(before, v => Assert.True(v > 0));
+            Assert.Equal(before, boxes.Select(b => Box(port, b)));
+        }
+
         // Job 2: "SII only" calculates Solvency II alone.
         [Fact]
         public void SIIOnlyLeavesTheOtherRegimesUndrawn()
