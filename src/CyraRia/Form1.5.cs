@@ -536,7 +536,7 @@ namespace CyraRia
                 dr["ISIN"] = "XS1234567890";
                 dr["Ticker"] = "ABCDEF";
                 dr["Coupon"] = 1;
-                dr["Maturity"] = "3/21/2027";
+                dr["Maturity"] = "21/03/2027";
                 dr["Composite Rating"] = "BBB3";
                 dr["Currency"] = "EUR";
                 dr["Country"] = "CH";
@@ -556,7 +556,7 @@ namespace CyraRia
 
                 dt.Rows.Add(dr);
 
-                dt.ExportToExcel("BBG");
+                dt.ExportToExcel("Port1");
             }
             catch (Exception ex)
             {

@@ -85,13 +85,35 @@ namespace CyraRia.Tests
 
         // ---- job 7: portfolio input templates ----
 
-        // The Basic templates are checked in ModelRuleTests; the Bloomberg sheet has its own columns.
+        // The Basic templates are checked in ModelRuleTests; the Bloomberg template loads as written
+        // into the portfolio window in Bloomberg mode and, its rows as the Current and New sheets,
+        // into the bond optimiser.
         [Fact]
-        public void BloombergTemplateHasTheColumnsFormPortImports()
+        public void BloombergTemplateLoadsIntoThePortfolioWindowAndTheBondOptimiser()
         {
-            DataTable dt = Utilities.ReadSingleDTFromExcel(Export("menuItemBBGTemplate_Click"), true, true, "BBG");
-            Assert.Empty(dt.FindMissingCols(FormPort.BLOOMBERG_INPUTSHEET_COLUMNS));
-            Assert.NotEmpty(dt.Rows);
+            string book = Export("menuItemBBGTemplate_Click");
+            TestUi.Click(Main, "menuItemPortfolioSCRForm_Click");
+            FormPort port = Main.frmPort;
+            try
+            {
+                TestUi.Field<ListBox>(port, "lstPortMode").SelectedItem = "Bloomberg";
+                Assert.Empty(Upload(port, "btnPortImport_Click", book));
+                Assert.Equal(new DateTime(2027, 3, 21), Assert.Single(port.Port1.Assets).Maturity);
+            }
+            finally { TestUi.Messages(() => port.btnClear_Click(null, null)); }
+
+            var rows = MiniExcelLibs.MiniExcel.Query(book, true, "Port1").ToList();
+            string sheets = Path.Combine(Path.GetTempPath(), "cyraria-bbg-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            MiniExcelLibs.MiniExcel.SaveAs(sheets, new Dictionary<string, object> { ["Current"] = rows, ["New"] = rows });
+            TestUi.Click(Main, "menuItemFIOptimiser_Click");
+            var llo = TestUi.Field<List<Form>>(Main, "frmLLOs").Last();
+            try
+            {
+                Assert.Empty(TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(llo, "btnImportCurr_Click"), sheets), DialogResult.Yes));
+                Assert.Equal("21/03/2027", TestUi.Field<TextBox>(llo, "txtMaxMatCurr").Text);
+                Assert.Equal("21/03/2027", TestUi.Field<TextBox>(llo, "txtMaxMatNew").Text);
+            }
+            finally { llo.Close(); llo.Dispose(); }
         }
 
         // ---- job 8: tools ----
@@ -181,7 +203,7 @@ namespace CyraRia.Tests
                 list.SelectedItem = "Bloomberg Inputsheet";
                 Utilities.LastExportPath = null;
                 Assert.Empty(TestUi.Messages(() => TestUi.Click(demo, "btnDownload_Click")));
-                Assert.Contains("BBG", Utilities.LastExportPath.GetAllSheetNames());
+                Assert.Contains("Port1", Utilities.LastExportPath.GetAllSheetNames());
             }
         }
 
