@@ -389,7 +389,7 @@ namespace CyraRia
         {
             try
             {
-                Utilities.DrawSSTWaterfall(txtIntRateSST.Text, txtEqSST.Text, txtPESST.Text, txtHFSST.Text, txtPropSST.Text, txtSpdSST.Text, txtCreditSST.Text, txtCurrSST.Text, txtScenesSST.Text, txtDivBenSST.Text, this.ChartSST, ShowAmount);
+                Utilities.DrawSSTWaterfall(txtIntRateSST.Text, txtEqSST.Text, txtPESST.Text, txtHFSST.Text, txtPropSST.Text, txtSpdSST.Text, "0", txtCurrSST.Text, txtScenesSST.Text, txtDivBenSST.Text, this.ChartSST, ShowAmount);
             }
             catch (Exception ex)
             {

@@ -51,7 +51,7 @@ namespace CyraRia
                 if (!string.IsNullOrEmpty(theAsset.SSTCat))
                 {
                     PopulateSST();
-                    Utilities.DrawSSTWaterfall(txtIntRateSST.Text, txtEqSST.Text, txtPESST.Text, txtHFSST.Text, txtPropSST.Text, txtSpdSST.Text, txtCreditSST.Text, txtCurrSST.Text, txtScenesSST.Text, txtDivBenSST.Text, ChartSST, scr_show_amount);
+                    Utilities.DrawSSTWaterfall(txtIntRateSST.Text, txtEqSST.Text, txtPESST.Text, txtHFSST.Text, txtPropSST.Text, txtSpdSST.Text, "0", txtCurrSST.Text, txtScenesSST.Text, txtDivBenSST.Text, ChartSST, scr_show_amount);
                     lblExplainSSThidden.Text = theAsset.SSTlblText;
                 }
                 if (!string.IsNullOrEmpty(theAsset.CROSSlblText))

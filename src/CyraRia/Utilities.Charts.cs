@@ -50,8 +50,17 @@ namespace CyraRia
 
         public static void DrawLAGICWaterfall(string realIntUp, string realIntDown, string expInfUp, string expInfDown, string currencyUp, string currencyDown, string equity, string property, string creditSpread, string divBen, Chart chart, bool showAmount)
         {
-            DrawWaterfall(chart, new[] { "Real Interest Up", "Real Interest Down", "Exp. Inflation Up", "Exp. Inflation Down", "Currency Up", "Currency Down", "Equity", "Property", "Credit Spread" },
-                new[] { realIntUp, realIntDown, expInfUp, expInfDown, currencyUp, currencyDown, equity, property, creditSpread }, divBen, "Asset Risk Charge", showAmount);
+            DrawWaterfall(chart, new[] { "Real Interest", "Exp. Inflation", "Currency", "Equity", "Property", "Credit Spread" },
+                new[] { LAGICStress(realIntUp, realIntDown), LAGICStress(expInfUp, expInfDown), LAGICStress(currencyUp, currencyDown), equity, property, creditSpread }, divBen, "Asset Risk Charge", showAmount);
+        }
+
+        /// <summary>
+        /// The one figure of an up/down pair that the LAGIC total takes (Asset.calcTotalAssetRisk_LAGIC):
+        /// the larger stress, counted at its size as in the undiversified sum.
+        /// </summary>
+        private static string LAGICStress(string up, string down)
+        {
+            return Math.Abs(Math.Max(ParseFigure(up), ParseFigure(down))).ToString(CultureInfo.CurrentCulture);
         }
 
         public static void DrawSnPWaterfall(string equity, string property, string bondCredit, string bondMarket, string divBen, Chart chart, bool showAmount)

@@ -147,6 +147,20 @@ namespace CyraRia.Tests
             Assert.Contains("Years left\tPD (bps)\tCoD (bps)\tLTAS (bps)\tFS (bps)", fs);
         }
 
+        // The LAGIC waterfall takes one figure of each up/down pair and the SST one leaves out
+        // credit, so that each ends at its Total box.
+        [Fact]
+        public void LAGICAndSSTWaterfallsEndAtTheirTotalBoxes()
+        {
+            Assert.Empty(Calculate(2));
+            FormSCRs scrs = F<FormSCRs>("frmSCRs");
+            foreach (var (chart, bar, box) in new[] { ("ChartLAGIC", "Asset Risk Charge", "txtTotalAssetRiskChargeLAGIC"), ("ChartSST", "SST Market Risk", "txtTotalMktSST") })
+            {
+                string total = TestUi.Field<System.Windows.Forms.DataVisualization.Charting.Chart>(scrs, chart).Series[bar].Points.Last().Label;
+                Assert.Equal(double.Parse(TestUi.Field<TextBox>(scrs, box).Text.TrimEnd('%')), double.Parse(total.TrimEnd('%')), 0.03);
+            }
+        }
+
         [Fact]
         public void CashFlowWindowSwitchesRegimesSavesCashFlowsAndGetsAndSetsCurves()
         {

@@ -199,6 +199,9 @@ namespace CyraRia.Tests
             Assert.Equal(Box(port, "txtSingRBCSpd"), Bar(port, "ChartSingRBC", "Spread"), 2);
             Assert.Equal(Box(port, "txtSingRBCProp"), Bar(port, "ChartSingRBC", "Property"), 2);
             Assert.NotEqual(Box(port, "txtSingRBCSpd"), Box(port, "txtSingRBCProp"));
+            // the LAGIC and SST waterfalls end at their Total boxes
+            Assert.Equal(Box(port, "txtPortLAGICtotalmkt"), Bar(port, "ChartLAGIC", "Asset Risk Charge"), 0.03);
+            Assert.Equal(Box(port, "txtPortTotalSST"), Bar(port, "ChartSST", "SST Market Risk"), 0.03);
         }
 
         // Job 2: Calculate again on the unchanged portfolio gives the same LICAT figures.
