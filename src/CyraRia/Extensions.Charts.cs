@@ -68,8 +68,9 @@ namespace CyraRia
         /// <summary>
         /// The chart's series as a table.
         /// isSeriesPos0 false: one row per point, the points' x values in column "X Value", then
-        /// one column per series. isSeriesPos0 true: one row per series, its name in column
-        /// "Series", then one column per point (headed by the point's x value).
+        /// one column per series (series with x values of their own take rows of their own).
+        /// isSeriesPos0 true: one row per series, its name in column "Series", then one column
+        /// per point (headed by the point's x value).
         /// </summary>
         /// <param name="colIndexes">the series to take (by index); all when null</param>
         /// <param name="colNames">headings of the series columns (written as text); the series
@@ -129,14 +130,19 @@ namespace CyraRia
                 if (withXValues) dt.Columns.Add("X Value", typeof(double));
                 for (int s = 0; s < series.Length; s++)
                     dt.Columns.Add(UniqueColumnName(dt, s < names.Length ? names[s] : series[s].Name), typeof(double));
-                for (int k = 0; k < nPoints; k++)
+                // series whose x values differ (the frontiers of an XY chart) each take rows of
+                // their own, the other series' cells left empty, so that each keeps its x values
+                bool ownRows = withXValues && series.Any(s => s.Points.Where((p, k) => p.XValue != xs[k]).Any());
+                var rows = ownRows ? series.SelectMany((s, i) => Enumerable.Range(0, s.Points.Count).Select(k => (i, k)))
+                    : Enumerable.Range(0, nPoints).Select(k => (-1, k));
+                foreach (var (only, k) in rows)
                 {
                     DataRow dr = dt.NewRow();
                     int c = 0;
-                    if (withLabels) dr[c++] = labels[k];
-                    if (withXValues) dr[c++] = xs[k];
-                    foreach (Series s in series)
-                        dr[c++] = PointValue(s, k);
+                    if (withLabels) dr[c++] = only < 0 ? labels[k] : series[only].Points[k].AxisLabel ?? "";
+                    if (withXValues) dr[c++] = only < 0 ? xs[k] : series[only].Points[k].XValue;
+                    for (int s = 0; s < series.Length; s++)
+                        dr[c++] = only < 0 || only == s ? PointValue(series[s], k) : DBNull.Value;
                     dt.Rows.Add(dr);
                 }
             }

@@ -14,13 +14,15 @@ namespace CyraRia
         /// Puts the table into a chart on a new PowerPoint slide: the first column holds the
         /// categories (or X values) and each further column a series (plotBy xlColumns), with the
         /// title, axis titles and number formats given. showLabels labels every point, with
-        /// labels[point, series] where given, else the value in labelFmt. The last
-        /// nSecondaryAxisSeries series go on the secondary axis; customColours (a list of
-        /// colours) colours the series when useCustomColours is set.
+        /// labels[point, series] where given, else the value in labelFmt. chartLayout 3 (areas with
+        /// a line, as the optimiser's allocation chart) puts the last series on the secondary axis
+        /// as a line; 0 and 2 (an XY chart whose series keep their own x values) leave all on the
+        /// primary axis. customColours (a list of colours) colours the series when
+        /// useCustomColours is set.
         /// </summary>
         public static void ToPPT(this DataTable dt, string title, string xTitle, string yTitle, string xFmt, string yFmt,
             bool useCustomColours = false, object customColours = null, bool showLabels = false, string[,] labels = null,
-            XlChartType chartType = XlChartType.xlColumnClustered, string labelFmt = null, int nSecondaryAxisSeries = 0,
+            XlChartType chartType = XlChartType.xlColumnClustered, string labelFmt = null, int chartLayout = 0,
             PowerPoint.PpSlideLayout layout = PowerPoint.PpSlideLayout.ppLayoutBlank, Excel.XlRowCol plotBy = Excel.XlRowCol.xlColumns)
         {
             var app = new PowerPoint.Application();
@@ -58,8 +60,11 @@ namespace CyraRia
             for (int j = 0; j < nSeries; j++)
             {
                 var s = (PowerPoint.Series)chart.SeriesCollection(j + 1);
-                if (j >= nSeries - nSecondaryAxisSeries)
+                if (chartLayout == 3 && j == nSeries - 1)
+                {
                     s.AxisGroup = PowerPoint.XlAxisGroup.xlSecondary;
+                    s.ChartType = XlChartType.xlLine;
+                }
                 if (colours != null && j < colours.Count)
                 {
                     s.Interior.Color = ColorTranslator.ToOle(colours[j]);

@@ -646,5 +646,40 @@ namespace CyraRia.Tests
             }
             finally { Close(ef); }
         }
+
+        // Each frontier reaches PowerPoint at its own volatilities, all on one axis; of the
+        // allocation chart only the volatility line goes on the secondary axis.
+        [Fact]
+        public void FrontierAndAllocationChartsReachPowerPointAsShown()
+        {
+            var ef = OpenLoaded();
+            try
+            {
+                Calibrate(ef, "2", "4", "0.5");
+                Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnCalibrateEF_Click")));
+                InputPrompt.ListHandler = (p, items, t) => new[] { "PowerPoint" };
+                try
+                {
+                    var chart = F<System.Windows.Forms.DataVisualization.Charting.Chart>(ef, "ChartEF");
+                    Assert.Equal(3, chart.Series.Count);   // the current allocation and two frontiers
+                    Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnExportEFChart_Click")));
+                    string[] shown = File.ReadAllLines(Microsoft.Office.Interop.PowerPoint.Application.LastShownFile);
+                    string[] xs = shown.Single(l => l.StartsWith("Categories: ")).Substring(12).Split(new[] { "; " }, StringSplitOptions.None);
+                    foreach (var series in chart.Series)
+                    {
+                        string line = shown.Single(l => l.StartsWith("Series " + series.Name + " (xlXYScatterLines, xlPrimary): "));
+                        var points = xs.Zip(line.Substring(line.IndexOf("): ") + 3).Split(new[] { "; " }, StringSplitOptions.None), (x, y) => x + " " + y);
+                        Assert.Equal(series.Points.Select(p => p.XValue + " " + p.YValues[0]), points.Where(p => !p.EndsWith(" ")));
+                    }
+
+                    Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnExportEFAAChart_Click")));
+                    shown = File.ReadAllLines(Microsoft.Office.Interop.PowerPoint.Application.LastShownFile);
+                    Assert.Equal(new[] { "Series Annualised Volatility (xlLine, xlSecondary)" },
+                        shown.Where(l => l.StartsWith("Series ") && !l.Contains("(xlAreaStacked100, xlPrimary)")).Select(l => l.Substring(0, l.IndexOf(':'))));
+                }
+                finally { InputPrompt.ListHandler = null; }
+            }
+            finally { Close(ef); }
+        }
     }
 }
