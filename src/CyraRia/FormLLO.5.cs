@@ -246,9 +246,9 @@ namespace CyraRia
                     // build a datatable first to plot on ppt
                     int nPt = theCF.Series[0].Points.Count;
                     int nSeries = theCF.Series.Count;
-                    // Columns are named 0 to nSeries-1, one per series.
+                    // Series 0 to nSeries-1, one column each under its name, after the periods' labels.
                     int[] colNames = Enumerable.Range(0, nSeries).ToArray();
-                    DataTable dt = theCF.ToDT(colNames: colNames);
+                    DataTable dt = theCF.ToDT2(colIndexes: colNames);
                     // The x-value column is dropped so only the series values go into the slide
                     // chart as data.
                     if (dt.Columns.Contains("X Value"))

@@ -201,6 +201,10 @@ namespace CyraRia.Tests
                     Assert.Equal(20, chart.Series[0].Points.Count);
                     string ppt = ExportVia(export.PerformClick, "PowerPoint");
                     Assert.Contains("Cashflows", ppt);
+                    // the periods are the categories and each rating a series under its name
+                    Assert.Contains("Categories: " + string.Join("; ", chart.Series[0].Points.Select(p => p.AxisLabel)) + Environment.NewLine, ppt);
+                    foreach (var s in chart.Series)
+                        Assert.Contains("Series " + s.Name + " (xlColumnStacked, xlPrimary): " + string.Join("; ", s.Points.Select(p => p.YValues[0])), ppt);
                     string png = Path.Combine(Dir, "cfs.png");
                     FileDialogs.Answer(() => ExportVia(export.PerformClick, "Picture"), png);
                     Assert.True(new FileInfo(png).Length > 0);
