@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -73,11 +72,9 @@ namespace CyraRia
         /// per point (headed by the point's x value).
         /// </summary>
         /// <param name="colIndexes">the series to take (by index); all when null</param>
-        /// <param name="colNames">headings of the series columns (written as text); the series
-        /// names when null</param>
-        public static DataTable ToDT(this Chart chart, bool isSeriesPos0 = false, int[] colIndexes = null, IEnumerable colNames = null)
+        public static DataTable ToDT(this Chart chart, bool isSeriesPos0 = false, int[] colIndexes = null)
         {
-            return ChartTable(chart, isSeriesPos0, SelectSeries(chart, colIndexes), colNames, false, true);
+            return ChartTable(chart, isSeriesPos0, SelectSeries(chart, colIndexes), false, true);
         }
 
         /// <summary>
@@ -91,7 +88,7 @@ namespace CyraRia
         public static DataTable ToDT2(this Chart chart, bool isSeriesPos0 = false, bool withXValues = false, int seriesIndex = -1, int[] colIndexes = null)
         {
             var series = seriesIndex >= 0 ? new[] { chart.Series[seriesIndex] } : SelectSeries(chart, colIndexes);
-            return ChartTable(chart, isSeriesPos0, series, null, true, withXValues);
+            return ChartTable(chart, isSeriesPos0, series, true, withXValues);
         }
 
         /// <summary>
@@ -107,11 +104,8 @@ namespace CyraRia
             return colIndexes == null ? chart.Series.ToArray() : colIndexes.Select(i => chart.Series[i]).ToArray();
         }
 
-        private static DataTable ChartTable(Chart chart, bool isSeriesPos0, Series[] series, IEnumerable colNames, bool withLabels, bool withXValues)
+        private static DataTable ChartTable(Chart chart, bool isSeriesPos0, Series[] series, bool withLabels, bool withXValues)
         {
-            string[] names = colNames == null
-                ? series.Select(s => s.Name).ToArray()
-                : colNames.Cast<object>().Select(o => Convert.ToString(o, CultureInfo.InvariantCulture)).ToArray();
             int nPoints = series.Select(s => s.Points.Count).DefaultIfEmpty(0).Max();
             // the points' x values and labels, from the first series that has the point
             var xs = new double[nPoints];
@@ -129,7 +123,7 @@ namespace CyraRia
                 if (withLabels) dt.Columns.Add("Label", typeof(string));
                 if (withXValues) dt.Columns.Add("X Value", typeof(double));
                 for (int s = 0; s < series.Length; s++)
-                    dt.Columns.Add(UniqueColumnName(dt, s < names.Length ? names[s] : series[s].Name), typeof(double));
+                    dt.Columns.Add(UniqueColumnName(dt, series[s].Name), typeof(double));
                 // series whose x values differ (the frontiers of an XY chart) each take rows of
                 // their own, the other series' cells left empty, so that each keeps its x values
                 bool ownRows = withXValues && series.Any(s => s.Points.Where((p, k) => p.XValue != xs[k]).Any());
@@ -154,7 +148,7 @@ namespace CyraRia
                 for (int s = 0; s < series.Length; s++)
                 {
                     DataRow dr = dt.NewRow();
-                    dr[0] = s < names.Length ? names[s] : series[s].Name;
+                    dr[0] = series[s].Name;
                     for (int k = 0; k < nPoints; k++)
                         dr[k + 1] = PointValue(series[s], k);
                     dt.Rows.Add(dr);
