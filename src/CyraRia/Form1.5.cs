@@ -289,8 +289,8 @@ namespace CyraRia
             try
             {
                 // DownloadData reports failure through its return value, not an exception, so the
-                // label below is set to DONE even when it returns false.
-                DownloadData(dtpValDate.Value.Date, true);
+                // label below is set to DONE only when it returns true.
+                if (!DownloadData(dtpValDate.Value.Date, true)) return;
 
                 lblEIOPAdatadownloaded.ForeColor = Color.LimeGreen;
                 lblEIOPAdatadownloaded.Text = "DONE";

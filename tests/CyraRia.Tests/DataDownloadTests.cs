@@ -82,16 +82,14 @@ namespace CyraRia.Tests
         public void DateBeforeEveryStoredOneIsNotDownloaded()
         {
             var date = new DateTime(2020, 1, 31);
-            bool ok = true;
             var shown = new System.Collections.Generic.List<string>();
             string label = null;
             AtValuationDate(date, () =>
             {
-                shown = TestUi.Messages(() => ok = fx.Main.DownloadData(date, true));
+                shown = TestUi.Messages(() => TestUi.Click(fx.Main, "btnGetValuationData_Click"));
                 label = TestUi.Field<Label>(fx.Main, "lblEIOPAdatadownloaded").Text;
             });
 
-            Assert.False(ok);
             // FX, the three SII curves, fundamental spreads and LTAS (whose message names the
             // fundamental spreads too), then the symmetric adjustment, whose null ends the download.
             Assert.Equal(new[]
