@@ -701,14 +701,13 @@ namespace CyraRia
                         this.EqICS = Math.Abs(this.EqICS);
                     }
                     calcPropertyICS();
-                    // The total is aggregated before the rate charge below is calculated, so it
-                    // uses the rate value already held from before.
-                    calcTotalMktICS();
                     calcCreditICS();
                     if (IncIntRateRiskCalc && DoICSIntRateCalcs)
                         calcIntRateICS(icsCurveSets, refData.ICSInterestRateSimNo, RandSeeds);
                     if (KeepIntShockPos)
                         this.IntRateICS = Math.Max(0, this.IntRateICS);
+                    // The total is aggregated after the rate charge and its floor, so it uses them.
+                    calcTotalMktICS();
                 }
                 #endregion
                 #region SingRBC

@@ -79,6 +79,7 @@ namespace CyraRia.Tests
             Assert.True(g.SnPBondIRUpMktIRisk > 0 && g.SnPBondIRDownMktRisk < 0, "S&P");
             Assert.True(g.UUUStressLICAT > 0 && g.DDDStressLICAT < 0, "LICAT");
             Assert.True(g.IntRateICS > 0 && g.IntRateSST > 0);
+            Assert.True(g.TotalMarketICS >= g.IntRateICS, $"ICS total {g.TotalMarketICS} below its rate charge {g.IntRateICS}");
 
             // HKRBC: a grade 1-3 government has no spread charge; the total is the correlated sum.
             Assert.Equal("hq_gov", g.HKRBCCat);
