@@ -152,8 +152,8 @@ namespace CyraRia
                 else if (refData.ICSmode == "K-ICS")     { frmSCRs.tabICS.Text = "K-ICS"; }
                 else                                     { frmSCRs.tabICS.Text = "ICS"; }
 
-                // The explain page is refreshed without opening its separate page.
-                frmSCRs.AlsoShowNewExplainPage = false; frmSCRs.ClickExplainLlb();
+                // The explain page opens only when "Auto Web Explain" is ticked.
+                frmSCRs.AlsoShowNewExplainPage = chkAutoWebExplain.Checked; frmSCRs.ClickExplainLlb();
 
                 frmSCRs.Show();
 

@@ -19,7 +19,7 @@ namespace CyraRia
 
         /// <summary>
         /// Invokes the "Explain the Calcs" link of the selected tab. Form1 calls it after each
-        /// calculation with AlsoShowNewExplainPage false, so no separate page is opened then.
+        /// calculation with AlsoShowNewExplainPage set from its "Auto Web Explain" check box.
         /// </summary>
         public void ClickExplainLlb()
         {

@@ -210,26 +210,14 @@ namespace CyraRia.Tests
         [Fact]
         public void HelpLinksAreHandedToTheBrowser()
         {
-            // The desktop's opener (xdg-open) hands a link to $BROWSER: here a script that notes it.
-            string dir = Path.Combine(Path.GetTempPath(), "CyraRia.Browser." + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string browser = Path.Combine(dir, "browser.sh"), opened = Path.Combine(dir, "opened.txt");
-            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
-            string before = Environment.GetEnvironmentVariable("BROWSER");
-            Environment.SetEnvironmentVariable("BROWSER", browser);
-            try
+            string[] opened = TestUi.Browsed(() =>
             {
                 foreach (string handler in new[] { "menuItemUserManual_Click", "menuItemLatestReleaseNote_Click", "menuItemFeedback_Click" })
                     Assert.Empty(TestUi.Messages(() => TestUi.Click(Main, handler)));
-                var deadline = DateTime.Now.AddSeconds(10);
-                while ((!File.Exists(opened) || File.ReadAllLines(opened).Length < 3) && DateTime.Now < deadline)
-                    System.Threading.Thread.Sleep(100);
-                // the three openers run side by side, so their lines come in any order
-                Assert.Equal(new[] { "https://www.curvetool.example/usermanual.php", "https://www.solvency-tool.example/releasenotes.php?note=100", "mailto:contact@curvetool.example" }.OrderBy(l => l),
-                    File.ReadAllLines(opened).OrderBy(l => l));
-            }
-            finally { Environment.SetEnvironmentVariable("BROWSER", before); Directory.Delete(dir, true); }
+            }, 3);
+            // the three openers run side by side, so their lines come in any order
+            Assert.Equal(new[] { "https://www.curvetool.example/usermanual.php", "https://www.solvency-tool.example/releasenotes.php?note=100", "mailto:contact@curvetool.example" }.OrderBy(l => l),
+                opened.OrderBy(l => l));
         }
 
         // ---- job 10: reference data & parameters ----

@@ -34,6 +34,7 @@ namespace CyraRia.Tests
 
             Form1 main = null;
             LoadMessages = TestUi.Messages(() => { main = new Form1(login); main.Show(); Application.DoEvents(); });
+            main.chkAutoWebExplain.Checked = false;   // no browser page after each Calculate
             Main = main;
         }
 

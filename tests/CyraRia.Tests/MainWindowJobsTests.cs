@@ -194,6 +194,24 @@ namespace CyraRia.Tests
         }
 
         [Fact]
+        public void AutoWebExplainOpensTheExplainPageAfterACalculationOnlyWhenTicked()
+        {
+            CheckBox auto = Main.chkAutoWebExplain;
+            Assert.True(auto.Visible);
+            try
+            {
+                string[] opened = TestUi.Browsed(() =>
+                {
+                    Assert.Empty(Calculate(0));   // unticked, as the fixture leaves it
+                    auto.Checked = true;
+                    Assert.Empty(Calculate(0));
+                }, 1);
+                Assert.StartsWith(GlobalConfig.WebExplainURL + "explain", Assert.Single(opened));
+            }
+            finally { auto.Checked = false; F<FormSCRs>("frmSCRs").AlsoShowNewExplainPage = false; }
+        }
+
+        [Fact]
         public void SaveToPortfolioAddsTheAssetAsARowOfThePortfolioWindow()
         {
             Assert.Empty(Calculate(2));
