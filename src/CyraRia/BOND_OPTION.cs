@@ -64,8 +64,8 @@ namespace CyraRia
         /// <summary>
         /// Adds Interest and Principal for every cashflow dated before futureDeliveryDate; a
         /// cashflow on the delivery date itself is excluded. The break relies on CFs.Dates being in
-        /// ascending order. With no dates the result is 0. Amounts are added as stored in CFs, and
-        /// no discounting is applied in this loop.
+        /// ascending order. With no dates the result is 0. The sum is given per 100 of notional, as B
+        /// and X are, and no discounting is applied in this loop.
         /// </summary>
         public double CalculateMissedCouponsPV(DateTime futureDeliveryDate)
         {
@@ -78,7 +78,7 @@ namespace CyraRia
                 pv += CFs.Interest[i];
                 pv += CFs.Principal[i];
             }
-            return pv;
+            return pv / Notional * 100.0;
         }
 
         /// <summary>

@@ -97,6 +97,29 @@ namespace CyraRia.Tests
         }
 
         [Fact]
+        public void BondOptionImpliedVolatilityDoesNotDependOnTheHoldingsSize()
+        {
+            try
+            {
+                F<TextBox>("txtCallS").Text = "100"; F<TextBox>("txtCallX").Text = "100"; F<TextBox>("txtCallPrice").Text = "3";
+                string[] vols = new[] { "100", "1000" }.Select(size =>
+                {
+                    F<TextBox>("txtNominal").Text = size; F<TextBox>("txtMV").Text = size;
+                    Assert.Empty(Calculate(0, null, "Call"));
+                    return TestUi.Field<TextBox>(F<FormCFs>("frmCFs"), "txtImpliedVol").Text;
+                }).ToArray();
+                Assert.Equal(new[] { vols[0], vols[0] }, vols);
+                Assert.InRange(double.Parse(vols[0]), 1, 100);
+            }
+            finally
+            {
+                F<TextBox>("txtNominal").Text = "100"; F<TextBox>("txtMV").Text = "100";
+                F<ComboBox>("cboIsItDerivative").SelectedIndex = 0;
+                F<TextBox>("txtCallS").Text = "10"; F<TextBox>("txtCallX").Text = "10"; F<TextBox>("txtCallPrice").Text = "1";
+            }
+        }
+
+        [Fact]
         public void ResultsWindowTogglesAmountsRedrawsExportsAndExplains()
         {
             F<RadioButton>("rdbSCRasPct").Checked = true;
