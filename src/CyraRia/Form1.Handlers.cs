@@ -498,7 +498,8 @@ namespace CyraRia
                 };
 
                 string message;
-                double life = new Solver(50, 0.001).Solve(0.1, 100, target, duration, out message);
+                // A day of maturity moves the duration by up to about 0.003, so 0.001 could be missed.
+                double life = new Solver(50, 0.002).Solve(0.1, 100, target, duration, out message);
                 if (double.IsNaN(life)) throw new GoalSeekException(message);
 
                 dtpMaturity.Value = valDate.AddDays(Math.Round(life * 365.25));

@@ -235,6 +235,27 @@ namespace CyraRia.Tests
         }
 
         [Fact]
+        public void MaturityGoalSeekFindsTheMaturityOfTheTargetModifiedDuration()
+        {
+            DateTime maturity = F<DateTimePicker>("dtpMaturity").Value;
+            try
+            {
+                F<ComboBox>("cboAC").SelectedIndex = 2;
+                Main.txtCountry.Text = "United States"; Main.txtCurrency.Text = "USD"; F<TextBox>("txtCpnRate").Text = "4";
+                InputPrompt.Handler = (prompt, title, text) => "3";
+                Assert.Empty(TestUi.Messages(() => TestUi.Click(Main, "btnGoalSeekMatDate_Click")));
+                Assert.Empty(Calculate(2));
+                Assert.Equal(3, ((FI)F<Asset>("theAsset")).ModifiedDuration, 2);
+            }
+            finally
+            {
+                InputPrompt.Handler = null;
+                Main.txtCountry.Text = "Germany"; Main.txtCurrency.Text = "EUR"; F<TextBox>("txtCpnRate").Text = "5";
+                F<DateTimePicker>("dtpMaturity").Value = maturity;
+            }
+        }
+
+        [Fact]
         public void SaveToPortfolioAddsTheAssetAsARowOfThePortfolioWindow()
         {
             Assert.Empty(Calculate(2));
