@@ -21,14 +21,18 @@ public partial class alglib
     public class spline1dinterpolant
     {
         internal IInterpolation f;
+        internal double lo = double.NegativeInfinity, hi = double.PositiveInfinity;
         internal spline1dinterpolant(IInterpolation f) { this.f = f; }
     }
 
-    /// <summary>Value of the spline at t. Outside the knots the end pieces are extended.</summary>
+    /// <summary>
+    /// Value of the spline at t. Outside the knots the end pieces are extended, except for the
+    /// monotone spline, which is constant there (its value at the nearer end knot).
+    /// </summary>
     public static double spline1dcalc(spline1dinterpolant c, double t)
     {
         if (c == null) throw new ArgumentNullException(nameof(c));
-        return c.f.Interpolate(t);
+        return c.f.Interpolate(Math.Min(Math.Max(t, c.lo), c.hi));
     }
 
     /// <summary>Linear spline through the points (sorted by x).</summary>
@@ -56,12 +60,12 @@ public partial class alglib
             Boundary(boundltype), boundl, Boundary(boundrtype), boundr));
     }
 
-    /// <summary>Monotone (shape-preserving, PCHIP / Fritsch-Carlson) cubic Hermite spline.</summary>
+    /// <summary>Monotone (shape-preserving, PCHIP / Fritsch-Carlson) cubic Hermite spline, constant outside the knots.</summary>
     public static void spline1dbuildmonotone(double[] x, double[] y, out spline1dinterpolant c)
     {
         SortedKnots(x, y, Len(x, y), 2, out var xs, out var ys);
-        if (xs.Length == 2) { c = new spline1dinterpolant(LinearSpline.InterpolateSorted(xs, ys)); return; }
-        c = new spline1dinterpolant(CubicSpline.InterpolatePchipSorted(xs, ys));
+        if (xs.Length == 2) { c = new spline1dinterpolant(LinearSpline.InterpolateSorted(xs, ys)) { lo = xs[0], hi = xs[1] }; return; }
+        c = new spline1dinterpolant(CubicSpline.InterpolatePchipSorted(xs, ys)) { lo = xs[0], hi = xs[xs.Length - 1] };
     }
 
     /// <summary>Akima spline through the first n points (at least 5, as Akima's method needs).</summary>

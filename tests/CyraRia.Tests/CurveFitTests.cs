@@ -40,6 +40,8 @@ namespace CyraRia.Tests
                 double y = (double)dt.Rows[t - 1]["SpotAC"];
                 Assert.InRange(y, 3.25, 3.40);
             }
+            // past the last point (30y) it stays at that point's value, as ALGLIB documents
+            Assert.Equal(3.40, (double)dt.Rows[149]["SpotAC"], 9);
         }
 
         [Fact]
