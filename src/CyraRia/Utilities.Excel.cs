@@ -196,7 +196,8 @@ namespace CyraRia
         }
 
         /// <summary>
-        /// The rows of a sheet, the column names first where wanted. Empty cells stay empty.
+        /// The rows of a sheet, the column names first where wanted. Empty cells stay empty, and
+        /// so does a number that is not finite (NaN or infinity), which no cell can hold.
         /// </summary>
         private static DataTable SheetRows(DataTable dt, bool colNames)
         {
@@ -211,7 +212,7 @@ namespace CyraRia
             foreach (DataRow dr in dt.Rows)
             {
                 if (dr.RowState == DataRowState.Deleted) continue;
-                sheet.Rows.Add(dr.ItemArray.Select(v => v is DBNull ? null : v).ToArray());
+                sheet.Rows.Add(dr.ItemArray.Select(v => v is DBNull || (v is double d && (double.IsNaN(d) || double.IsInfinity(d))) ? null : v).ToArray());
             }
             return sheet;
         }

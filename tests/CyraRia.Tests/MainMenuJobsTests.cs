@@ -178,6 +178,9 @@ namespace CyraRia.Tests
             var curves = Sheet(template, "US", true).Rows.Cast<DataRow>().Select(r => r[0].ToString());
             var expected = curves.SelectMany(c => Spline.FitTypes.Select(f => c + " (" + f + ")"));
             Assert.Equal(expected, spots.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            // a number that is not finite is written as an empty cell, which other software opens
+            using (var xlsx = new System.IO.Compression.ZipArchive(File.OpenRead(Utilities.LastExportPath)))
+                Assert.All(xlsx.Entries, e => Assert.DoesNotContain(">NaN<", new StreamReader(e.Open()).ReadToEnd()));
         }
 
         [Fact]
