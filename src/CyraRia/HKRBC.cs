@@ -8,7 +8,7 @@ namespace CyraRia
     /// Hong Kong RBC (Insurance Authority, Insurance (Valuation and Capital) Rules) market risk, the "PCR"
     /// figures. It mirrors SingRBC: Smith-Wilson base curves with tenor-based up/down stresses, rating-based spread
     /// widening, equity/property/currency factors, and a correlation aggregation of the five market charges. The
-    /// equity factors take the countercyclical adjustment cca (a fraction, refData.cca_HKRBC) on top of the base
+    /// equity factors take the countercyclical adjustment cca (in percent, refData.cca_HKRBC) on top of the base
     /// factor. The factor tables follow the IA's prescribed market-risk factors as far as known here; where not,
     /// they are plain and plausible figures of the same shape (commented).
     /// </summary>
@@ -239,19 +239,19 @@ namespace CyraRia
         /// <summary>Listed equity of the developed markets (Countries.HKRBC_DMcountries): 35% plus cca.</summary>
         public static double DMEqRisk(double cca)
         {
-            return 0.35 + cca;
+            return 0.35 + cca / 100.0;
         }
 
         /// <summary>Other equity (emerging-market and unlisted): 48% plus cca.</summary>
         public static double OtherEqRisk(double cca)
         {
-            return 0.48 + cca;
+            return 0.48 + cca / 100.0;
         }
 
         /// <summary>Strategic (long-term) equity holdings: 20% plus cca.</summary>
         public static double Strategic(double cca)
         {
-            return 0.20 + cca;
+            return 0.20 + cca / 100.0;
         }
 
         /// <summary>Property: 25% fall in value.</summary>

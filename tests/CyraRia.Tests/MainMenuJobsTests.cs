@@ -230,28 +230,33 @@ namespace CyraRia.Tests
         {
             var cboAC = TestUi.Field<ComboBox>(Main, "cboAC");
             RefData refData = Main.refData;
-            double sa = refData.SymmetricAdjustment.Value;
+            double sa = refData.SymmetricAdjustment.Value, cca = refData.cca_HKRBC;
             string seeds = refData.RandomSeedsStr, mode = refData.ICSmode;
             try
             {
                 cboAC.SelectedIndex = cboAC.Items.IndexOf("Equity, Options & HF");
-                double eqBefore = Calc().EqSCR;
+                Asset before = Calc();
+                double eqBefore = before.EqSCR, pcrBefore = before.EqPCR;
                 EditRefData(f =>
                 {
                     TestUi.Field<TextBox>(f, "txtSA").Text = (sa + 5).ToString();
+                    TestUi.Field<TextBox>(f, "txtHKRBCcca").Text = (cca + 10).ToString();   // in %, as the window asks
                     TestUi.Field<ComboBox>(f, "cboICSMode").Text = "K-ICS";
                     TestUi.Field<TextBox>(f, "txtRandSimSeedsStr").Text = "7,8,9";
                 });
                 Assert.Equal(sa + 5, refData.SymmetricAdjustment.Value, 6);
                 Assert.Equal(new[] { 7, 8, 9 }, Main.GiveRandSeeds());
                 Assert.Equal("K-ICS", TestUi.Field<FormSCRs>(Main, "frmSCRs").tabICS.Text);
-                Assert.Equal(eqBefore + 0.05, Calc().EqSCR, 6);
+                Asset after = Calc();
+                Assert.Equal(eqBefore + 0.05, after.EqSCR, 6);
+                Assert.Equal(pcrBefore + 0.10, after.EqPCR, 6);
             }
             finally
             {
                 EditRefData(f =>
                 {
                     TestUi.Field<TextBox>(f, "txtSA").Text = sa.ToString();
+                    TestUi.Field<TextBox>(f, "txtHKRBCcca").Text = cca.ToString();
                     TestUi.Field<ComboBox>(f, "cboICSMode").Text = mode;
                     TestUi.Field<TextBox>(f, "txtRandSimSeedsStr").Text = seeds;
                 });
