@@ -162,10 +162,10 @@ namespace CyraRia
                 {
                     double irVal;
                     // Row 0 of ans is skipped, so the curve takes rows 1..n, read as one point per
-                    // year and dated at 12-month steps from theDate. A cell that fails to parse
+                    // year: row i + 1 is dated i + 1 years after theDate. A cell that fails to parse
                     // leaves irVal at 0 and does not raise.
                     double.TryParse(ans.Rows[i + 1]["SpotAC"].ToString(), out irVal);
-                    CurvePoint cp1 = new CurvePoint(theDate.AddMonths(i * 12), irVal);
+                    CurvePoint cp1 = new CurvePoint(theDate.AddMonths((i + 1) * 12), irVal);
                     ACcrv.AddCurvePoint(cp1);
                 }
                 baseRFRset.Curves[kvp.Key] = ACcrv;

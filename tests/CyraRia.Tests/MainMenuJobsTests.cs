@@ -53,6 +53,19 @@ namespace CyraRia.Tests
             Assert.Equal(Cells(first), Cells(Export(get)));
         }
 
+        // The RBC curves as downloaded are dated as their own Get workbook dates them (year 1 a
+        // year after the valuation date), so setting back an unedited Get changes no result.
+        [Fact]
+        public void RbcCurvesSetBackFromTheirGetKeepTheResult()
+        {
+            Asset before = Calc();
+            Assert.Single(Upload(Main, "menuItemSingRBCRFRSet_Click", Export("menuItemSingRBCRFRGet_Click")), m => m.StartsWith("Success"));
+            Assert.Single(Upload(Main, "menuItemHKRBCRFRSet_Click", Export("menuItemHKRBCRFRGet_Click")), m => m.StartsWith("Success"));
+            Asset after = Calc();
+            Assert.Equal(before.IntRateUpSingRBC, after.IntRateUpSingRBC, 1e-5);   // the Get rounds the rates
+            Assert.Equal(before.IntUpPCR, after.IntUpPCR, 1e-5);
+        }
+
         // Each Set Base has its own generator of the stressed curves.
         [Theory]
         [InlineData("menuItemGetRFRs_Click", "menuItemSIIRFRSetBase_Click", "menuItemSetRFRs_Click", "BaseCurve", "UpCurve")]
