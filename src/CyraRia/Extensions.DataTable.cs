@@ -344,7 +344,8 @@ namespace CyraRia
         }
 
         /// <summary>
-        /// First column as key, the numbers of the other columns as value (blank cells skipped).
+        /// First column as key, the numbers of the other columns as value, up to the last filled
+        /// cell; a blank cell before it is NaN, so each value keeps its column's place.
         /// </summary>
         public static Dictionary<string, double[]> ToDic(this DataTable dt)
         {
@@ -353,7 +354,8 @@ namespace CyraRia
             {
                 string k = r[0].ToString().Trim();
                 if (k.Length == 0) continue;
-                dic[k] = Enumerable.Range(1, dt.Columns.Count - 1).Where(j => !IsBlank(r[j])).Select(j => ToDbl(r[j])).ToArray();
+                int n = Enumerable.Range(1, dt.Columns.Count - 1).LastOrDefault(j => !IsBlank(r[j]));
+                dic[k] = Enumerable.Range(1, n).Select(j => IsBlank(r[j]) ? double.NaN : ToDbl(r[j])).ToArray();
             }
             return dic;
         }

@@ -53,6 +53,23 @@ namespace CyraRia.Tests
             Assert.Equal(Cells(first), Cells(Export(get)));
         }
 
+        // A blank year cell in a fundamental spread sheet leaves every other value at its own year.
+        [Fact]
+        public void FsSetKeepsEachValueAtItsYear()
+        {
+            string original = Export("menuItemSIIFSGet_Click");
+            double[] de = Main.FS_Dic["DE"];
+            string blanked = Edited(original, "GovFS", dt => dt.Rows.Cast<DataRow>().First(r => r[0].ToString() == "DE")[5] = DBNull.Value);
+            try
+            {
+                Assert.Single(Upload(Main, "menuItemSIIFSSet_Click", blanked), m => m.StartsWith("Success"));
+                Assert.True(double.IsNaN(Main.FS_Dic["DE"][4]), "year 5 is blank");
+                Assert.Equal(de.Skip(5), Main.FS_Dic["DE"].Skip(5));
+            }
+            finally { Upload(Main, "menuItemSIIFSSet_Click", original); }
+            Assert.Equal(de, Main.FS_Dic["DE"]);
+        }
+
         // The RBC curves as downloaded are dated as their own Get workbook dates them (year 1 a
         // year after the valuation date), so setting back an unedited Get changes no result.
         [Fact]
@@ -365,13 +382,19 @@ namespace CyraRia.Tests
                 .Select(r => s + ": " + string.Join(",", r.ItemArray))).ToList();
 
         /// <summary>A copy of the workbook with every rate of one sheet raised by the shift.</summary>
-        private static string Shifted(string path, string sheet, double shift)
+        private static string Shifted(string path, string sheet, double shift) => Edited(path, sheet, dt =>
+        {
+            foreach (DataRow r in dt.Rows)
+                for (int c = 1; c < r.ItemArray.Length; c++)
+                    if (r[c] is double d) r[c] = d + shift;
+        });
+
+        /// <summary>A copy of the workbook with one sheet (read without column names) edited.</summary>
+        private static string Edited(string path, string sheet, Action<DataTable> edit)
         {
             string[] names = path.GetAllSheetNames();
             DataTable[] dts = Utilities.ReadDTsFromExcel_v2(path, false, names);
-            foreach (DataRow r in dts[Array.IndexOf(names, sheet)].Rows)
-                for (int c = 1; c < r.ItemArray.Length; c++)
-                    if (r[c] is double d) r[c] = d + shift;
+            edit(dts[Array.IndexOf(names, sheet)]);
             string copy = Path.Combine(Path.GetTempPath(), "cyraria-shifted-" + Guid.NewGuid().ToString("N") + ".xlsx");
             Utilities.ExportDTsToExcel(names, new bool[names.Length], copy, dts);
             return copy;
