@@ -392,9 +392,9 @@ namespace CyraRia
 
                     for (int j = 0; j < noOfCurves; j++)
                     {
-                        // The header must parse as a number. Otherwise a FormatException ends the
-                        // import through the catch below.
-                        mats[j] = double.Parse(mp[j + 1]);
+                        // The header is a number of years, or of months when it holds an "m" ("6m"
+                        // is half a year). Any other text ends the import through the catch below.
+                        mats[j] = double.Parse(mp[j + 1].ToLower().Replace("m", ""));
 
                         if (mp[j + 1].ContainsIC("m", true))
                         {

@@ -285,6 +285,9 @@ namespace CyraRia
                     // division by zero later on.
                     nrofcoup = 1;
                 }
+                // A zero tenor off the payment grid (6m on a yearly grid) makes the grid finer until
+                // every zero tenor falls on it.
+                while ((Instrument == "Zero" || Instrument == "Spot") && LiquidTenors.Any(t => Math.Abs(t * nrofcoup - Math.Round(t * nrofcoup)) > 1e-9)) nrofcoup++;
                 double[,] Q = new double[NrLiquid, LengthY * nrofcoup];
 
                 //Y1,Y2
@@ -293,7 +296,7 @@ namespace CyraRia
                     // A zero-coupon instrument has one cash flow at maturity, scaled by the UFR
                     // discount so that Q carries the pricing against the UFR curve.
                     for (int i = 0; i < NrLiquid; i++)
-                        Q[i, (int)LiquidTenors[i] - 1] = Math.Exp(-ForwardR * LiquidTenors[i]) * Math.Pow((1.0 + LiquidRates[i]), LiquidTenors[i]);
+                        Q[i, (int)Math.Round(LiquidTenors[i] * nrofcoup) - 1] = Math.Exp(-ForwardR * LiquidTenors[i]) * Math.Pow((1.0 + LiquidRates[i]), LiquidTenors[i]);
                 }
                 else
                 {

@@ -186,7 +186,12 @@ namespace CyraRia.Tests
         [Fact]
         public void SmithWilsonTemplateIsFitted()
         {
-            string template = Export("menuItemEIOPASWDownload_Click");
+            // the spot sheet gets a half-year point, headed "6m" as a month count
+            string template = Edited(Export("menuItemEIOPASWDownload_Click"), "Set1", dt =>
+            {
+                dt.Columns.Add("6m", typeof(object)).SetOrdinal(1);
+                foreach (DataRow r in dt.Rows) r[1] = r == dt.Rows[0] ? "6m" : (object)0.1;
+            });
             InputPrompt.ListHandler = (prompt, items, title) => items;
             try { Assert.Empty(Upload(Main, "menuItemEIOPASWUpload_Click", template)); }
             finally { InputPrompt.ListHandler = null; }
