@@ -120,6 +120,9 @@ namespace CyraRia
                 if (re == DialogResult.Yes)
                 {
                     dtNew = null;
+                    AddedCFColNamesNew = null;
+                    btnAddCFNew.Visible = true;
+                    btnRemoveCFsNew.Visible = false;
                 }
                 else return;
             }

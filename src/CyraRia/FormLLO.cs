@@ -627,6 +627,9 @@ namespace CyraRia
                 if (MessageBox2.Show(message, title, buttons) == System.Windows.Forms.DialogResult.Yes)
                 {
                     dtCurr = null;
+                    AddedCFColNamesCurr = null;
+                    btnAddCFCurr.Visible = true;
+                    btnRemoveCFsCurr.Visible = false;
                 }
                 else
                 {

@@ -219,6 +219,23 @@ namespace CyraRia.Tests
             finally { Close(llo); }
         }
 
+        [Fact]
+        public void AReimportAfterCashflowsOffersAddCFsAgainAndRuns()
+        {
+            var llo = OpenAndImport();
+            try
+            {
+                TestUi.Messages(() => { TestUi.Click(llo, "btnAddCFCurr_Click"); TestUi.Click(llo, "btnAddCFNew_Click"); }, DialogResult.Yes);
+                TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(llo, "btnImportCurr_Click"), Book.Value), DialogResult.Yes);
+                Assert.True(F<Button>(llo, "btnAddCFCurr").Visible && !F<Button>(llo, "btnRemoveCFsCurr").Visible);
+                F<TabControl>(llo, "tabsMain").SelectedTab = F<TabPage>(llo, "tabNew");
+                Assert.True(F<Button>(llo, "btnAddCFNew").Visible && !F<Button>(llo, "btnRemoveCFsNew").Visible);
+                MuteBigBookCaps(llo);
+                Succeeds(llo);
+            }
+            finally { Close(llo); }
+        }
+
         /// <summary>Clicks an export, answering the format prompt; returns what reached the
         /// PowerPoint stand-in (or null).</summary>
         private static string ExportVia(Action click, string format)
