@@ -619,6 +619,8 @@ namespace CyraRia
                     }
                     catch (Exception) { }
                 }
+                dgvAllocs.DataSource = null;
+                dgvAllocs.DataSource = dtAllocs;
                 btnUpdateAssetClassAndCheckAddSummaryRow_Click(null, null);
                 btnSCRWaterfall.Visible = true;
             }

@@ -445,7 +445,9 @@ public partial class FormEF : FormBase
                 && dtAllocs.Rows.Count > 0
                 && dtAllocs.Columns.Contains("Rating"))
             {
-                // Adds "Rating Index" right after "Rating".
+                // Adds "Rating Index" right after "Rating"; a new column is shown by rebinding the
+                // grid (not while a cell edit calls this, since the column then already exists).
+                bool newCol = !dtAllocs.Columns.Contains("Rating Index");
                 dtAllocs.AddColumnsAfter("Rating", false, new string[] { "Rating Index" });
 
                 foreach (DataRow dr in dtAllocs.Rows)
@@ -463,6 +465,7 @@ public partial class FormEF : FormBase
                     }
                 }
 
+                if (newCol) { dgvAllocs.DataSource = null; dgvAllocs.DataSource = dtAllocs; }
                 // Refreshes asset classes and the summary row so the new column is included.
                 this.btnUpdateAssetClassAndCheckAddSummaryRow_Click(null, null);
             }

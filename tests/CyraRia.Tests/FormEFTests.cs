@@ -136,6 +136,14 @@ namespace CyraRia.Tests
             try
             {
                 var dt = Allocs(ef);
+                var dgv = F<DataGridView>(ef, "dgvAllocs");
+                // the grid shows the table's columns under their own headings (not stale ones)
+                void GridShowsTable()
+                {
+                    Assert.Equal(dt.ColumnNames(), dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    Assert.Equal(dt.Rows[0].ItemArray.Select(v => v.ToString()), dgv.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)));
+                }
+                GridShowsTable();
                 Assert.Equal(EfInputs.Classes.Length + 1, dt.Rows.Count);
                 Assert.Equal(new[] { "Index", "Asset Class", "Current Allocation", "Expected Return", "Annualised Volatility", "Lower Bound", "Upper Bound" }, dt.ColumnNames().Take(7));
                 // default bounds: 0 and twice the weight, rounded up to 5%, at least 10%
@@ -152,6 +160,7 @@ namespace CyraRia.Tests
 
                 var msgs = TestUi.Messages(() => TestUi.Click(ef, "btnRapidSCR_Click"));
                 Assert.Empty(msgs);
+                GridShowsTable();
 
                 foreach (var c in new[] { "Spread SCR", "Interest Rate SCR", "Equity SCR", "Property SCR", "Currency SCR", "Total Market SCR" })
                     Assert.True(dt.Columns.Contains(c), c);
@@ -161,14 +170,6 @@ namespace CyraRia.Tests
                 Assert.True(D(dt.Rows[3]["Equity SCR"]) > 0.3);           // type 1 equity shock
                 Assert.Equal(0.25, D(dt.Rows[4]["Property SCR"]), 6);     // Solvency II property shock
                 Assert.True(D(dt.Rows[6]["Total Market SCR"]) > 0);
-
-                // a new column named like an SCR is filled by the same rule
-                InputPrompt.Handler = (p, t, d) => "Equity SCR 2";
-                try { msgs = TestUi.Messages(() => TestUi.Click(ef, "btnAddNewColumn_Click"), DialogResult.Yes); }
-                finally { InputPrompt.Handler = null; }
-                Assert.Equal(new[] { "Rapid SCR Calculation: Calculate this column as Solvency II Equity SCR?" }, msgs);
-                Assert.Equal(D(dt.Rows[3]["Equity SCR"]), D(dt.Rows[3]["Equity SCR 2"]), 6);
-                Assert.True(dt.Columns.Contains("Equity SCR 2"));
 
                 // the waterfall window of the Total row's SCRs
                 double[] shown = null;
@@ -188,6 +189,14 @@ namespace CyraRia.Tests
                 Assert.Empty(msgs);
                 Assert.NotNull(shown);
                 Assert.Contains(shown, v => v > 0);
+
+                // a new column named like an SCR is filled by the same rule
+                InputPrompt.Handler = (p, t, d) => "Equity SCR 2";
+                try { msgs = TestUi.Messages(() => TestUi.Click(ef, "btnAddNewColumn_Click"), DialogResult.Yes); }
+                finally { InputPrompt.Handler = null; }
+                Assert.Equal(new[] { "Rapid SCR Calculation: Calculate this column as Solvency II Equity SCR?" }, msgs);
+                Assert.Equal(D(dt.Rows[3]["Equity SCR"]), D(dt.Rows[3]["Equity SCR 2"]), 6);
+                Assert.True(dt.Columns.Contains("Equity SCR 2"));
             }
             finally { Close(ef); }
         }
