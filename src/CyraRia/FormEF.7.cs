@@ -566,6 +566,7 @@ namespace CyraRia
                     dgvAllocs.DataSource = null;
                     dgvAllocs.DataSource = dtAllocs;
                     PopulateNumColumnsInComboboxes();
+                    btnUpdateAssetClassAndCheckAddSummaryRow_Click(null, null);
                 }
             }
             catch (Exception ex)
@@ -592,6 +593,7 @@ namespace CyraRia
                     dgvAllocs.DataSource = null;
                     dgvAllocs.DataSource = dtAllocs;
                     PopulateNumColumnsInComboboxes();
+                    btnUpdateAssetClassAndCheckAddSummaryRow_Click(null, null);
                 }
             }
             catch (Exception ex)

@@ -423,6 +423,32 @@ namespace CyraRia.Tests
             finally { Close(ef); }
         }
 
+        // Job 7: the row menus refresh the Total row that a frontier run writes its totals to, so
+        // the last class keeps its name and return
+        [Fact]
+        public void RowsAddedAndDeletedThroughTheMenusLeaveTheLastClassToAFrontierRun()
+        {
+            var ef = OpenLoaded();
+            try
+            {
+                var dgv = F<DataGridView>(ef, "dgvAllocs");
+                var dt = Allocs(ef);
+                Func<int, System.Drawing.Point> rowHeader = i => Centre(dgv.GetCellDisplayRectangle(-1, i, false));
+                TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, rowHeader(4)); ClickMenu("Add Row Below"); });
+                Assert.Equal(1.1, D(dt.Rows[7]["Current Allocation"]), 6);
+                TestUi.Messages(() => TestUi.Click(ef, "btnCalibrateEF_Click"));
+                Assert.Equal(new[] { "Cash", "Total" }, dt.Rows.Cast<DataRow>().Skip(6).Select(r => r["Asset Class"]));
+                Assert.Equal(0.5, D(dt.Rows[6]["Expected Return"]));
+
+                TestUi.Messages(() => FileDialogs.Answer(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, rowHeader(5)); ClickMenu("Delete Row"); }));
+                Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnCalibrateEF_Click")));
+                Assert.Equal(new[] { "Cash", "Total" }, dt.Rows.Cast<DataRow>().Skip(5).Select(r => r["Asset Class"]));
+                Assert.Equal(0.5, D(dt.Rows[5]["Expected Return"]));
+                Assert.Equal(1.0, D(dt.Rows[6]["Current Allocation"]), 6);
+            }
+            finally { Close(ef); }
+        }
+
         [Fact]
         public void ImportsReturnSeriesAndCalibratesVolatilitiesAndCorrelations()
         {
