@@ -531,6 +531,7 @@ namespace CyraRia
             this.dgvCorrMat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvCorrMat.Location = new System.Drawing.Point(0, 70);
             this.dgvCorrMat.Name = "dgvCorrMat";
+            this.dgvCorrMat.ReadOnly = true;
             this.dgvCorrMat.Size = new System.Drawing.Size(1002, 695);
             this.dgvCorrMat.TabIndex = 1;
             this.dgvCorrMat.Visible = false;

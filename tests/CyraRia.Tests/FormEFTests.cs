@@ -657,8 +657,14 @@ namespace CyraRia.Tests
                 var sheets = MiniExcel.GetSheetNames(Utilities.LastExportPath);
                 foreach (var sh in new[] { "EF", "CORR", "VCON", "NCON", "SETTINGS", "TRS", "ALLOC" }) Assert.Contains(sh, sheets);
 
+                // the correlations are the calibrated ones the frontier uses: the grid takes no edit
+                var corr = F<DataGridView>(ef, "dgvCorrMat");
+                corr.CurrentCell = corr["Equity", 0];
+                Assert.False(corr.BeginEdit(true));
                 TestUi.Click(ef, "btnExportCorrMat_Click");
                 Assert.Equal(new[] { "CORR" }, MiniExcel.GetSheetNames(Utilities.LastExportPath));
+                var row = MiniExcel.Query(Utilities.LastExportPath, useHeaderRow: true).Cast<IDictionary<string, object>>().First();
+                Assert.Equal(F<double[,]>(ef, "CorrMat")[0, 3], D(row["Equity"]), 9);
 
                 foreach (var handler in new[] { "btnExportRRChart_Click", "btnExportEFChart_Click", "btnExportEFAAChart_Click", "btnExportTRSSeries_Click" })
                 {
