@@ -221,6 +221,9 @@ namespace CyraRia
             if (frmPort == null || frmPort.IsDisposed)
             {
                 frmPort = new FormPort(this);
+                // Shown before it is placed, so that its panels' children are anchored at the
+                // constructed width rather than at the narrower placed one.
+                frmPort.Show();
                 frmPort.SetHumbleDesiredLocationAndSize();
             }
             

@@ -50,7 +50,12 @@ namespace CyraRia
 
 
             Rectangle screen = Screen.PrimaryScreen.Bounds;
+            // Mono lays out only the visible children of a panel, and anchors each child where it
+            // stands when the window is first shown: the hidden grid, tabs and buttons are shown
+            // while the window is widened, so they keep the designer's places at the panels' edges.
+            dgv1.Visible = tabPortResults.Visible = flpPortCtrls.Visible = true;
             Width = screen.Width - 50;
+            dgv1.Visible = tabPortResults.Visible = flpPortCtrls.Visible = false;
 
             dgv1.SetStyle(false);
             CreateBlankDtMainDtFX();

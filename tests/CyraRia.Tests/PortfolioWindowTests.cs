@@ -128,6 +128,22 @@ namespace CyraRia.Tests
             Assert.Equal(2, port.Port1.FindAssetByID("Corp001").CallDates.Length);
         }
 
+        // Job 1: once a portfolio is in, every control of the button panel is shown inside the
+        // window, beside the tabs, at the width it is placed at on a 1600-pixel screen and maximised.
+        [Fact]
+        public void ButtonPanelLiesInsideTheWindow()
+        {
+            FormPort port = OpenAndImportBasic();
+            var flp = TestUi.Field<FlowLayoutPanel>(port, "flpPortCtrls");
+            foreach (var bounds in new[] { new System.Drawing.Rectangle(port.Location, new System.Drawing.Size(575, port.Height)), Screen.PrimaryScreen.Bounds })
+            {
+                port.Bounds = bounds;
+                foreach (Control c in flp.Controls)
+                    Assert.True(c.Visible && port.ClientRectangle.Contains(port.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name + " outside at " + bounds);
+                Assert.True(TestUi.Field<TabControl>(port, "tabPortResults").Right <= flp.Left);
+            }
+        }
+
         // Job 1: Bloomberg import, the mode chosen in the list first.
         [Fact]
         public void ImportsABloombergPortfolio()
