@@ -665,8 +665,15 @@ namespace CyraRia
 
             List<string> missingfxrate = new List<string>();
             List<string> missingFXparams = new List<string>();
-            foreach (DataRow row in dtFX.Rows)
+            foreach (DataRow row in dtFX.Select())
             {
+                // A row with nothing in it is the grid's blank new row, which Mono commits when the
+                // user clicks from it into another cell: it is dropped rather than refused.
+                if (row.ItemArray.All(x => string.IsNullOrEmpty(x.ToString())))
+                {
+                    dtFX.Rows.Remove(row);
+                    continue;
+                }
                 if (string.IsNullOrEmpty(row[dtFXtitles[0]].ToString()))
                 {
                     MessageBox2.Show("Currency name in one of the columns missing! Please revise.", "Error");

@@ -334,23 +334,26 @@ namespace CyraRia.Tests
             }
         }
 
-        // Job 4: an FX grid edit reaches the rates the next calculation reads.
+        // Job 4: an FX grid edit, made as a user clicks through the grid (into its blank new row
+        // and back to a rate), reaches the rates the next calculation reads.
         [Fact]
         public void FXGridEditUpdatesTheRates()
         {
             FormPort port = OpenAndImportBasic();
+            TestUi.Field<TabControl>(port, "tabPortResults").SelectedTab = TestUi.Field<TabPage>(port, "tabFX");
             var dgv2 = TestUi.Field<DataGridView>(port, "dgv2");
             int r = port.dtFX.Rows.Cast<DataRow>().ToList().FindIndex(x => x[0].ToString() == "USD");
-            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             var shown = TestUi.Messages(() =>
             {
-                typeof(FormPort).GetMethod("dgv2_CellBeginEdit", flags).Invoke(port, new object[] { dgv2, new DataGridViewCellCancelEventArgs(1, r) });
-                dgv2.Rows[r].Cells[1].Value = "2";
-                typeof(FormPort).GetMethod("dgv2_CellEndEdit", flags).Invoke(port, new object[] { dgv2, new DataGridViewCellEventArgs(1, r) });
+                dgv2.CurrentCell = dgv2.Rows[dgv2.NewRowIndex].Cells[1];
+                dgv2.CurrentCell = dgv2.Rows[r].Cells[1];
+                dgv2.BeginEdit(true);
+                dgv2.EditingControl.Text = "1.30";
+                dgv2.EndEdit();
                 port.btnPortCalcStatsAndSCRs_Click(null, null);
             });
             Assert.True(shown.Count == 0, string.Join("\n", shown));
-            Assert.Equal(98 / 2.0, port.Port1.FindAssetByID("Gov002").MV_PC, 6);
+            Assert.Equal(98 / 1.3, port.Port1.FindAssetByID("Gov002").MV_PC, 6);
         }
 
         // Job 4: data columns added and removed with the check boxes, tick all / untick all.
