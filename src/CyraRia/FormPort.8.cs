@@ -31,8 +31,9 @@ namespace CyraRia
                 if (!String.IsNullOrEmpty(txtComboIDFilter.Text))
                 {
                     string info_filter = txtComboIDFilter.Text;
-                    // Clone copies only the schema, so ItemArray values line up with the columns.
-                    var temp_dataTable = dtMain.Clone();
+                    // Clone copies only the backup's schema, so ItemArray values line up with the
+                    // columns (dtMain carries the calculated columns, MV_PC and Weight, besides).
+                    var temp_dataTable = dtMain_backup.Clone();
 
                     // Rows come from dtMain_backup, not dtMain, so each filter applies to the full
                     // imported set and a new filter never narrows the previous one.

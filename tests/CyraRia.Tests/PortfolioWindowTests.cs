@@ -278,26 +278,26 @@ namespace CyraRia.Tests
             Assert.Equal(50, Bar(port, "ChartCROSS", "Domestic Interest Rate"), 2);
         }
 
-        // Job 3: sub-portfolio and combo-ID filters, and Clear filter.
+        // Job 3: combo-ID filter right after the import, Clear filter, and sub-portfolio filter.
         [Fact]
         public void FiltersBySubPortfolioAndComboID()
         {
             FormPort port = OpenAndImportBasic();
             var cbo = TestUi.Field<ComboBox>(port, "cboSelectedPortfolio");
 
-            var shown = TestUi.Messages(() => cbo.SelectedItem = "PortB");
-            Assert.True(shown.Count == 0, string.Join("\n", shown));
-            Assert.Equal(new[] { "Corp002", "Gov002", "Prop001" }, port.Port1.Assets.Select(a => a.ID).OrderBy(x => x));
-            TestUi.Messages(() => cbo.SelectedItem = "All");
-            Assert.Equal(7, port.Port1.Assets.Count);
-
             TestUi.Field<TextBox>(port, "txtComboIDFilter").Text = "x1";
-            shown = TestUi.Messages(() => TestUi.Click(port, "btnComboIDFilter_Click"));
+            var shown = TestUi.Messages(() => TestUi.Click(port, "btnComboIDFilter_Click"));
             Assert.True(shown.Count == 0, string.Join("\n", shown));
             Assert.Equal(new[] { "Corp001", "Gov001" }, port.Port1.Assets.Select(a => a.ID).OrderBy(x => x));
 
             shown = TestUi.Messages(() => TestUi.Click(port, "btnComboIDClear_Click"));
             Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(7, port.Port1.Assets.Count);
+
+            shown = TestUi.Messages(() => cbo.SelectedItem = "PortB");
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(new[] { "Corp002", "Gov002", "Prop001" }, port.Port1.Assets.Select(a => a.ID).OrderBy(x => x));
+            TestUi.Messages(() => cbo.SelectedItem = "All");
             Assert.Equal(7, port.Port1.Assets.Count);
         }
 
