@@ -88,8 +88,9 @@ namespace CyraRia
 
         /// <summary>
         /// Recalculates the diversification benefit from the domestic inputs first, so Port1
-        /// reflects the user's edits before the chart is drawn. The chart is drawn from the box
-        /// texts, and isAmountView tells it whether those texts are amounts or percentages.
+        /// reflects the user's edits, and refills the foreign, total and diversification boxes from
+        /// it before the chart is drawn. The chart is drawn from the box texts, and isAmountView
+        /// tells it whether those texts are amounts or percentages.
         /// </summary>
         private void btnPortRedrawCROSS_Click(object? sender, EventArgs e)
         {
@@ -97,6 +98,7 @@ namespace CyraRia
 
             // Recalculate Div Ben based on attribution inputs
             ReCalcPort1CROSS_DivBen_With_Domestic_Inputs();
+            PopulatePortCROSS_ForeignAndTotalRiskBoxes();
 
             // Update attribution charts
             Utilities.DrawCROSSWaterfall(txtPortDomesIntRateCROSS.Text, txtPortDomesGrowthCROSS.Text,

@@ -266,16 +266,22 @@ namespace CyraRia.Tests
             finally { TestUi.Messages(() => fx.Main.rdbSCRasPct.Checked = true); }
         }
 
-        // Job 2: Redraw C-ROSS takes the domestic inputs typed in.
+        // Job 2: Redraw C-ROSS takes the domestic inputs typed in; its boxes and chart total are
+        // those a full recalculation of the same inputs gives.
         [Fact]
         public void RedrawCROSSUsesTheDomesticInputs()
         {
             FormPort port = OpenAndImportBasic();
-            TestUi.Field<TextBox>(port, "txtPortDomesIntRateCROSS").Text = "50";
+            TestUi.Field<TextBox>(port, "txtPortDomesIntRateCROSS").Text = "3";
+            TestUi.Field<TextBox>(port, "txtPortDomesGrowthCROSS").Text = "5";
             var shown = TestUi.Messages(() => TestUi.Click(port, "btnPortRedrawCROSS_Click"));
 
             Assert.True(shown.Count == 0, string.Join("\n", shown));
-            Assert.Equal(50, Bar(port, "ChartCROSS", "Domestic Interest Rate"), 2);
+            Assert.Equal(3, Bar(port, "ChartCROSS", "Domestic Interest Rate"), 2);
+            double total = Bar(port, "ChartCROSS", "C-ROSS Market Risk"), box = Box(port, "txtPortTotalMktCROSS");
+            TestUi.Messages(() => port.btnPortCalcStatsAndSCRs_Click(null, null));
+            Assert.Equal(Box(port, "txtPortTotalMktCROSS"), total, 2);
+            Assert.Equal(Box(port, "txtPortTotalMktCROSS"), box, 2);
         }
 
         // Job 3: combo-ID filter right after the import, Clear filter, and sub-portfolio filter.
