@@ -39,6 +39,7 @@ namespace CyraRia
             int BelowMainFormHeight = PrimaryScreenUseableHeight - MainForm.Height - 80;
 
             MyDesiredHeight = BelowMainFormHeight;
+            Height = MyDesiredHeight;
         }
         public FormPort(Form1 mainform)
         {

@@ -128,13 +128,15 @@ namespace CyraRia.Tests
             Assert.Equal(2, port.Port1.FindAssetByID("Corp001").CallDates.Length);
         }
 
-        // Job 1: once a portfolio is in, every control of the button panel is shown inside the
-        // window, beside the tabs, at the width it is placed at on a 1600-pixel screen and maximised.
+        // Job 1: the window is placed on the screen, and once a portfolio is in, every control of the
+        // button panel is shown inside it, beside the tabs, at the width it is placed at on a
+        // 1600-pixel screen and maximised.
         [Fact]
         public void ButtonPanelLiesInsideTheWindow()
         {
             FormPort port = OpenAndImportBasic();
             var flp = TestUi.Field<FlowLayoutPanel>(port, "flpPortCtrls");
+            Assert.True(port.Bottom <= Screen.PrimaryScreen.Bounds.Bottom, "placed off the screen: " + port.Bounds);
             foreach (var bounds in new[] { new System.Drawing.Rectangle(port.Location, new System.Drawing.Size(575, port.Height)), Screen.PrimaryScreen.Bounds })
             {
                 port.Bounds = bounds;
