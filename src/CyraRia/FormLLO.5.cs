@@ -249,12 +249,6 @@ namespace CyraRia
                     // Series 0 to nSeries-1, one column each under its name, after the periods' labels.
                     int[] colNames = Enumerable.Range(0, nSeries).ToArray();
                     DataTable dt = theCF.ToDT2(colIndexes: colNames);
-                    // The x-value column is dropped so only the series values go into the slide
-                    // chart as data.
-                    if (dt.Columns.Contains("X Value"))
-                    {
-                        dt = dt.RemoveColumns(new string[] { "X Value" });
-                    }
                     string names = "Cashflows";
                     // Exported as a stacked column chart, matching the on-screen chart.
                     dt.ToPPT(names, "Time in Future", "Cashflow Projection", "General", "0", chartType: Microsoft.Office.Core.XlChartType.xlColumnStacked);
