@@ -512,6 +512,8 @@ namespace CyraRia
                     // The context menu's Tag holds the column name of the header that was clicked.
                     string colName = castSrc.Owner.Tag.ToString();
                     dtAllocs.Columns.Remove(colName);
+                    dgvAllocs.DataSource = null;
+                    dgvAllocs.DataSource = dtAllocs;
                     if (SummaryMetricChoices.ContainsKey(colName))
                         SummaryMetricChoices.Remove(colName);
                     PopulateNumColumnsInComboboxes();
@@ -535,6 +537,8 @@ namespace CyraRia
                     if (dtAllocs.Columns.Contains(colName) && !String.IsNullOrEmpty(newColName))
                     {
                         dtAllocs.Columns[colName].ColumnName = newColName;
+                        dgvAllocs.DataSource = null;
+                        dgvAllocs.DataSource = dtAllocs;
                         if (SummaryMetricChoices.ContainsKey(colName))
                         {
                             SummaryMetricChoices[newColName] = SummaryMetricChoices[colName];

@@ -118,6 +118,13 @@ namespace CyraRia.Tests
             return v;
         }
 
+        /// <summary>The grid shows the table's columns under their own headings (not stale ones).</summary>
+        private static void GridShowsTable(DataGridView dgv, DataTable dt)
+        {
+            Assert.Equal(dt.ColumnNames(), dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal(dt.Rows[0].ItemArray.Select(v => v.ToString()), dgv.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)));
+        }
+
         private static DataTable Frontier(FormEF ef) => (DataTable)F<DataGridView>(ef, "dgvEFdata").DataSource;
 
         private static double[] Weights(DataRow r) => EfInputs.Classes.Select(c => D(r[c])).ToArray();
@@ -137,13 +144,7 @@ namespace CyraRia.Tests
             {
                 var dt = Allocs(ef);
                 var dgv = F<DataGridView>(ef, "dgvAllocs");
-                // the grid shows the table's columns under their own headings (not stale ones)
-                void GridShowsTable()
-                {
-                    Assert.Equal(dt.ColumnNames(), dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-                    Assert.Equal(dt.Rows[0].ItemArray.Select(v => v.ToString()), dgv.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)));
-                }
-                GridShowsTable();
+                GridShowsTable(dgv, dt);
                 Assert.Equal(EfInputs.Classes.Length + 1, dt.Rows.Count);
                 Assert.Equal(new[] { "Index", "Asset Class", "Current Allocation", "Expected Return", "Annualised Volatility", "Lower Bound", "Upper Bound" }, dt.ColumnNames().Take(7));
                 // default bounds: 0 and twice the weight, rounded up to 5%, at least 10%
@@ -160,7 +161,7 @@ namespace CyraRia.Tests
 
                 var msgs = TestUi.Messages(() => TestUi.Click(ef, "btnRapidSCR_Click"));
                 Assert.Empty(msgs);
-                GridShowsTable();
+                GridShowsTable(dgv, dt);
 
                 foreach (var c in new[] { "Spread SCR", "Interest Rate SCR", "Equity SCR", "Property SCR", "Currency SCR", "Total Market SCR" })
                     Assert.True(dt.Columns.Contains(c), c);
@@ -417,8 +418,18 @@ namespace CyraRia.Tests
                 try { Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, header); ClickMenu("Rename Column"); })); }
                 finally { InputPrompt.Handler = null; }
                 Assert.True(dt.Columns.Contains("Durn") && !dt.Columns.Contains("Duration"));
+                GridShowsTable(dgv, dt);
                 Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, header); ClickMenu("Delete Column"); }));
                 Assert.False(dt.Columns.Contains("Durn"));
+                GridShowsTable(dgv, dt);
+                // the grid paints its cells under the window's columns, and the window stays open
+                dgv.Refresh();
+                Application.DoEvents();
+                Assert.False(ef.IsDisposed);
+                durn = dgv.Columns.Count - 1;
+                header = Centre(dgv.GetCellDisplayRectangle(durn, -1, false));
+                Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, header); ClickMenu("Delete Column"); }));
+                GridShowsTable(dgv, dt);
             }
             finally { Close(ef); }
         }
