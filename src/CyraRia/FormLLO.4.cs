@@ -14,11 +14,11 @@ namespace CyraRia
             {
                 // Validate Header
                 List<string> missingColumns = new List<string>();
-                // Every column of the current table must exist in the new table. Extra columns in
-                // the new table are allowed.
+                // Every column of the current table must exist in the new table, if there is one.
+                // Extra columns in the new table are allowed.
                 foreach (string columnName in dtCurr.ColumnNames())
                 {
-                    if (!dtNew.ColumnNames().Contains(columnName))
+                    if (dtNew != null && !dtNew.ColumnNames().Contains(columnName))
                     {
                         missingColumns.Add(columnName);
                     }

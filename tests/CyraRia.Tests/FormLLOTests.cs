@@ -50,7 +50,7 @@ namespace CyraRia.Tests
 
         /// <summary>A workbook with a "Current" sheet of twelve bonds and a "New" sheet of six
         /// candidates (with a PDprob column), less the column named by <paramref name="drop"/>.</summary>
-        private static string WriteBook(string name, string drop)
+        private static string WriteBook(string name, string drop, bool withNew = true)
         {
             var cur = new List<Dictionary<string, object>>();
             for (int i = 0; i < 12; i++)
@@ -66,7 +66,7 @@ namespace CyraRia.Tests
             }
             if (drop != null) foreach (var r in cur.Concat(nw)) r.Remove(drop);
             string path = Path.Combine(Dir, name);
-            MiniExcelLibs.MiniExcel.SaveAs(path, new Dictionary<string, object> { ["Current"] = cur, ["New"] = nw }, overwriteFile: true);
+            MiniExcelLibs.MiniExcel.SaveAs(path, withNew ? new Dictionary<string, object> { ["Current"] = cur, ["New"] = nw } : new Dictionary<string, object> { ["Current"] = cur }, overwriteFile: true);
             return path;
         }
 
@@ -404,6 +404,24 @@ namespace CyraRia.Tests
             Assert.True(Sum(r => new[] { "SENR", "SECR", "SNPR" }.Contains(r["Type"].ToString()) ? 0 : 1) <= double.Parse(Txt(llo, "txtConMaxSubAssetsWgt")) / 100 * endWgt + tol);
             double kept = x.Take(cur.Rows.Count).Sum();
             Assert.True(kept >= (1 - double.Parse(Txt(llo, "txtMaxTurnover")) / 100) * 100 - tol);
+        }
+
+        [Fact]
+        public void AWorkbookWithoutANewSheetOptimisesTheCurrentBondsAlone()
+        {
+            var llo = Open();
+            try
+            {
+                string book = WriteBook("no-new.xlsx", null, withNew: false);
+                var msgs = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(llo, "btnImportCurr_Click"), book), DialogResult.Yes);
+                Assert.Equal(new[] { "Error: Sheet 'New' not found in no-new.xlsx." }, msgs);
+                Assert.Null(F<DataTable>(llo, "dtNew"));
+                MuteBigBookCaps(llo);
+                Succeeds(llo);
+                Assert.Equal(12, F<double[]>(llo, "x").Length);
+                Assert.Equal(98, F<double[]>(llo, "x").Sum(), 6);
+            }
+            finally { Close(llo); }
         }
 
         [Fact]
