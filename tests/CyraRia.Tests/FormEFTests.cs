@@ -426,9 +426,12 @@ namespace CyraRia.Tests
                 dgv.Refresh();
                 Application.DoEvents();
                 Assert.False(ef.IsDisposed);
-                durn = dgv.Columns.Count - 1;
-                header = Centre(dgv.GetCellDisplayRectangle(durn, -1, false));
+                // the last heading now names the table's last column, which a second delete removes
+                int last = dgv.Columns.Count - 1;
+                string lastName = dt.Columns[last].ColumnName;
+                header = Centre(dgv.GetCellDisplayRectangle(last, -1, false));
                 Assert.Empty(TestUi.Messages(() => { Mouse(ef, "dgvAllocs_MouseDown", dgv, MouseButtons.Right, header); ClickMenu("Delete Column"); }));
+                Assert.False(dt.Columns.Contains(lastName));
                 GridShowsTable(dgv, dt);
             }
             finally { Close(ef); }
