@@ -394,8 +394,7 @@ namespace CyraRia
 
         public override void calcExpInf_LAGIC(System.Collections.Generic.Dictionary<string, CurveSet> lagicCurveSets)
         {
-            // The base method is not called here. ExpInfDown_LAGIC and ExpInfUp_LAGIC are used as
-            // they stand when this runs, so they must already hold the shock factors.
+            base.calcExpInf_LAGIC(lagicCurveSets);   // Compute the lagic curve sets shock factors
             double LagicExpInfDown4 = ExpInfDown_LAGIC;
             double LagicExpInfUp4 = ExpInfUp_LAGIC;
 
