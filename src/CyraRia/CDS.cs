@@ -105,7 +105,7 @@ namespace CyraRia
             prev_S = 1.0;
             for (int i = 0; i < ncoupons; i += paymentFreq)
             {
-                fixedDate = fixedBaseDate.AddMonths((int)((i + 1) * paymentFreq));
+                fixedDate = fixedBaseDate.AddMonths(i + paymentFreq);
                 yf = Dates.YearFrac(ValuationDate, fixedDate.Date);
                 // S is the survival probability at the end of the period. For example, pd 0.12
                 // with quarterly payments gives 0.99^3 = 0.970299 per period.
@@ -133,7 +133,7 @@ namespace CyraRia
             return pv;
         }
         /// <summary>
-        /// Solves for the default probability at which Calc_PV_based_on_PD returns zero. It uses
+        /// Solves for the default probability at which Calc_PV_based_on_PD returns MV_LC. It uses
         /// Newton steps with a forward-difference slope, starting from pd 0.1. When the loop ends,
         /// PD and PV hold the last evaluation at pd, not at newpd.
         /// </summary>
@@ -150,7 +150,7 @@ namespace CyraRia
                 double dpv = (Calc_PV_based_on_PD(pd + pdguess) - Calc_PV_based_on_PD(pd)) / pdguess;
                 // A flat start, with zero slope, leaves newpd equal to pd. The change is then 0
                 // and the loop never runs.
-                double newpd = dpv == 0.0 ? pd : pd - Calc_PV_based_on_PD(pd) / dpv;
+                double newpd = dpv == 0.0 ? pd : pd - (Calc_PV_based_on_PD(pd) - MV_LC) / dpv;
                 double delpd = Math.Abs(newpd - pd);
                 int i;
                 // The loop stops once a step moves pd by no more than 1e-6, or after 200 steps.
@@ -159,7 +159,7 @@ namespace CyraRia
                 {
                     pd = newpd;
                     dpv = (Calc_PV_based_on_PD(pd + pdguess) - Calc_PV_based_on_PD(pd)) / pdguess;
-                    newpd = pd - Calc_PV_based_on_PD(pd) / dpv;
+                    newpd = pd - (Calc_PV_based_on_PD(pd) - MV_LC) / dpv;
                     delpd = Math.Abs(newpd - pd);
                 }
             }
