@@ -275,7 +275,7 @@ namespace CyraRia
                 // The forward rate from year i to i + 1 is (1+s_i)^(i+1) / (1+s_{i-1})^i - 1, with
                 // maturity i + 1 for point i. Example: spots 2% and 3% give 1.03^2 / 1.02 - 1 ≈
                 // 4.01%.
-                double factor = Extensions.Pow(Extensions.Pow(1 + spotYlds[i], i) / Extensions.Pow(1 + spotYlds[i - 1], i - 1), 1);
+                double factor = Extensions.Pow(Extensions.Pow(1 + spotYlds[i], i + 1) / Extensions.Pow(1 + spotYlds[i - 1], i), 1);
                 double rVal = factor - 1;
                 // Unlike SpotToPar, the result is not rounded.
                 forwardCurve.Points[i].R = rVal * 100;
