@@ -43,12 +43,14 @@ namespace CyraRia
                         // A start on the last day of February counts as day 30; an end on the last
                         // day of February does too.
                         if ((endDate.Month == 2) && (endDate.Day == 28 + (DateTime.IsLeapYear(endDate.Year) ? 1 : 0))) noDays = 30;
+                        if (noDays == 31) noDays = 30;
                     }
                     break;
                 case 28:
                     if (startDate.Month == 2 && !DateTime.IsLeapYear(startDate.Year))
                     {
                         noDaysStart = 30;
+                        if (noDays == 31) noDays = 30;
                         if ((endDate.Month == 2) && (endDate.Day == 28 + (DateTime.IsLeapYear(endDate.Year) ? 1 : 0))) noDays = 30;
                     }
                     break;
