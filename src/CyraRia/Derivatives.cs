@@ -21,14 +21,14 @@ namespace CyraRia
 
         public static double DeltaCall(double S, double X, double r, double d, double sigma, double T)
         {
-            return Normal.CDF(d1(S, X, r, d, sigma, T), 0, 1);
+            return Math.Exp(-d * T) * Normal.CDF(d1(S, X, r, d, sigma, T), 0, 1);
         }
 
         public static double DeltaPut(double S, double X, double r, double d, double sigma, double T)
         {
-            // Put delta follows from put-call parity as N(d1) - 1. It leaves out the exp(-dT)
-            // factor, which is also left out of DeltaCall.
-            return DeltaCall(S, X, r, d, sigma, T) - 1;
+            // Put delta follows from put-call parity as exp(-dT) * (N(d1) - 1), using the
+            // exp(-dT) factor that DeltaCall also applies.
+            return DeltaCall(S, X, r, d, sigma, T) - Math.Exp(-d * T);
         }
 
         public static double CallPrice(double S, double X, double r, double d, double sigma, double T)
