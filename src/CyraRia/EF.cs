@@ -84,9 +84,10 @@ namespace CyraRia
             }
             catch (Exception ex)
             {
-                // Any failure, a null input included, is only shown to the user; the object is
-                // still made with every member after that point left unset.
+                // Any failure, a null input included, is shown to the user and then passed on
+                // to the caller, so no half-built object is returned.
                 MessageBox2.Show(ex.Message, "Error", MessageBoxButtons.OK, 400);
+                throw;
             }
         }
     }
