@@ -163,8 +163,8 @@ namespace CyraRia
 
             double dx = Math.Abs(x2 - x1);
 
-            // The loop stops once a step is below EPS or after JMAX iterations. The last estimate
-            // is returned whether or not it has converged.
+            // The loop stops once a step is below EPS or after JMAX iterations. An estimate that
+            // has not converged, or a zero slope, raises an exception.
             for (int j = 0; dx > EPS && j < JMAX; j++)
             {
                 x1 = x2;
@@ -172,6 +172,9 @@ namespace CyraRia
                 x2 = x1 - (this.CalcEquityOptionPriceFromImpliedVol(x1) - goal) / dy_dx;
                 dx = Math.Abs(x2 - x1);
             }
+
+            if (dy_dx == 0.0 || double.IsNaN(x2) || double.IsInfinity(x2) || !(dx <= EPS))
+                throw new GoalSeekException("Goal seek failed. Please check your option inputs.");
 
             return x2;
         }
@@ -221,9 +224,13 @@ namespace CyraRia
         public override void calcEqBSCR()
         {
             base.calcEqBSCR();
-            // This reuses EqSCR from calcEqSCR, so calcEqSCR must run first. Moved_S and the
-            // prices shown are whatever that run left.
-            EqBSCR = EqSCR;
+            // The base leaves EqBSCR as the underlying's fall fraction, and it is replaced by the
+            // option charge below.
+            Moved_S = (1.0 - EqBSCR) * S;
+            Moved_Option_Price = CalcEquityOptionPriceFromMovedUnderlyingPrice(Moved_S);
+            double scr = ((Option_Price - Moved_Option_Price) / Option_Price) * (MV_LC > 0 ? 1.0 : -1.0);
+            LossAmount = scr * Math.Abs(MV_LC);
+            EqBSCR = scr;
 
             // The same first-non-zero-bucket rule as in calcEqSCR applies here.
             if (EqType1BSCR != 0.0)
