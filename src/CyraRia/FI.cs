@@ -1941,7 +1941,7 @@ namespace CyraRia
                 ValuationDate = curr_ValDate;
                 PV = pv;
                 MacaulayDuration = macDur;
-                Convexity = convexitySum / pv / Math.Pow(1 + Yield / 100 / CouponFreq, CouponFreq);
+                Convexity = convexitySum / pv / Math.Pow(1 + Yield / 100 / CouponFreq, 2);
             }
             catch (Exception ex)
             {
