@@ -83,10 +83,10 @@ namespace CyraRia
                         if (optFI.Option_Category == "Call" || optFI.Option_Category == "Put")
                         { 
                             // The option price is taken as an absolute value, and the volatility
-                            // is searched between 0 and 1. A failed search only logs to the
-                            // console and leaves Sigma as it was.
+                            // is searched between 0 and 1. A failed search reports the error,
+                            // clears Sigma and stops calibration.
                             try { optFI.Sigma = optFI.GoalSeekImpliedVol(Math.Abs(optFI.Option_Price), 0, 1); }
-                            catch (Exception ex) { Console.WriteLine("Error in Goal Seek: " + ex.Message); }
+                            catch (Exception ex) { optFI.Sigma = double.NaN; MessageBox2.Show("Error in Goal Seek: " + ex.Message); if (frmCFs != null) frmCFs.Hide(); return; }
                         }
                     }
 
@@ -119,7 +119,7 @@ namespace CyraRia
                 }
 
                 // CDS assets always force SCR display as an amount.
-                if (theAsset is CDS)  { rdbSCRasAmount.Checked = true; }
+                if (theAsset is CDS)  { rdbSCRasAmount.Checked = true; SCRasAmount = true; }
 
                 // A zero ASX200 dividend yield is treated as unset, and the user is prompted
                 // before any capital calculation.
