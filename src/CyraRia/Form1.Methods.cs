@@ -19,6 +19,9 @@ public partial class Form1 : FormBase
     {
         try
         {
+            // Cleared first, so an exception or early return leaves no asset for the save button
+            // to pick up from an earlier read.
+            theAsset = null;
             var valDate = dtpValDate.Value;
             var cat = Cats[cboAC.SelectedIndex];
 
@@ -84,9 +87,6 @@ public partial class Form1 : FormBase
 
             // Check if it's a gov future
             bool futGov = (cat == "gov" && !string.IsNullOrEmpty(txtComboID.Text));
-            // Cleared first, so an exception or early return after this point leaves no asset for
-            // the save button to pick up from an earlier read.
-            theAsset = null;
 
             if (FI_Cats.Contains(cat))
             {
