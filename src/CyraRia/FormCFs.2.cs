@@ -119,7 +119,7 @@ namespace CyraRia
                             for (int j = 0; j < CFChtTitles.Length; j++)
                             {
                                 string aTitle = CFChtTitles[j];
-                                if (aTitle != null)
+                                if (aTitle != null && dtCFs.Columns.Contains(aTitle + " Interest"))
                                 {
                                     theRow[aTitle + " Interest"] = 0;
                                     theRow[aTitle + " Principal"] = 0;
@@ -216,7 +216,7 @@ namespace CyraRia
                             theRow["Tenor (Year)"] = (j+1).ToString("0");
                             for (int i = 0; i < curves.Length; i++)
                             {
-                                if (curves[i] != null)
+                                if (curves[i] != null && CFChtTitles[i] != null)
                                 {
                                     theRow[CFChtTitles[i]] = curves[i].Points[j].R;
                                     
