@@ -200,21 +200,21 @@ namespace CyraRia {
 				int num2Take;
 
 				if (rdbCorrCalibBottom50.Checked) {
-					// Counts come from TRS rows rather than return rows and are rounded up. With
-					// 41 levels: 50% gives ceil(20.5)=21, 25% gives ceil(10.25)=11, and the
+					// Counts come from the return rows and are rounded up. With 41 return
+					// rows: 50% gives ceil(20.5)=21, 25% gives ceil(10.25)=11, and the
 					// remaining 10% option gives ceil(4.1)=5.
-					num2Take = (int)Math.Ceiling(TRS.GetLength(0) / 2.0);
+					num2Take = (int)Math.Ceiling(dtrets.Rows.Count / 2.0);
 				}
 
 
 				else if (rdbCorrCalibBottom25.Checked) {
-					num2Take = (int)Math.Ceiling(TRS.GetLength(0) / 4.0);
+					num2Take = (int)Math.Ceiling(dtrets.Rows.Count / 4.0);
 
 				}
 
 
 				else {
-					num2Take = (int)Math.Ceiling(TRS.GetLength(0) / 10.0);
+					num2Take = (int)Math.Ceiling(dtrets.Rows.Count / 10.0);
 
 				}
 
