@@ -73,6 +73,8 @@ namespace CyraRia
                         s += ef_weights[row, col];
                     }
                 }
+                min = Math.Min(min, s);
+                max = Math.Max(max, s);
             }
             // Rounding to 2 decimals, e.g. 1.2345 becomes 1.23.
             min = Math.Round(min, 2);
@@ -155,10 +157,10 @@ namespace CyraRia
                     UseCustomObj = true;
                     dgvCustomObj.Enabled = true;
                     dgvCustomObj.DataSource = null;
-                    dgvCustomObj.DataSource = theEF.dtCustomObjCorrMat;
+                    dgvCustomObj.DataSource = theEF.dtCustomObjCorrMat.Copy();
                     btnDownloadCustomObj.Enabled = true;
 
-                    dtCustomObjCorrMat = theEF.dtCustomObjCorrMat;
+                    dtCustomObjCorrMat = (DataTable)dgvCustomObj.DataSource;
                     // The first column of the custom objective table is its label column, so every
                     // other column name is an asset-class exposure column.
                     CustomObjACs = dtCustomObjCorrMat.ColumnNames().Except(new string[] { dtCustomObjCorrMat.ColumnNames()[0] });
@@ -447,7 +449,7 @@ namespace CyraRia
                 // One QP per target return r. r grows by repeated addition of retStep. A point is
                 // kept only when the solver reports success (terminationtype > 0), so the number
                 // of columns can be smaller than the number of steps.
-                for (double r = retLow; r <= retHigh; r += retStep)
+                for (double r = retLow; r <= retHigh && retStep > 0; r += retStep)
                 {
                     var retCon = dtAllocs.Column2DblArray("Expected Return", M).Append(r);
                     var constraints = cons2Frontier.VStack(retCon); //both, equity, and, return constraints
