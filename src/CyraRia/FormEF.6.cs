@@ -228,13 +228,13 @@ public partial class FormEF : FormBase {
                         MessageBox2.Show(invalidMsg, "", icon: 400);
                         // Rejected entries are rolled back on the bound DataTable, not the grid
                         // cell, so the grid shows the old value after the binding refreshes.
-                        // Execution still continues to the Asset Class lookup and the
+                        // Execution skips the Asset Class lookup but still continues to the
                         // recalculation below.
                         dtAllocs.Rows[rowNo][colName] = oldEntry;
                     }
 
                     // assign Currency and Rating if user just updated the 'Asset Class'
-                    if (colName == "Asset Class") {
+                    if (colName == "Asset Class" && string.IsNullOrEmpty(invalidMsg)) {
                         // A distance of 0 requires an exact country-name match, so a near miss
                         // leaves Currency and Rating untouched.
                         var assetClass = newEntry.FindCountry(distance: 0); // exact match
