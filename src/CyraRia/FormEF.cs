@@ -582,9 +582,12 @@ namespace CyraRia
                                 {
                                     if (MessageBox2.Show("Naming or ordering of asset classes different between the two forms. Continue?", "Naming or Ordering Difference", MessageBoxButtons.YesNo, 400) == DialogResult.No)
                                     {
-                                        // Declining returns after the column has already been
-                                        // added, so it stays in the table empty, and the grid is
-                                        // not rebound.
+                                        // Declining removes the column just added and rebinds
+                                        // the grid before returning.
+                                        dtAllocs.Columns.Remove(addcol);
+                                        dgvAllocs.DataSource = null;
+                                        dgvAllocs.DataSource = dtAllocs;
+                                        this.PopulateNumColumnsInComboboxes();
                                         return;
                                     }
                                 }
