@@ -284,8 +284,9 @@ namespace CyraRia
 
         private void btnSetUbNew_Click(object sender, EventArgs e)
         {
+            double ubNew;
             if (dtNew != null && dtNew.Rows.Count > 0 && dtNew.Columns.Contains("Ub") && !String.IsNullOrEmpty(txtSetUbNew.Text) &&
-                Convert.ToDouble(txtSetUbNew.Text) > 0)
+                double.TryParse(txtSetUbNew.Text, out ubNew) && ubNew > 0)
             {
                 foreach (DataRow dr in dtNew.Rows)
                 {
@@ -384,9 +385,9 @@ namespace CyraRia
 
                     double firstPart = 1 - PDprob[n][yidx_Safe];
 
-                    // This is the fraction of the current year already elapsed. Example: m=5 gives
+                    // This is the time elapsed since the start of year yidx_Safe. Example: m=5 gives
                     // 6/12 - 0 = 0.5, so the partial-year survival is (1-p0)^0.5.
-                    double exponentPart = (m + 1) / 12.0 - yidx; //exponent
+                    double exponentPart = (m + 1) / 12.0 - yidx_Safe; //exponent
 
                     double addingpart = Math.Pow(firstPart, exponentPart);
 
