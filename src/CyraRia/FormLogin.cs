@@ -439,12 +439,23 @@ namespace CyraRia
 
                 // convert json result into UserInfo
                 UserInfo = new Dictionary<string, string>();
-                var values = JsonConvert.DeserializeObject(GraphResult);
-                foreach (var item in (Newtonsoft.Json.Linq.JObject)values)
+                try
                 {
-                    string key = item.Key;
-                    JToken value = item.Value;
-                    UserInfo[item.Key] = value.ToString();
+                    var values = JsonConvert.DeserializeObject(GraphResult);
+                    foreach (var item in (Newtonsoft.Json.Linq.JObject)values)
+                    {
+                        string key = item.Key;
+                        JToken value = item.Value;
+                        UserInfo[item.Key] = value.ToString();
+                    }
+                }
+                catch (Exception ex1)
+                {
+                    MessageBox2.Show(ex1.Message, "Error");
+                    if (debugMode)
+                        MessageBox2.Show(ex1.ToString(), "Error Details");
+                    this.Cursor = Cursors.Default;
+                    return;
                 }
 
                 // check email and initiate SSO login with the server
