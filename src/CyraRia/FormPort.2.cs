@@ -173,8 +173,15 @@ namespace CyraRia
 
 			// The backup is refreshed only after a valid add, so sub-portfolio filtering includes
 			// the new asset.
-			this.dtMain_backup = null;
-			this.dtMain_backup = dtMain.Copy();
+			if (cboSelectedPortfolio.Text != "All" && this.dtMain_backup != null)
+			{
+				this.dtMain_backup.ImportRow(theRow);
+			}
+			else
+			{
+				this.dtMain_backup = null;
+				this.dtMain_backup = dtMain.Copy();
+			}
 
 
             string ccy = theRow["Currency"].ToString();
