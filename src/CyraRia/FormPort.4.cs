@@ -125,10 +125,10 @@ namespace CyraRia
                         return;
                     }
 
-                    // oldMV and newMV stay zero when the chosen column was missing or zero, or
-                    // when the user entered 0, so in those cases no validation or recalculation
-                    // runs and a failure message is shown instead.
-                    if (oldMV != 0 && newMV != 0)
+                    // oldMV stays zero when the chosen column was missing or zero, so in that
+                    // case no validation or recalculation runs and a failure message is shown
+                    // instead.
+                    if (oldMV != 0)
                     {
                         string logPrint = $"Changed asset '{ID}' {MVtype} from {oldMV} to {newMV} {PortCurr}";
                         PrintTime();
@@ -636,9 +636,8 @@ namespace CyraRia
 
         private void dgv2_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // Unlike the dgv1 handler, this assumes the cell has a value; an empty cell would make
-            // ToString throw.
-            Tmp.EditCell_OldEntry = dgv2.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            // A cell without a value is recorded as an empty string.
+            Tmp.EditCell_OldEntry = Convert.ToString(dgv2.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             Tmp.EditCell_Column = e.ColumnIndex;
             Tmp.EditCell_Row = e.RowIndex;
             Tmp.EditCell_ColumnName = dgv2.Columns[e.ColumnIndex].Name;
