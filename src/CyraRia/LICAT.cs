@@ -449,7 +449,7 @@ namespace CyraRia
                     {
                         ae.LICATllbText = ae.LICATllbText + "&type=preferred&rating=" + preferredRating;
                         equityStress = 0.2;
-                    } else if (ae.Category == "Listed Common Stock")
+                    } else if (ae.Category == "Listed Preferred Stock")
                     {
                         if (Countries.BMA_DM_country_names.Contains(ae.Country))
                         {
