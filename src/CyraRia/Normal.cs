@@ -105,16 +105,15 @@ namespace CyraRia
              * @returns a vector of normally distributed doubles with mean m and sd s
              */
 
-            double[] x1 = RandNormSet(m1, s1, 2*n, seed);
+            double[] x1 = RandNormSet(0, 1, 2*n, seed);
             double[,] output = new double[n, 2];
             for (int i = 0; i < n; i++)
             {
-                output[i,0] = x1[i];
+                output[i,0] = m1 + s1 * x1[i];
                 // The first n draws become the first variable. Draws n to 2n-1 are mixed in as the
-                // independent part. Both columns use m1 and s1, so m2 and s2 have no effect.
-                // Pearson correlation is rho only when m1 is 0; otherwise the shift carries rho*m1
-                // into the second column.
-                output[i, 1] = rho * output[i, 0] + Math.Sqrt(1 - rho * rho) * x1[i + n];
+                // independent part. Each column is scaled by its own deviation and shifted by its
+                // own mean, so the Pearson correlation is rho.
+                output[i, 1] = m2 + s2 * (rho * x1[i] + Math.Sqrt(1 - rho * rho) * x1[i + n]);
             }
             return output;
         }
@@ -174,9 +173,8 @@ namespace CyraRia
             // use alglib to decompose the "lower triangle"
             if (alglib.spdmatrixcholesky(corrmat, m, false))
             {
-                // The factored matrix is passed on as corrmat. MultiVariate then resets its
-                // diagonal to 1, so the result matches the Cholesky factor only where every
-                // diagonal entry is already 1.
+                // The factored matrix is passed on as corrmat. MultiVariate uses its lower
+                // triangle and diagonal as the Cholesky factor.
                 return MultiVariate(corrmat, n, m, seed);
             }
             else { throw new ArgumentException("Cannot perform Cholesky decomposition for Correlated Random Generation!"); }
@@ -199,10 +197,9 @@ namespace CyraRia
             var lowCorrmat = new double[m, m];
             for (i = 0; i < m; i++) { 
                 for (j = 0; j < m; j++) {
-                    // Only the strict lower triangle of corrmat is copied. The diagonal is forced
-                    // to 1 and the upper triangle to 0, so any caller's diagonal and upper part
-                    // are ignored.
-                    if (i < j) { lowCorrmat[i, j] = 0; } else if (i == j) { lowCorrmat[i, j] = 1; } else { lowCorrmat[i, j] = corrmat[i, j]; }
+                    // The lower triangle and diagonal of corrmat are copied. The upper triangle
+                    // is set to 0, so any caller's upper part is ignored.
+                    if (i < j) { lowCorrmat[i, j] = 0; } else if (i == j) { lowCorrmat[i, j] = corrmat[i, j]; } else { lowCorrmat[i, j] = corrmat[i, j]; }
                 }
             }
             //generate n*m iid normal samples
