@@ -67,9 +67,9 @@ namespace CyraRia
                 SIICat = "prop";
                 PropertySCR = SIIPropertySCR.prop();
                                 
-                // A non-positive return is reported as infinite yield on capital instead of
+                // A zero charge is reported as infinite yield on capital instead of
                 // dividing by the charge.
-                if (ExpRet > 0) YldonSCR = ExpRet / (PropertySCR * 100);
+                if (PropertySCR > 0) YldonSCR = ExpRet / (PropertySCR * 100);
                 else YldonSCR = double.PositiveInfinity;
 
                 SIIllbText = GlobalConfig.WebExplainURL + GlobalConfig.PhpExplainPage1 +
