@@ -115,7 +115,7 @@ namespace CyraRia
                     return 0.0031;
                 else if (Idx == 7)
                     return 0.0062;
-                else if (Idx == 7)
+                else if (Idx == 8)
                     return 0.0074;
                 else if (Idx == 8)
                     return 0.0086;
