@@ -59,9 +59,9 @@ namespace CyraRia
         public override void calcCreditICS()
         {
             base.calcCreditICS();
-            // Categories 5 and above (CLO and re-securitisation) are tagged resec. This boundary
+            // Categories 6 and above (CLO and re-securitisation) are tagged resec. This boundary
             // differs from the Solvency II rule, where only 7 counts as resec.
-            if (Category >= 5) ICSllbText = ICSllbText + "&type=resec";
+            if (Category >= 6) ICSllbText = ICSllbText + "&type=resec";
             else ICSllbText = ICSllbText + "&type=sec";
         }
 
