@@ -28,7 +28,7 @@ namespace CyraRia
             else
             {
                 // from Commission Delegated Regulation (EU) 2015/35, Article 178 d(i)
-                if (cqs == 0) return 0.02e-2;
+                if (cqs == 0) return 0.002e-2;
                 else if (cqs == 1) return 0.01e-2;
                 else if (cqs == 2) return 0.05e-2;
                 else if (cqs == 3) return 0.24e-2;
@@ -78,11 +78,12 @@ namespace CyraRia
         {
             double Vint = 0;
 
-            // Each pair of distinct groups is counted once.
-            for (int i = 0; i < PDG.Count - 1; i++)
+            // Sums over every ordered pair of groups, including each group with itself.
+            for (int i = 0; i < PDG.Count; i++)
             {
-                for (int j = i + 1; j < PDG.Count; j++)
+                for (int j = 0; j < PDG.Count; j++)
                 {
+                    if (PDG[i][0] == 0 || PDG[j][0] == 0) continue;
                     Vint += PDG[i][0] * (1 - PDG[i][0]) * PDG[j][0] * (1 - PDG[j][0]) * PDG[i][1] * PDG[j][1] /
                         (1.25 * (PDG[i][0] + PDG[j][0]) - PDG[i][0] * PDG[j][0]);
                 }
