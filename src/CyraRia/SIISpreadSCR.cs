@@ -711,7 +711,7 @@ namespace CyraRia
         }
         /// <summary>
         /// As in corp1, any cqs not matched falls to the highest rate and nothing throws. The bands
-        /// are not all continuous: CQS 0 ends at 0.08 at 10 years but the next band starts at 0.11.
+        /// are continuous: CQS 0 ends at 0.08 at 10 years and the next band starts at 0.08.
         /// </summary>
         public static double sts1(double dur, int cqs)
         {
@@ -769,7 +769,7 @@ namespace CyraRia
                 switch (cqs)
                 {
                     case 0:
-                        charge = 0.006 * (dur - 10.0d) + 0.11d;
+                        charge = 0.006 * (dur - 10.0d) + 0.08d;
                         break;
                     case 1:
                         charge = 0.005 * (dur - 10.0d) + 0.095d;
@@ -988,7 +988,7 @@ namespace CyraRia
             }
             else
             {
-                charge = Math.Min(1.0d, 0.005 * (dur - 20.0d) + 0.47d);
+                charge = Math.Min(1.0d, 0.005 * (dur - 20.0d) + 0.535d);
             }
             return charge;
         }
