@@ -352,7 +352,7 @@ namespace CyraRia
                 {
                     i++;
                     string rf = "rf" + i.ToString("0");
-                    rfs += rf + "=" + key + "&" + rf + "w=" + SpdRD[key].w.ToString("0.000") + "&" + rf + "sf=" + SpdRD[key].sf.ToString("0.000");
+                    rfs += (i > 1 ? "&" : "") + rf + "=" + key + "&" + rf + "w=" + SpdRD[key].w.ToString("0.000") + "&" + rf + "sf=" + SpdRD[key].sf.ToString("0.000");
                 }
                 SSTlblText = GlobalConfig.WebExplainURL + GlobalConfig.PhpExplainPage1 + "regime=sst&cat=" + SSTCat + "&rating0=" + Rating +
                     "&currency=" + Currency + "&basecurrency=" + PortfolioCurrency + "&hedgeratio=" + FXHR.ToString() +

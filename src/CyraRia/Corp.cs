@@ -232,7 +232,7 @@ namespace CyraRia
             {
                 index = index + 1;
                 string tag = "rf" + index.ToString("0");
-                rfstr += tag + "=" + rfname + "&" + tag + "w=" + SpdRD[rfname].w.ToString("0.000") + "&" + tag + "sf=" + SpdRD[rfname].sf.ToString("0.000");
+                rfstr += (index > 1 ? "&" : "") + tag + "=" + rfname + "&" + tag + "w=" + SpdRD[rfname].w.ToString("0.000") + "&" + tag + "sf=" + SpdRD[rfname].sf.ToString("0.000");
             }
 
             SSTlblText = GlobalConfig.WebExplainURL + GlobalConfig.PhpExplainPage1 +

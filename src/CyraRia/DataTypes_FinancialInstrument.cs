@@ -174,13 +174,12 @@ namespace CyraRia
             string SpdParams = "";
             int i = 0;
             // Each risk factor gets numbered keys rf1, rf2 and so on, with its weight and scale
-            // factor. Parts are joined without a separating "&", so with two or more factors the
-            // second key runs straight into the first factor's sf value.
+            // factor. Parts are joined with a separating "&".
             foreach (string s in SpdRD.Keys)
             {
                 i += 1;
                 string prefix = "rf" + i.ToString("0");
-                SpdParams += prefix + "=" + s + "&" + prefix + "w=" + SpdRD[s].w.ToString("0.000") + "&" + prefix + "sf=" + SpdRD[s].sf.ToString("0.000");
+                SpdParams += (i > 1 ? "&" : "") + prefix + "=" + s + "&" + prefix + "w=" + SpdRD[s].w.ToString("0.000") + "&" + prefix + "sf=" + SpdRD[s].sf.ToString("0.000");
             }
 
             // Expected return is a percentage, so it is divided by 100 before the division by the
@@ -332,7 +331,7 @@ namespace CyraRia
             {
                 i += 1;
                 string prefix = "rf" + i.ToString("0");
-                SpdParams += prefix + "=" + s + "&" + prefix + "w=" + SpdRD[s].w.ToString("0.000") + "&" + prefix + "sf=" + SpdRD[s].sf.ToString("0.000");
+                SpdParams += (i > 1 ? "&" : "") + prefix + "=" + s + "&" + prefix + "w=" + SpdRD[s].w.ToString("0.000") + "&" + prefix + "sf=" + SpdRD[s].sf.ToString("0.000");
             }
 
             SSTlblText = GlobalConfig.WebExplainURL + GlobalConfig.PhpExplainPage1 + "regime=sst&cat=" + SSTCat +

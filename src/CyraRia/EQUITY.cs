@@ -290,12 +290,12 @@ namespace CyraRia
             string rfstr = "";
             int nrf = 0;
             // The risk factors are numbered from 1 in the order the dictionary yields its keys,
-            // giving rf1=…&rf1w=…&rf1sf=…. The fragments are joined with no '&' between them.
+            // giving rf1=…&rf1w=…&rf1sf=…. The fragments are joined with '&' between them.
             foreach (string key in GrowthRD.Keys)
             {
                 nrf++;
                 string rfstrtemp = "rf" + nrf.ToString("0");
-                rfstr += rfstrtemp + "=" + key + "&" + rfstrtemp + "w=" + GrowthRD[key].w.ToString("0.000") + "&" + rfstrtemp + "sf=" + GrowthRD[key].sf.ToString("0.000");
+                rfstr += (nrf > 1 ? "&" : "") + rfstrtemp + "=" + key + "&" + rfstrtemp + "w=" + GrowthRD[key].w.ToString("0.000") + "&" + rfstrtemp + "sf=" + GrowthRD[key].sf.ToString("0.000");
             }
 
             this.SSTlblText = GlobalConfig.WebExplainURL + GlobalConfig.PhpExplainPage1 + "regime=sst&cat=" + this.SSTCat + "&currency=" + this.Currency +

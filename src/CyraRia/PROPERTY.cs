@@ -171,15 +171,14 @@ namespace CyraRia
             else YldonSST = double.PositiveInfinity;
 
             // Each risk factor is written as numbered rfN, rfNw and rfNsf parameters in dictionary
-            // order. Nothing separates the pairs inside the loop, so with more than one factor the
-            // last parameter of one factor runs into the next factor's rfN.
+            // order, with '&' between one factor and the next.
             string RF = "";
             int nRiskFactorUsed = 0;
             foreach (var kvp in GrowthRD)
             {
                 nRiskFactorUsed += 1;
                 string sRiskFactorUsed = "rf" + nRiskFactorUsed.ToString("0");
-                RF += sRiskFactorUsed + "=" + kvp.Key + "&" + sRiskFactorUsed + "w=" + kvp.Value.w.ToString("0.000") + "&" + sRiskFactorUsed + "sf=" + kvp.Value.sf.ToString("0.000");
+                RF += (nRiskFactorUsed > 1 ? "&" : "") + sRiskFactorUsed + "=" + kvp.Key + "&" + sRiskFactorUsed + "w=" + kvp.Value.w.ToString("0.000") + "&" + sRiskFactorUsed + "sf=" + kvp.Value.sf.ToString("0.000");
             }
 
 

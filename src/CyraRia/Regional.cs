@@ -186,7 +186,7 @@ namespace CyraRia
             {
                 nRiskFactorUsed += 1;
                 string sRiskFactorUsed = "rf" + nRiskFactorUsed.ToString("0");
-                RF += sRiskFactorUsed + "=" + kvp.Key + "&" + sRiskFactorUsed + "w=" + kvp.Value.w.ToString("0.000") + "&" + sRiskFactorUsed + "sf=" + kvp.Value.sf.ToString("0.000");
+                RF += (nRiskFactorUsed > 1 ? "&" : "") + sRiskFactorUsed + "=" + kvp.Key + "&" + sRiskFactorUsed + "w=" + kvp.Value.w.ToString("0.000") + "&" + sRiskFactorUsed + "sf=" + kvp.Value.sf.ToString("0.000");
             }
 
             SSTlblText = GlobalConfig.WebExplainURL + GlobalConfig.PhpExplainPage1 + "regime=sst&cat=" + SSTCat +
