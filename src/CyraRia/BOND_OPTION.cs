@@ -172,10 +172,9 @@ namespace CyraRia
 
             // goal-seek until solution converges
             int iter = 0;
-            // Stops once a step is no larger than tol, or after iterMax steps, and returns the
-            // last iterate whether or not it converged. A NaN step makes diff > tol false, so the
-            // loop ends and NaN is returned. The & operator evaluates both sides, which has no
-            // side effects here.
+            // Stops once a step is no larger than tol, or after iterMax steps. An iterate that has
+            // not converged, a NaN (which makes diff > tol false) or a zero slope raises an
+            // exception. The & operator evaluates both sides, which has no side effects here.
             while (diff > tol & iter < iterMax)
             {
                 x_new = x;
@@ -184,6 +183,10 @@ namespace CyraRia
                 diff = Math.Abs(x - x_new);
                 iter++;
             }
+
+            if (deriv == 0.0 || double.IsNaN(x) || double.IsInfinity(x) || !(diff <= tol))
+                throw new GoalSeekException("Goal seek failed. Please check your option inputs.");
+
             return x;
         }
 

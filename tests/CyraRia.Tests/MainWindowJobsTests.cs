@@ -54,7 +54,7 @@ namespace CyraRia.Tests
         {
             try
             {
-                if (derivative == "Call" && cat == 0) { F<TextBox>("txtCallX").Text = "100"; F<TextBox>("txtCallPrice").Text = "3"; }
+                if (derivative == "Call" && cat == 0) { F<TextBox>("txtCallS").Text = "100"; F<TextBox>("txtCallX").Text = "100"; F<TextBox>("txtCallPrice").Text = "3"; }
                 Assert.Empty(Calculate(cat, subCat, derivative, ror2));
 
                 Asset asset = F<Asset>("theAsset");
@@ -76,7 +76,7 @@ namespace CyraRia.Tests
                 F<RadioButton>("rdbSCRasPct").Checked = true;   // a CDS switches to amounts
                 F<ComboBox>("cboAC").SelectedIndex = 0;
                 F<ComboBox>("cboIsItDerivative").SelectedIndex = 0;
-                F<TextBox>("txtCallX").Text = "10"; F<TextBox>("txtCallPrice").Text = "1";
+                F<TextBox>("txtCallS").Text = "10"; F<TextBox>("txtCallX").Text = "10"; F<TextBox>("txtCallPrice").Text = "1";
             }
         }
 
