@@ -492,7 +492,7 @@ namespace CyraRia.Tests
                     var msgs = TestUi.Messages(() => F<RadioButton>(ef, rdb).Checked = true);
                     Assert.Empty(msgs);
                     int n = ((DataTable)selected.DataSource).Rows.Count;
-                    Assert.InRange(n, (int)(60 * share) - 1, (int)(60 * share) + 1);
+                    Assert.Equal((int)Math.Ceiling(60 * share), n);   // of the 60 returns, not the 61 levels
                     var tail = F<double[,]>(ef, "CorrMat");
                     Assert.Equal(1.0, tail[3, 3], 6);
                     Assert.NotEqual(allCorr[0, 3], tail[0, 3]);

@@ -55,6 +55,7 @@ namespace CyraRia.Tests
             try
             {
                 if (derivative == "Call" && cat == 0) { F<TextBox>("txtCallS").Text = "100"; F<TextBox>("txtCallX").Text = "100"; F<TextBox>("txtCallPrice").Text = "3"; }
+                if (assetType == "CDS") F<TextBox>("txtMV").Text = "0.1";   // a market value its premium can reach
                 Assert.Empty(Calculate(cat, subCat, derivative, ror2));
 
                 Asset asset = F<Asset>("theAsset");
@@ -64,6 +65,15 @@ namespace CyraRia.Tests
                 Assert.Same(asset, scrs.theAsset);
                 Assert.Equal(hasMarketTotal, TestUi.Field<TextBox>(scrs, "txtMktSCR").Text != "");
                 Assert.Equal(hasMarketTotal, TestUi.Field<TextBox>(scrs, "txtTotalMktBSCR").Text != "");
+                if (asset is CDS cds)
+                {
+                    // the default probability reprices the CDS to its market value, and every
+                    // protection payment falls within its term
+                    Assert.Equal(cds.MV_LC, cds.Calc_PV_based_on_PD(cds.currentPD), 4);
+                    Assert.All(cds.ProtectionLegCFs.Dates, d => Assert.True(d <= cds.Maturity, d + " after " + cds.Maturity));
+                }
+                // the BSCR charge reprices the option under the BSCR shock, not the SII one
+                if (asset is EQUITY_OPTION option) Assert.NotEqual(option.EqSCR, option.EqBSCR);
                 if (asset is FI || asset is EQUITY_OPTION)
                 {
                     FormCFs cfs = F<FormCFs>("frmCFs");
@@ -74,6 +84,7 @@ namespace CyraRia.Tests
             finally
             {
                 F<RadioButton>("rdbSCRasPct").Checked = true;   // a CDS switches to amounts
+                F<TextBox>("txtMV").Text = "100";
                 F<ComboBox>("cboAC").SelectedIndex = 0;
                 F<ComboBox>("cboIsItDerivative").SelectedIndex = 0;
                 F<TextBox>("txtCallS").Text = "10"; F<TextBox>("txtCallX").Text = "10"; F<TextBox>("txtCallPrice").Text = "1";
@@ -89,9 +100,12 @@ namespace CyraRia.Tests
             var txtMV = F<TextBox>("txtMV");
             try
             {
+                Assert.Empty(Calculate(0));
                 txtMV.Text = mv;
                 var shown = Calculate(0);
                 Assert.Equal(message, shown.First());
+                // the asset of the calculation before is gone, so Save to Portfolio cannot add it
+                Assert.Null(F<Asset>("theAsset"));
             }
             finally { txtMV.Text = "100"; }
         }
@@ -110,6 +124,10 @@ namespace CyraRia.Tests
                 }).ToArray();
                 Assert.Equal(new[] { vols[0], vols[0] }, vols);
                 Assert.InRange(double.Parse(vols[0]), 1, 100);
+
+                // a call on a bond at 10 struck at 100 cannot cost 3: no volatility is found
+                F<TextBox>("txtCallS").Text = "10";
+                Assert.Contains(": Error in Goal Seek: Goal seek failed. Please check your option inputs.", Calculate(0, null, "Call"));
             }
             finally
             {

@@ -528,6 +528,15 @@ namespace CyraRia.Tests
             Assert.Equal(8, port.dtMain.Rows.Count);
             Assert.Equal(8, port.Port1.Assets.Count);
             Assert.Equal(8, port.dtMain_backup.Rows.Count);
+
+            // saved while a sub-portfolio is shown, the asset joins the whole portfolio too
+            var cbo = TestUi.Field<ComboBox>(port, "cboSelectedPortfolio");
+            TestUi.Messages(() => cbo.SelectedItem = "PortB");
+            shown = TestUi.Messages(() => { fx.Main.btnOneCalc_Click(null, null); TestUi.Click(fx.Main, "btnSaveAsset_Click"); });
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(4, port.Port1.Assets.Count);
+            TestUi.Messages(() => cbo.SelectedItem = "All");
+            Assert.Equal(9, port.Port1.Assets.Count);
         }
 
         // Job 7: closing hides the window (kept for reopening) and restores the main window;

@@ -173,6 +173,12 @@ namespace CyraRia.Tests
             Assert.Equal(0, c.CurrencySCR_FXdown);
             Assert.Equal(HKRBC.CurrencyPCR("EUR"), (double)c.TotalMarketPCR, 12);
             Assert.Equal(0.25, c.TotalAssetRisk_LAGIC, 12);
+
+            // AAA cash outside the EU: a type 1 exposure with PD 0.002%, whose one PD group
+            // counts in the inter-group variance with itself.
+            var u = Calc("cashus", vd => new CASH(vd, "", 1, "United States", "", "USD", 1000000, "AAA", ""));
+            double pd = 0.002e-2, vInter = pd * pd * (1 - pd) * (1 - pd) / (2.5 * pd - pd * pd), vIntra = 1.5 * pd * (1 - pd) / (2.5 - pd);
+            Assert.Equal(3 * Math.Sqrt(vInter + vIntra), u.CounterpartyDefaultSCR, 12);
         }
 
         [Theory]
