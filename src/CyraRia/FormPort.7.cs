@@ -69,11 +69,11 @@ namespace CyraRia
                     Environment.NewLine + " - If No, cashflows are listed for each bond"
                     + Environment.NewLine;
 
-                // The flag passed on is true when the user answers No; GetMthlyAggCFs receives it
-                // exactly as computed here.
-                bool bAggregate = MessageBox2.Show(prompt, "Cashflow Aggregation", MessageBoxButtons.YesNo) == DialogResult.No;
+                // The flag is true when the user answers No, which lists the cashflows of each
+                // bond; GetMthlyAggCFs receives it as its perBond argument.
+                bool bPerBond = MessageBox2.Show(prompt, "Cashflow Aggregation", MessageBoxButtons.YesNo) == DialogResult.No;
 
-                List<DataTable> dts = Port1.GetMthlyAggCFs(regime,bAggregate);
+                List<DataTable> dts = Port1.GetMthlyAggCFs(regime,bPerBond);
 
                 List<string> NamesList = new List<string>();
                 List<DataTable> DTList = new List<DataTable>();                
