@@ -290,7 +290,7 @@ namespace CyraRia
             {
                 foreach (DataRow dr in dtNew.Rows)
                 {
-                    dr["Ub"] = Convert.ToDouble(txtSetUbNew.Text);
+                    dr["Ub"] = ubNew;
                 }
             }
         }

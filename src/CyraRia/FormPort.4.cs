@@ -444,7 +444,7 @@ namespace CyraRia
         {
             try
             {
-                // Solve bug: Description: After change the data of dgv1, the dtFX.Columns is null, #018
+                // Once the grid's data has changed, the edited cell may be gone or hold no value.
                 if (dgv1.Rows.Count > e.RowIndex && dgv1.Columns.Count > e.ColumnIndex && dgv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {
                     Tmp.EditCell_NewEntry = dgv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
