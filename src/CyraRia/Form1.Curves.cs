@@ -10,7 +10,7 @@ namespace CyraRia
     {
         #region Curve uploads ("Set" and "Set Base")
 
-        // Each "Set" reads back the sheets its "Get" (Form1.4.cs) writes: no header row, the
+        // Each "Set" reads back the sheets its "Get" (Form1.CurveGetMenus.cs) writes: no header row, the
         // curve name in the first column and one rate per year after it. The uploaded sets replace
         // the ones stored for the valuation date in DownloadedData, and the working sets get copies
         // of them, as the fundamental spread "Set" does. A "Set Base" reads only the base curves

@@ -18,7 +18,7 @@ namespace CyraRia
 
         /// <summary>
         /// Clones the downloaded Smith-Wilson parameters and overlays the HK RBC ones for the Asian and US
-        /// government curves that Form1.5 adds: arguments name, UFR (%), convergence point (years), LLP, alpha,
+        /// government curves that Form1.Download adds: arguments name, UFR (%), convergence point (years), LLP, alpha,
         /// CRA, VA. UFR 3.8% for the developed-market currencies and a higher one for the emerging-market ones,
         /// convergence by 60 years (plain and plausible).
         /// </summary>

@@ -2,7 +2,7 @@ namespace CyraRia
 {
     /// <summary>
     /// Smith-Wilson (EIOPA RFR style) parameters of one country or currency curve. The constructor takes them in
-    /// the order the rates server gives them (Form1.5 SourceSMParameters): UFR, convergence point, LLP, alpha, then
+    /// the order the rates server gives them (Form1.Download SourceSMParameters): UFR, convergence point, LLP, alpha, then
     /// the two adjustments in bps that EIOPA lists after alpha (CRA, VA), and the type of the input rates.
     /// </summary>
     public class SMparameters

@@ -1,8 +1,8 @@
 // Stand-in on this machine for the demo download site https://www.downloads.example/assets/demo/,
 // which cannot be reached here. Served under http://127.0.0.1:PORT/demo/.
 //   NSSfit.xlsx   the Nelson-Siegel-Svensson template that Form1's "NSS template" menu downloads
-//                 (Form1.7.cs menuItemNSSget_Click) and its "NSS upload" reads back
-//                 (Form1.8.cs menuItemNSSset_Click): sheets
+//                 (Form1.Calculate.cs menuItemNSSget_Click) and its "NSS upload" reads back
+//                 (Form1.CurveFitAndRatingMenus.cs menuItemNSSset_Click): sheets
 //                   Input       Maturity | Rate          (years | percent), the curve to fit
 //                   Parameters  Parameter | Value        Beta0, Beta1, Beta2, Beta3, Lambda, Keppa, all 0
 //                                                       (0 = "fit them from Input")

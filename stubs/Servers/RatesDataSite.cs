@@ -2,7 +2,7 @@
 // be reached here. Served under http://127.0.0.1:PORT/rates/. Its answers are computed from the
 // small made-up data set data.json (Nelson-Siegel parameters per currency, FX, symmetric
 // adjustments, ...) for a few month-ends, in the text formats that the program's readers expect
-// (Form1.5.cs Source* methods, CurveSet's string constructor, ICS.GenerateAllCurveSets,
+// (Form1.Download.cs Source* methods, CurveSet's string constructor, ICS.GenerateAllCurveSets,
 // BSCRIntRateRisk.GenAllCurveSets, LICAT.GetSpds):
 //   rows separated by "<br/>" (no line breaks), numbers with '.' as decimal mark,
 //   "No Record Found" for a date before every stored one, "Invalid Request" for a missing or
