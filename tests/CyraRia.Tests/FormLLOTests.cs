@@ -183,11 +183,15 @@ namespace CyraRia.Tests
                 // new bonds carry PDprob: declining de-risking, then accepting it, lowers the flows
                 TestUi.Messages(() => TestUi.Click(llo, "btnAddCFNew_Click"), DialogResult.No);
                 double plain = Convert.ToDouble(F<DataTable>(llo, "dtNew").Rows[0]["Y2"]);
+                double plainY5 = Convert.ToDouble(F<DataTable>(llo, "dtNew").Rows[5]["Y5"]);
                 TestUi.Click(llo, "btnRemoveCFsNew_Click");
                 Assert.DoesNotContain("Y1", F<DataTable>(llo, "dtNew").Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 TestUi.Messages(() => TestUi.Click(llo, "btnAddCFNew_Click"), DialogResult.Yes);
                 double derisked = Convert.ToDouble(F<DataTable>(llo, "dtNew").Rows[0]["Y2"]);
                 Assert.InRange(derisked, plain * 0.98 * 0.97, plain * 0.99);
+                // past its three yearly PDs the last one goes on applying: year 5 keeps less than
+                // the survival to the end of year 3
+                Assert.True(Convert.ToDouble(F<DataTable>(llo, "dtNew").Rows[5]["Y5"]) < plainY5 * 0.98 * 0.97 * 0.96);
 
                 // the chart opens in its own window, whose button exports it
                 var before = Application.OpenForms.Cast<Form>().ToList();
@@ -276,6 +280,9 @@ namespace CyraRia.Tests
 
                 // upper bounds: new bonds to a figure, current bonds to their weights
                 Set(llo, "txtSetUbNew", "3");
+                TestUi.Click(llo, "btnSetUbNew_Click");
+                Assert.All(F<DataTable>(llo, "dtNew").Rows.Cast<DataRow>(), r => Assert.Equal(3.0, Convert.ToDouble(r["Ub"])));
+                Set(llo, "txtSetUbNew", "-");   // a lone minus sign, which the box lets in, sets nothing
                 TestUi.Click(llo, "btnSetUbNew_Click");
                 Assert.All(F<DataTable>(llo, "dtNew").Rows.Cast<DataRow>(), r => Assert.Equal(3.0, Convert.ToDouble(r["Ub"])));
                 var cur = F<DataTable>(llo, "dtCurr");
