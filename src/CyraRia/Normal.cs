@@ -199,7 +199,7 @@ namespace CyraRia
                 for (j = 0; j < m; j++) {
                     // The lower triangle and diagonal of corrmat are copied. The upper triangle
                     // is set to 0, so any caller's upper part is ignored.
-                    if (i < j) { lowCorrmat[i, j] = 0; } else if (i == j) { lowCorrmat[i, j] = corrmat[i, j]; } else { lowCorrmat[i, j] = corrmat[i, j]; }
+                    if (i < j) { lowCorrmat[i, j] = 0; } else { lowCorrmat[i, j] = corrmat[i, j]; }
                 }
             }
             //generate n*m iid normal samples
