@@ -531,15 +531,15 @@ namespace CyraRia
                             }
 
                             // The first column header names the curve type. Spot and Zero both map
-                            // to "Spot". Par, Swap, Fwd and Forward all map to "Par", so forward
-                            // input is fitted as par.
+                            // to "Spot", Par and Swap to "Par", and Fwd and Forward to "Fwd", which
+                            // the spline fits as the spots its forwards compound to.
                             string CurveType = dt.Columns[0].ColumnName;
                             if (!new string[] { "Spot", "Zero", "Par", "Swap", "Fwd", "Forward" }.ContainsIC(CurveType)) 
                             { MessageBox2.Show("Curve Type '" + CurveType + "' unrecognised. Cannot proceed.", "Input Error", MessageBoxButtons.OK, 400); Cursor = Cursors.Default; return; }
 
                             if (new string[] { "Spot", "Zero" }.ContainsIC(CurveType)) { CurveType = "Spot"; }
                             else                 if (new string[] { "Par", "Swap" }.ContainsIC(CurveType)) { CurveType = "Par"; }
-                            else                                                                           { CurveType = "Par"; }
+                            else                                                                           { CurveType = "Fwd"; }
 
                             // Column 0 holds the row label. The remaining columns are tenors.
                             int ValCols = dt.Columns.Count - 1; 

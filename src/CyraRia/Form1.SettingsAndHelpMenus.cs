@@ -291,8 +291,8 @@ namespace CyraRia
                         return;
                     }
 
-                    // Only two values reach BruteForce: "Spot" for Spot/Zero, and "Par" for every
-                    // other type accepted above.
+                    // Only two values reach BruteForce: "Spot" for Spot/Zero and for Fwd/Forward,
+                    // whose forwards are turned into spots first, and "Par" for Par/Swap.
                     if (new string[] { "Spot", "Zero" }.ContainsIC(curveType, true) )
                     {
                         curveType = "Spot";
@@ -303,7 +303,7 @@ namespace CyraRia
                     }
                     else
                     {
-                        curveType = "Par";
+                        curveType = "Fwd";
                     }
 
                     double ufr = Convert.ToDouble(dtParams.FindRow("Params", "UFR_SW")[sheet]);
@@ -468,6 +468,8 @@ namespace CyraRia
 
 
 
+                        if (curveType == "Fwd") parYlds = Spline.Fwd2Spot(parYlds.Times(100), mats).Times(0.01);
+
                         DataTable PriceMatched = null;
 
 
@@ -498,7 +500,7 @@ namespace CyraRia
 
                         // Returns the fitted alpha and fills PriceMatched with one row per
                         // maturity.
-                        double alpha = sw2Obj.BruteForce(out PriceMatched, curveType, CPs, mats, parYlds, cpnFreq, cra, ufr, minAlpha, tolerance, conP, 5, alphaIn);
+                        double alpha = sw2Obj.BruteForce(out PriceMatched, curveType == "Fwd" ? "Spot" : curveType, CPs, mats, parYlds, cpnFreq, cra, ufr, minAlpha, tolerance, conP, 5, alphaIn);
 
                         alphasOut[j] = alpha;
 

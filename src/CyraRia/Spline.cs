@@ -26,6 +26,8 @@ namespace CyraRia
             this.CurveType = curveType;
             this.TenorsIn = tenorsIn;
             this.YldsIn = yldsIn;
+            // Forwards are fitted as the spots they compound to.
+            if (new[] { "Fwd", "Forward" }.ContainsIC(curveType, true)) { this.CurveType = "Spot"; this.YldsIn = Fwd2Spot(yldsIn, tenorsIn); }
             // The output grid is fixed to whole years 1..150. The uniform par conversions and
             // Result's T = j+1 both rely on this.
             this.TenorsOut = Enumerable.Range(1, 150).ToArray().ToDouble();
@@ -226,6 +228,21 @@ namespace CyraRia
                 else { fwds[i] = Math.Pow(Math.Pow(1 + ratesDec[i], tenors[i]) / Math.Pow(1 + ratesDec[i - 1], tenors[i - 1]), 1 / (tenors[i] - tenors[i - 1])) - 1; }
             }
             return fwds.Times(100);
+        }
+
+        //spots from the forwards of Spot2Fwd: (1 + spot(T)) ^ T = [1 + spot(T-1)] ^ (T-1) * (1 + fwd(T))
+        public static double[] Fwd2Spot(double[] rates, double[] tenors)
+        {
+            var ratesDec = rates.Times(0.01);
+            var spots = new double[tenors.Length];
+            double growth = 1;
+            for (var i = 0; i < tenors.Length; i++)
+            {
+                // Each forward runs from the previous tenor, the first from time zero.
+                growth *= Math.Pow(1 + ratesDec[i], tenors[i] - (i == 0 ? 0 : tenors[i - 1]));
+                spots[i] = Math.Pow(growth, 1 / tenors[i]) - 1;
+            }
+            return spots.Times(100);
         }
 
         //return result

@@ -200,6 +200,14 @@ namespace CyraRia.Tests
             Assert.NotNull(Sheet(output, "Params", true).FindRow("Params", "Alpha_SW"));
             foreach (string set in new[] { "Set1", "Set2" })
                 Assert.Equal(Sheet(template, set, true).Rows.Count, Sheet(output, set + "_s", true).Rows.Count);
+
+            // forwards are fitted as the spots they compound to: 0.155% then 0.266% give a
+            // two-year spot of (1.00155 x 1.00266)^(1/2) - 1
+            template = Edited(Export("menuItemEIOPASWDownload_Click"), "Set1", dt => dt.Rows[0][0] = "Fwd");
+            InputPrompt.ListHandler = (prompt, items, title) => items;
+            try { Assert.Empty(Upload(Main, "menuItemEIOPASWUpload_Click", template)); }
+            finally { InputPrompt.ListHandler = null; }
+            Assert.Equal((Math.Sqrt(1.00155 * 1.00266) - 1) * 100, Convert.ToDouble(Sheet(Utilities.LastExportPath, "Set1_s", true).Rows[0]["2"]), 3);
         }
 
         [Fact]
@@ -216,6 +224,14 @@ namespace CyraRia.Tests
             // a number that is not finite is written as an empty cell, which other software opens
             using (var xlsx = new System.IO.Compression.ZipArchive(File.OpenRead(Utilities.LastExportPath)))
                 Assert.All(xlsx.Entries, e => Assert.DoesNotContain(">NaN<", new StreamReader(e.Open()).ReadToEnd()));
+            // forwards are fitted as the spots they compound to: 5.39% then 4.99% give a two-year
+            // spot of (1.0539 x 1.0499)^(1/2) - 1
+            string fwd = Edited(template, "US", dt => dt.Rows[0][0] = "Fwd");
+            InputPrompt.ListHandler = (prompt, items, title) => items;
+            try { Assert.Empty(Upload(Main, "menuItemNSS_LI_Click", fwd)); }
+            finally { InputPrompt.ListHandler = null; }
+            DataRow curve1 = Sheet(Utilities.LastExportPath, "US_s", true).Rows.Cast<DataRow>().First(r => r[0].ToString() == "Curve1 (Monotone)");
+            Assert.Equal((Math.Sqrt(1.0539 * 1.0499) - 1) * 100, Convert.ToDouble(curve1["2"]), 4);
         }
 
         [Fact]
