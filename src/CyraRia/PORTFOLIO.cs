@@ -187,7 +187,7 @@ namespace CyraRia
                     info += "finbond;";
                 }
             }
-            else if (L1.Contains("securiti"))
+            else if (L1.ContainsIC("securiti"))
             {
                 if (L2.ContainsIC("Covered"))
                 {
@@ -376,9 +376,9 @@ namespace CyraRia
                     string cty;
                     if (country == "CASH")
                     {
-                        // Cash rows are given a country name through a currency lookup instead of
-                        // the country code.
-                        cty = Countries.FullNames[Array.IndexOf(Currencies.ThreeLetterCodes, Currency)];
+                        // Cash rows are given a country name through a lookup of the row's
+                        // currency instead of the country code.
+                        cty = Countries.FullNames[Array.IndexOf(Currencies.ThreeLetterCodes, row["Currency"].ToString())];
                     }
                     else
                     {
@@ -708,8 +708,9 @@ namespace CyraRia
                     }
                     else if (cat == "cash")
                     {
-                        // Cash takes the country's rating instead of a sheet column.
-                        string rating = Countries.GetBig3Rating(country, 0);
+                        // Cash takes the rating of its country (for a CASH row, the one found from
+                        // its currency above) instead of a sheet column.
+                        string rating = Countries.GetBig3Rating(Countries.TwoLetterCodes[Array.IndexOf(Countries.FullNames, cty)], 0);
                         a = new CASH(ValuationDate, assetID, Yield, cty, Issuer, assetCurr, MV_LC,
                                                     rating, tmpComboID);
                     }
@@ -780,6 +781,8 @@ namespace CyraRia
                             prop_category, tmpComboID, RentalYield, leverage);
                     }
 
+                    // A row whose category matched no branch above has no asset and is skipped.
+                    if (a == null) continue;
                     a.Issuer = Issuer;
                     a.Port = port;
                     // Marks the market value as read in the portfolio currency, so CalcStats
@@ -2961,7 +2964,7 @@ namespace CyraRia
                 licat_ir_othe_region = (Extensions.MaxABS(licat_ddd_othe_region, licat_und_othe_region, licat_uuu_othe_region, licat_duu_othe_region)).ABS();
 
                 // Northern Global Interest Rate Component
-                IntRateRiskLICAT = licat_ir_north + licat_ir_uk + licat_ir_eu + licat_ir_othe_region;
+                IntRateRiskLICAT = licat_ir_north + licat_ir_uk + licat_ir_eu + licat_ir_jp + licat_ir_othe_region;
                 double[] tmpFXRisks = new double[] { licatFXNetLong, licatFXNetShort };
                 // The FX charge is the larger in absolute value of the net long and net short
                 // totals.
