@@ -90,8 +90,8 @@ namespace CyraRia
                                             if (assetClassStr.ContainsIC("US Treas") || assetClassStr.ContainsIC("UST") || assetClassStr.ContainsIC("T-bill") || assetClassStr.ContainsIC("Tbill")) CCC = "US";
                                             if (assetClassStr.ContainsIC("Gilt") || assetClassStr.Contains("ILG")) CCC = "GB";
                                         }
-                                        // This EUR default is overwritten at line 75 whenever a
-                                        // country code is known.
+                                        // This EUR default is overwritten below whenever the
+                                        // country code is in the code list.
                                         if (govbndEUZeq) defCurrencyStr = "EUR";
                                         if (CCC != null)
                                         {
@@ -99,8 +99,9 @@ namespace CyraRia
                                             // The currency is taken at the same position in
                                             // ThreeLetterCodes as the country in TwoLetterCodes,
                                             // so the two arrays must stay aligned. A code missing
-                                            // from TwoLetterCodes gives index -1, and that throws.
-                                            defCurrencyStr = Currencies.ThreeLetterCodes[Array.IndexOf(Countries.TwoLetterCodes, CCC)];
+                                            // from TwoLetterCodes leaves the currency as it is.
+                                            int ccIdx = Array.IndexOf(Countries.TwoLetterCodes, CCC);
+                                            if (ccIdx >= 0) defCurrencyStr = Currencies.ThreeLetterCodes[ccIdx];
                                         }
                                         if (dtAllocs.Columns.Contains("Country") && CCC != null) dr["Country"] = CCC;
                                         if (dtAllocs.Columns.Contains("Rating") && defRatingStr != null) dr["Rating"] = defRatingStr;
@@ -162,9 +163,9 @@ namespace CyraRia
                                             if ((assetClassStr.ToLower().Contains("resecurit") || assetClassStr.ToLower().Contains("re-securit"))) returnSpdSCR = SIISpreadSCR.resec(dbl1, CQS);
                                             else if (assetClassStr.Contains("MBS") || assetClassStr.Contains("ABS") || assetClassStr.ToLower().Contains("securitis"))
                                             {
-                                                // "Type I" also matches "Type II" and "Type III",
-                                                // because this is a plain substring check.
-                                                if (assetClassStr.Contains("Type 1") || assetClassStr.Contains("Type I")) returnSpdSCR = SIISpreadSCR.seco3(dbl1, CQS);
+                                                // "Type I" is also the start of "Type II" and
+                                                // "Type III", which are not Type 1.
+                                                if (assetClassStr.Contains("Type 1") || (assetClassStr.Contains("Type I") && !assetClassStr.Contains("Type II"))) returnSpdSCR = SIISpreadSCR.seco3(dbl1, CQS);
                                                 else if (assetClassStr.ToLower().Contains("non-sts")) returnSpdSCR = SIISpreadSCR.seco1(dbl1, CQS); // MBS, ABS or securitised assets which are not STS compliant
                                                 else if (assetClassStr.ToLower().Contains("sts")) //STS compliant
                                                 {

@@ -198,6 +198,17 @@ namespace CyraRia.Tests
                 Assert.Equal(new[] { "Rapid SCR Calculation: Calculate this column as Solvency II Equity SCR?" }, msgs);
                 Assert.Equal(D(dt.Rows[3]["Equity SCR"]), D(dt.Rows[3]["Equity SCR 2"]), 6);
                 Assert.True(dt.Columns.Contains("Equity SCR 2"));
+
+                // the gilts' country typed as "UK", which the code list lacks, leaves the rows after
+                // them charged; a Type II securitisation takes the Type 2 charge, not Type 1's
+                InputPrompt.Handler = (p, t, d) => "Country";
+                try { TestUi.Messages(() => TestUi.Click(ef, "btnAddNewColumn_Click")); }
+                finally { InputPrompt.Handler = null; }
+                dt.Rows[0]["Country"] = "UK";
+                dt.Rows[2]["Asset Class"] = "ABS Type II";
+                Assert.Empty(TestUi.Messages(() => TestUi.Click(ef, "btnRapidSCR_Click")));
+                Assert.Equal(0.0, D(dt.Rows[0]["Spread SCR"]));
+                Assert.Equal(SIISpreadSCR.seco1(4.0, Ratings.RAT2CQS("BB")), D(dt.Rows[2]["Spread SCR"]), 6);
             }
             finally { Close(ef); }
         }
