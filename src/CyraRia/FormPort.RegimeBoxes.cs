@@ -96,15 +96,22 @@ namespace CyraRia
         {
             var isAmountView = MainForm.rdbSCRasAmount.Checked;
 
-            // Recalculate Div Ben based on attribution inputs
-            ReCalcPort1CROSS_DivBen_With_Domestic_Inputs();
-            PopulatePortCROSS_ForeignAndTotalRiskBoxes();
+            try
+            {
+                // Recalculate Div Ben based on attribution inputs
+                ReCalcPort1CROSS_DivBen_With_Domestic_Inputs();
+                PopulatePortCROSS_ForeignAndTotalRiskBoxes();
 
-            // Update attribution charts
-            Utilities.DrawCROSSWaterfall(txtPortDomesIntRateCROSS.Text, txtPortDomesGrowthCROSS.Text,
-                txtPortDomesRECROSS.Text, txtPortEMFICROSS.Text, txtPortDMFICROSS.Text,
-                txtPortEMGrowthCROSS.Text, txtPortDMGrowthCROSS.Text, txtPortFXCROSS.Text,
-                txtPortDivBenCROSS.Text, ChartCROSS, isAmountView);
+                // Update attribution charts
+                Utilities.DrawCROSSWaterfall(txtPortDomesIntRateCROSS.Text, txtPortDomesGrowthCROSS.Text,
+                    txtPortDomesRECROSS.Text, txtPortEMFICROSS.Text, txtPortDMFICROSS.Text,
+                    txtPortEMGrowthCROSS.Text, txtPortDMGrowthCROSS.Text, txtPortFXCROSS.Text,
+                    txtPortDivBenCROSS.Text, ChartCROSS, isAmountView);
+            }
+            catch (Exception ex)
+            {
+                MessageBox2.Show(ex.Message, "Error", MessageBoxButtons.OK, 400);
+            }
         }
         /// <summary>
         /// Converts the three domestic CROSS boxes in place when the user switches between

@@ -164,6 +164,25 @@ namespace CyraRia.Tests
             Assert.True(shown.Count == 0, string.Join("\n", shown));
             Assert.Equal(2, port.Port1.Assets.Count);
             Assert.True(Bar(port, "ChartSII", "Market SCR") > 0);
+            TestUi.Messages(() => port.btnClear_Click(null, null));
+
+            // Bloomberg writes "Securitized"; a sector the mapping has no category for is left out;
+            // dollar cash in a euro portfolio is United States cash, with its rating.
+            port = OpenPortfolioWindow();
+            TestUi.Field<ListBox>(port, "lstPortMode").SelectedItem = "Bloomberg";
+            rows = rows.Concat(new[]
+            {
+                Row(c, "8ABCDEFG", "DE000A1R07V3", "DGHYP", 1, new DateTime(2031, 6, 15), "AAA", "EUR", "DE", "Securitized", "Covered", "Covered", "Pfandbriefe", "SR", 300, 97.2, 0.3, 20, 4.2, 3.1, 4.1, 10),
+                Row(c, "9ABCDEFG", "US0000000001", "CITY", 3, new DateTime(2035, 1, 1), "AA", "EUR", "DE", "Municipals", "Local", "Local", "Local", "SR", 100, 100, 0, 5, 6, 3.5, 6, 30),
+                Row(c, "0ABCDEFG", "CASHUSD", "CASH", 0, null, null, "USD", "CASH", "CASH", "CASH", "CASH", "CASH", null, 50, 100, 0, 5, 0, 3.5, 0, 0),
+            }).ToArray();
+            shown = Import(port, Workbook("bbg2", rows, FXRows()));
+
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal(4, port.Port1.Assets.Count);
+            Assert.IsType<Covered>(port.Port1.FindAssetByID("DE000A1R07V3"));
+            Assert.Equal("United States", port.Port1.FindAssetByID("CASHUSD").Country);
+            Assert.Equal(Countries.GetBig3Rating("US"), port.Port1.FindAssetByID("CASHUSD").Rating);
         }
 
         // Job 1 rules: a missing required column ends in the code's message and the form closes;
@@ -234,6 +253,15 @@ namespace CyraRia.Tests
             Assert.True(shown.Count == 0, string.Join("\n", shown));
             Assert.All(before, v => Assert.True(v > 0));
             Assert.Equal(before, boxes.Select(b => Box(port, b)));
+            TestUi.Messages(() => port.btnClear_Click(null, null));
+
+            // Japan is a LICAT region of its own, and its rate charge counts in the total
+            port = OpenPortfolioWindow();
+            var japan = new[] { Row(FormPort.BASIC_INPUTSHEET_COLUMNS, "Gov003", "Japan", "PortA", "gov", null, null, "JP", 100, "JPY", 100, null, 1, "A+", "28/02/2044", 1.5, 2) };
+            string book = Workbook("japan", japan, new[] { Row(FXCols, "JPY", 160, 10, 20, 30, 40) });
+            shown = TestUi.Messages(() => FileDialogs.Answer(() => TestUi.Click(port, "btnPortImport_Click"), book), DialogResult.No);
+            Assert.True(shown.All(m => m.StartsWith("Base Currency Choice:")), string.Join("\n", shown));
+            Assert.True(Box(port, "txtLICATir") > 0);
         }
 
         // Job 2: "SII only" calculates Solvency II alone.
@@ -284,6 +312,11 @@ namespace CyraRia.Tests
             TestUi.Messages(() => port.btnPortCalcStatsAndSCRs_Click(null, null));
             Assert.Equal(Box(port, "txtPortTotalMktCROSS"), total, 2);
             Assert.Equal(Box(port, "txtPortTotalMktCROSS"), box, 2);
+
+            // a box that holds no number is reported, and the click ends there
+            TestUi.Field<TextBox>(port, "txtPortDomesGrowthCROSS").Text = "five";
+            shown = TestUi.Messages(() => TestUi.Click(port, "btnPortRedrawCROSS_Click"));
+            Assert.Equal("Error", Assert.Single(shown).Split(':')[0]);
         }
 
         // Job 3: combo-ID filter right after the import, Clear filter, and sub-portfolio filter.
